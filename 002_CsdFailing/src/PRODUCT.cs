@@ -124,7 +124,7 @@ namespace CsdFailing
     }
     
     /// <summary>
-    /// BasicMapAlternate, with AddItemName "someElement", means child elements are written by that
+    /// BasicMapAlternate, with ElementName "someElement", means child elements are written by that
     /// tag name with no add/remove/clear wrappers, and elements inherited from parent configuration
     /// files come after the local ones.
     /// </summary>
@@ -152,6 +152,8 @@ namespace CsdFailing
         {            
             return elementName == SomeElementPropertyName;
         }
+
+        protected override string ElementName => SomeElementPropertyName;
 
         /// <summary>
         /// MyKey is an int; two entries with the same myKey map to one item, and a later one
@@ -207,6 +209,8 @@ namespace CsdFailing
         {
             return elementName == ParameterPropertyName;
         }
+
+        protected override string ElementName => ParameterPropertyName;
 
         /// <summary>
         /// Keys compare as strings, so "1" and "01" are distinct parameters.
