@@ -6,13 +6,12 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Design;
 using System.Globalization;
 using System.Windows.Forms;
-using Microsoft.Samples.DslTools.ConfigurationSectionDesigner;
-using Microsoft.Samples.DslTools.ConfigurationSectionDesigner.Components;
+using ConfigurationSectionDesigner;
 using Microsoft.VisualStudio.Modeling;
 using Microsoft.VisualStudio.Modeling.Design;
 using Microsoft.VisualStudio.Modeling.Validation;
 
-namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
+namespace ConfigurationSectionDesigner
 {
 	#region AttributeProperty class
 
@@ -21,8 +20,8 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 	/// </summary>
 	[ValidationState(ValidationState.Enabled)]
 	[DomainObjectId("efff5100-9242-483b-8788-acb3c0690c30")]
-	[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.AttributeProperty.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-	[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.AttributeProperty.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[DisplayNameResource("ConfigurationSectionDesigner.AttributeProperty.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[DescriptionResource("ConfigurationSectionDesigner.AttributeProperty.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 	[CLSCompliant(true)]
 	public class AttributeProperty : ConfigurationProperty
 	{
@@ -61,9 +60,9 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		/// <summary>
 		/// DefaultValue domain property name.
 		/// </summary>
-		[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.AttributeProperty/DefaultValue.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.AttributeProperty/DefaultValue.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[CategoryResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.AttributeProperty/DefaultValue.Category", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DisplayNameResource("ConfigurationSectionDesigner.AttributeProperty/DefaultValue.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DescriptionResource("ConfigurationSectionDesigner.AttributeProperty/DefaultValue.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[CategoryResource("ConfigurationSectionDesigner.AttributeProperty/DefaultValue.Category", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("4a2024cd-f112-4678-9047-5ecbe3753f56")]
 		public string DefaultValue
 		{
@@ -169,9 +168,9 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		/// CustomEditor domain property name.
 		/// </summary>
 		[DefaultValue(CustomEditors.None)]
-		[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.AttributeProperty/CustomEditor.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.AttributeProperty/CustomEditor.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[CategoryResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.AttributeProperty/CustomEditor.Category", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DisplayNameResource("ConfigurationSectionDesigner.AttributeProperty/CustomEditor.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DescriptionResource("ConfigurationSectionDesigner.AttributeProperty/CustomEditor.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[CategoryResource("ConfigurationSectionDesigner.AttributeProperty/CustomEditor.Category", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("39303ae2-7f95-42dd-9137-c0bc09c32901")]
 		public CustomEditors CustomEditor
 		{
@@ -336,8 +335,8 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 	/// Represents an 'ExternalType' metaclass in the 'ConfigurationSectionDesignerDomainModel' namespace.
 	/// </summary>
 	[DomainObjectId("1e95de2f-c311-4845-b897-eccbd1d0489c")]
-	[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ExternalType.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-	[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ExternalType.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[DisplayNameResource("ConfigurationSectionDesigner.ExternalType.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[DescriptionResource("ConfigurationSectionDesigner.ExternalType.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 	[CLSCompliant(true)]
 	public class ExternalType : TypeDefinition
 	{
@@ -377,8 +376,8 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 	/// Represents an 'EnumeratedType' metaclass in the 'ConfigurationSectionDesignerDomainModel' namespace.
 	/// </summary>
 	[DomainObjectId("0dc675b4-e762-431b-a967-858fc923164b")]
-	[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-	[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[DisplayNameResource("ConfigurationSectionDesigner.EnumeratedType.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[DescriptionResource("ConfigurationSectionDesigner.EnumeratedType.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 	[CLSCompliant(true)]
 	public class EnumeratedType : TypeDefinition
 	{
@@ -417,9 +416,9 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		/// <summary>
 		/// IsFlags domain property name.
 		/// </summary>
-		[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType/IsFlags.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType/IsFlags.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[CategoryResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType/IsFlags.Category", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DisplayNameResource("ConfigurationSectionDesigner.EnumeratedType/IsFlags.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DescriptionResource("ConfigurationSectionDesigner.EnumeratedType/IsFlags.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[CategoryResource("ConfigurationSectionDesigner.EnumeratedType/IsFlags.Category", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("63e72b7e-fd20-4bd3-a480-a85325de3b1e")]
 		public bool IsFlags
 		{
@@ -510,9 +509,9 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		/// <summary>
 		/// Documentation domain property name.
 		/// </summary>
-		[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType/Documentation.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType/Documentation.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[CategoryResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType/Documentation.Category", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DisplayNameResource("ConfigurationSectionDesigner.EnumeratedType/Documentation.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DescriptionResource("ConfigurationSectionDesigner.EnumeratedType/Documentation.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[CategoryResource("ConfigurationSectionDesigner.EnumeratedType/Documentation.Category", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("e42e806a-8d97-44f1-8dfe-f154b00f816c")]
 		public string Documentation
 		{
@@ -604,9 +603,9 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		/// CodeGenOptions domain property name.
 		/// </summary>
 		[DefaultValue(TypeDefinitionCodeGenOptions.TypeDefinition)]
-		[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType/CodeGenOptions.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType/CodeGenOptions.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[CategoryResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.EnumeratedType/CodeGenOptions.Category", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DisplayNameResource("ConfigurationSectionDesigner.EnumeratedType/CodeGenOptions.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DescriptionResource("ConfigurationSectionDesigner.EnumeratedType/CodeGenOptions.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[CategoryResource("ConfigurationSectionDesigner.EnumeratedType/CodeGenOptions.Category", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		[DomainObjectId("9d1f6ae2-9eb7-4cfa-b869-cdb84c861e3e")]
 		public TypeDefinitionCodeGenOptions CodeGenOptions
 		{

@@ -7,13 +7,13 @@ using Microsoft.VisualStudio.Modeling;
 using Microsoft.VisualStudio.Modeling.Diagrams;
 using Microsoft.VisualStudio.Modeling.Design;
 
-namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
+namespace ConfigurationSectionDesigner
 {
 	/// <summary>
 	/// Relationship: ConfigurationElementHasElementProperties
 	/// </summary>
-	[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationElementHasElementProperties.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-	[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationElementHasElementProperties.Description", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[DisplayNameResource("ConfigurationSectionDesigner.ConfigurationElementHasElementProperties.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[DescriptionResource("ConfigurationSectionDesigner.ConfigurationElementHasElementProperties.Description", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 	[DomainObjectId("12ffa767-778b-486d-a9a6-10d49f2fa642")]
 	[DomainRelationship(
 		IsEmbedding = true)]
@@ -94,12 +94,13 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		/// </summary>
 		[DomainRole(DomainRoleOrder.Source,
 			PropertyName = "ElementProperties",
-			PropertyDisplayNameKey = "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ConfigurationElement.PropertyDisplayName",
+			PropertyDisplayNameKey = "ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ConfigurationElement.PropertyDisplayName",
+			PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer,
 			Multiplicity = Multiplicity.ZeroMany
 		)]
 		[DomainObjectId("dd6504ef-77ca-4e58-80cd-35ce1245bcfd")]
-		[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ConfigurationElement.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ConfigurationElement.Description", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DisplayNameResource("ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ConfigurationElement.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DescriptionResource("ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ConfigurationElement.Description", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		public virtual ConfigurationElement ConfigurationElement
 		{
 			[DebuggerStepThrough]
@@ -214,14 +215,14 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		/// </summary>
 		[DomainRole(DomainRoleOrder.Target,
 			PropertyName = "ConfigurationElement",
-			PropertyDisplayNameKey = "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ElementProperty.PropertyDisplayName",
+			PropertyDisplayNameKey = "ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ElementProperty.PropertyDisplayName",
 			PropagatesDelete = true,
-			PropagatesCopy = true,
+			PropagatesCopy = PropagatesCopyOption.DoNotPropagateCopy,
 			Multiplicity = Multiplicity.One
 		)]
 		[DomainObjectId("b31a7e8b-3522-45d9-9f7c-346dbaa52f7f")]
-		[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ElementProperty.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ElementProperty.Description", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DisplayNameResource("ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ElementProperty.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DescriptionResource("ConfigurationSectionDesigner.ConfigurationElementHasElementProperties/ElementProperty.Description", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		public virtual ElementProperty ElementProperty
 		{
 			[DebuggerStepThrough]

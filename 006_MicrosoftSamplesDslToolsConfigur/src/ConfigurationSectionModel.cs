@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Microsoft.VisualStudio.Modeling;
 using Microsoft.VisualStudio.Modeling.Validation;
 
-namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
+namespace ConfigurationSectionDesigner
 {
 	#region ConfigurationSectionModel
 	/// <summary>
@@ -12,8 +12,8 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 	/// </summary>
 	[global::System.CLSCompliant(true)]
 	[DomainObjectId("a923fcd2-2d2e-4bd5-ac9f-296eb48b3a12")]
-	[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-	[global::Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("ConfigurationSectionDesigner.ConfigurationSectionModel.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[global::Microsoft.VisualStudio.Modeling.Design.DescriptionResource("ConfigurationSectionDesigner.ConfigurationSectionModel.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 	[global::Microsoft.VisualStudio.Modeling.Validation.ValidationState(global::Microsoft.VisualStudio.Modeling.Validation.ValidationState.Enabled)]
 	public class ConfigurationSectionModel : ModelElement
 	{
@@ -56,9 +56,9 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		private string namespacePropertyStorage = string.Empty;
 
 		[DomainObjectId("472be10d-b8f9-46c0-8c17-49ca59fa266a")]
-		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel/Namespace.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[global::Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel/Namespace.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[global::Microsoft.VisualStudio.Modeling.Design.CategoryResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel/Namespace.Category", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("ConfigurationSectionDesigner.ConfigurationSectionModel/Namespace.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[global::Microsoft.VisualStudio.Modeling.Design.DescriptionResource("ConfigurationSectionDesigner.ConfigurationSectionModel/Namespace.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[global::Microsoft.VisualStudio.Modeling.Design.CategoryResource("ConfigurationSectionDesigner.ConfigurationSectionModel/Namespace.Category", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		public string Namespace
 		{
 			[global::System.Diagnostics.DebuggerStepThrough]
@@ -160,9 +160,9 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		private string xmlSchemaNamespacePropertyStorage = string.Empty;
 
 		[DomainObjectId("a9b8787d-43f1-4989-b1da-649140895582")]
-		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel/XmlSchemaNamespace.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[global::Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel/XmlSchemaNamespace.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[global::Microsoft.VisualStudio.Modeling.Design.CategoryResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel/XmlSchemaNamespace.Category", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("ConfigurationSectionDesigner.ConfigurationSectionModel/XmlSchemaNamespace.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[global::Microsoft.VisualStudio.Modeling.Design.DescriptionResource("ConfigurationSectionDesigner.ConfigurationSectionModel/XmlSchemaNamespace.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[global::Microsoft.VisualStudio.Modeling.Design.CategoryResource("ConfigurationSectionDesigner.ConfigurationSectionModel/XmlSchemaNamespace.Category", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		public string XmlSchemaNamespace
 		{
 			[global::System.Diagnostics.DebuggerStepThrough]
@@ -254,9 +254,9 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		private string assemblyNamePropertyStorage = string.Empty;
 
 		[DomainObjectId("4ffccfd0-0e27-4540-ac49-c0e77c5a91b1")]
-		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel/AssemblyName.DisplayName", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[global::Microsoft.VisualStudio.Modeling.Design.DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel/AssemblyName.Description", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[global::Microsoft.VisualStudio.Modeling.Design.CategoryResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionModel/AssemblyName.Category", typeof(global::Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResource("ConfigurationSectionDesigner.ConfigurationSectionModel/AssemblyName.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[global::Microsoft.VisualStudio.Modeling.Design.DescriptionResource("ConfigurationSectionDesigner.ConfigurationSectionModel/AssemblyName.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[global::Microsoft.VisualStudio.Modeling.Design.CategoryResource("ConfigurationSectionDesigner.ConfigurationSectionModel/AssemblyName.Category", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		public string AssemblyName
 		{
 			[global::System.Diagnostics.DebuggerStepThrough]

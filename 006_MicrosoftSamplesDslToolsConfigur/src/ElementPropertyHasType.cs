@@ -7,13 +7,13 @@ using Microsoft.VisualStudio.Modeling;
 using Microsoft.VisualStudio.Modeling.Diagrams;
 using Microsoft.VisualStudio.Modeling.Design;
 
-namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
+namespace ConfigurationSectionDesigner
 {
 	/// <summary>
 	/// Relationship: ElementPropertyHasType
 	/// </summary>
-	[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ElementPropertyHasType.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-	[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ElementPropertyHasType.Description", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[DisplayNameResource("ConfigurationSectionDesigner.ElementPropertyHasType.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+	[DescriptionResource("ConfigurationSectionDesigner.ElementPropertyHasType.Description", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 	[DomainObjectId("817738b5-f315-4a74-9d4f-6ec5e726ddef")]
 	[DomainRelationship]
 	[System.CLSCompliant(true)]
@@ -93,13 +93,13 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		/// </summary>
 		[DomainRole(DomainRoleOrder.Source,
 			PropertyName = "Type",
-			PropertyDisplayNameKey = "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ElementPropertyHasType/ElementProperty.PropertyDisplayName",
+			PropertyDisplayNameKey = "ConfigurationSectionDesigner.ElementPropertyHasType/ElementProperty.PropertyDisplayName",
 			Multiplicity = Multiplicity.One
 		)]
 		[DomainObjectId("3627555c-ddc1-4630-9fe2-6f8cbebaa348")]
-		[CategoryResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ElementPropertyHasType/ElementProperty.Category", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ElementPropertyHasType/ElementProperty.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ElementPropertyHasType/ElementProperty.Description", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[CategoryResource("ConfigurationSectionDesigner.ElementPropertyHasType/ElementProperty.Category", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DisplayNameResource("ConfigurationSectionDesigner.ElementPropertyHasType/ElementProperty.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DescriptionResource("ConfigurationSectionDesigner.ElementPropertyHasType/ElementProperty.Description", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		public virtual ElementProperty ElementProperty
 		{
 			[DebuggerStepThrough]
@@ -129,12 +129,12 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		/// </summary>
 		[DomainRole(DomainRoleOrder.Target,
 			PropertyName = "ReferringElements",
-			PropertyDisplayNameKey = "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ElementPropertyHasType/ConfigurationElement.PropertyDisplayName",
+			PropertyDisplayNameKey = "ConfigurationSectionDesigner.ElementPropertyHasType/ConfigurationElement.PropertyDisplayName",
 			Multiplicity = Multiplicity.ZeroMany
 		)]
 		[DomainObjectId("ddf49bab-a5fb-499f-9799-8651da650592")]
-		[DisplayNameResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ElementPropertyHasType/ConfigurationElement.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DescriptionResource("Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ElementPropertyHasType/ConfigurationElement.Description", typeof(ConfigurationSectionDesignerDomainModel), "Microsoft.Samples.DslTools.ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DisplayNameResource("ConfigurationSectionDesigner.ElementPropertyHasType/ConfigurationElement.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
+		[DescriptionResource("ConfigurationSectionDesigner.ElementPropertyHasType/ConfigurationElement.Description", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		public virtual ConfigurationElement ConfigurationElement
 		{
 			[DebuggerStepThrough]

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Microsoft.VisualStudio.Modeling;
 
-namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
+namespace ConfigurationSectionDesigner
 {
 	/// <summary>
 	/// Serializer for XmlDomainModel EnumerationLiteral.

@@ -7,7 +7,7 @@ using System.Globalization;
 using System.Runtime.Versioning;
 using Microsoft.VisualStudio.Modeling;
 
-namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
+namespace ConfigurationSectionDesigner
 {
 	/// <summary>
 	/// DomainXmlSerializer for CallbackValidator

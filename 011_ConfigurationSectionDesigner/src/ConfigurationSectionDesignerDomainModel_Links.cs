@@ -86,7 +86,7 @@ namespace ConfigurationSectionDesigner
 		[DomainObjectId("bde62e92-e0ea-483b-be95-4fd02c910e5b")]
 		[DisplayNameResource("ConfigurationSectionDesigner.ConfigurationSectionGroupHasConfigurationSectionGroupProperties/ConfigurationSectionGroup.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("ConfigurationSectionDesigner.ConfigurationSectionGroupHasConfigurationSectionGroupProperties/ConfigurationSectionGroup.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName="ConfigurationSectionGroupProperties", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationSectionGroupHasConfigurationSectionGroupProperties/ConfigurationSectionGroup.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagateCopyToLinkAndOppositeRolePlayer, Multiplicity = Multiplicity.ZeroMany)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName="ConfigurationSectionGroupProperties", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationSectionGroupHasConfigurationSectionGroupProperties/ConfigurationSectionGroup.PropertyDisplayName", PropagatesCopy = PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity = Multiplicity.ZeroMany)]
 		public virtual ConfigurationSectionGroup ConfigurationSectionGroup
 		{
 			// This is the embedding parent role. ZeroMany lets a group own any number of

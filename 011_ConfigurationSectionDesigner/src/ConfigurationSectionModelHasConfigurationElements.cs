@@ -81,7 +81,7 @@ namespace ConfigurationSectionDesigner
 		/// The configuration types contained within a configuration section.
 		/// </summary>
 		[DomainObjectId("ea7d0257-fdcf-4176-a0f6-a842fd419ed0")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName="ConfigurationElements", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationSectionModelHasConfigurationElements/ConfigurationSectionModel.PropertyDisplayName", Multiplicity=Multiplicity.ZeroMany, PropagatesCopy=PropagatesCopyOption.PropagateCopyToLinkAndOppositeRolePlayer)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName="ConfigurationElements", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationSectionModelHasConfigurationElements/ConfigurationSectionModel.PropertyDisplayName", Multiplicity=Multiplicity.ZeroMany, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer)]
 		[DisplayNameResource("ConfigurationSectionDesigner.ConfigurationSectionModelHasConfigurationElements/ConfigurationSectionModel.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("ConfigurationSectionDesigner.ConfigurationSectionModelHasConfigurationElements/ConfigurationSectionModel.Description", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		public virtual global::ConfigurationSectionDesigner.ConfigurationSectionModel ConfigurationSectionModel

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Xml;
 using Microsoft.VisualStudio.Modeling;
-using Microsoft.VisualStudio.TextTemplating;
 using System.Diagnostics;
 
 namespace ConfigurationSectionDesigner
