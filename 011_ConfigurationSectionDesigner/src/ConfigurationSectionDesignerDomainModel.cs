@@ -121,11 +121,11 @@ namespace ConfigurationSectionDesigner
 				typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.FixUpDiagram),
 				typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.DecoratorPropertyChanged),
 				typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.ConnectorRolePlayerChanged),
-				typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemAddRule),
-				typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemDeleteRule),
-				typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemRolePlayerChangeRule),
-				typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemRolePlayerPositionChangeRule),
-				typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemChangeRule)
+				typeof(global::ConfigurationSectionDesigner.CompartmentItemAddRule),
+				typeof(global::ConfigurationSectionDesigner.CompartmentItemDeleteRule),
+				typeof(global::ConfigurationSectionDesigner.CompartmentItemRolePlayerChangeRule),
+				typeof(global::ConfigurationSectionDesigner.CompartmentItemRolePlayerPositionChangeRule),
+				typeof(global::ConfigurationSectionDesigner.CompartmentItemChangeRule)
 			};
 		}
 		/// <summary>
@@ -674,11 +674,11 @@ namespace ConfigurationSectionDesigner
 			ruleManager.EnableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.FixUpDiagram));
 			ruleManager.EnableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.DecoratorPropertyChanged));
 			ruleManager.EnableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.ConnectorRolePlayerChanged));
-			ruleManager.EnableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemAddRule));
-			ruleManager.EnableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemDeleteRule));
-			ruleManager.EnableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemRolePlayerChangeRule));
-			ruleManager.EnableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemRolePlayerPositionChangeRule));
-			ruleManager.EnableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemChangeRule));
+			ruleManager.EnableRule(typeof(global::ConfigurationSectionDesigner.CompartmentItemAddRule));
+			ruleManager.EnableRule(typeof(global::ConfigurationSectionDesigner.CompartmentItemDeleteRule));
+			ruleManager.EnableRule(typeof(global::ConfigurationSectionDesigner.CompartmentItemRolePlayerChangeRule));
+			ruleManager.EnableRule(typeof(global::ConfigurationSectionDesigner.CompartmentItemRolePlayerPositionChangeRule));
+			ruleManager.EnableRule(typeof(global::ConfigurationSectionDesigner.CompartmentItemChangeRule));
 		}
 
 		/// <summary>
@@ -693,11 +693,11 @@ namespace ConfigurationSectionDesigner
 			ruleManager.DisableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.FixUpDiagram));
 			ruleManager.DisableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.DecoratorPropertyChanged));
 			ruleManager.DisableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.ConnectorRolePlayerChanged));
-			ruleManager.DisableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemAddRule));
-			ruleManager.DisableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemDeleteRule));
-			ruleManager.DisableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemRolePlayerChangeRule));
-			ruleManager.DisableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemRolePlayerPositionChangeRule));
-			ruleManager.DisableRule(typeof(global::Microsoft.VisualStudio.Modeling.Diagrams.CompartmentItemChangeRule));
+			ruleManager.DisableRule(typeof(global::ConfigurationSectionDesigner.CompartmentItemAddRule));
+			ruleManager.DisableRule(typeof(global::ConfigurationSectionDesigner.CompartmentItemDeleteRule));
+			ruleManager.DisableRule(typeof(global::ConfigurationSectionDesigner.CompartmentItemRolePlayerChangeRule));
+			ruleManager.DisableRule(typeof(global::ConfigurationSectionDesigner.CompartmentItemRolePlayerPositionChangeRule));
+			ruleManager.DisableRule(typeof(global::ConfigurationSectionDesigner.CompartmentItemChangeRule));
 		}
 		#endregion // Custom code
 	}

@@ -1,0 +1,55 @@
+namespace ConfigurationSectionDesigner.Properties
+{
+	/// <summary>
+	/// A strongly-typed resource class for the strings of Properties/Resources.resx.
+	/// </summary>
+	internal class Resources
+	{
+		/// <summary>
+		/// Created on first use.
+		/// </summary>
+		private static global::System.Resources.ResourceManager resourceMan;
+
+		/// <summary>
+		/// Null, the current UI culture, unless set.
+		/// </summary>
+		private static global::System.Globalization.CultureInfo resourceCulture;
+
+		internal Resources()
+		{
+		}
+
+		/// <summary>
+		/// The resource manager of this class, for the embedded resource
+		/// ConfigurationSectionDesigner.Properties.Resources.resources.
+		/// </summary>
+		internal static global::System.Resources.ResourceManager ResourceManager
+		{
+			get
+			{
+				if (object.ReferenceEquals(resourceMan, null))
+				{
+					resourceMan = new global::System.Resources.ResourceManager("ConfigurationSectionDesigner.Properties.Resources", typeof(Resources).Assembly);
+				}
+				return resourceMan;
+			}
+		}
+
+		/// <summary>
+		/// The culture of the lookups made through this class.
+		/// </summary>
+		internal static global::System.Globalization.CultureInfo Culture
+		{
+			get { return resourceCulture; }
+			set { resourceCulture = value; }
+		}
+
+		/// <summary>
+		/// The message for a name that NamingHelper.IsValidName refuses.
+		/// </summary>
+		internal static string Error_InvalidName
+		{
+			get { return ResourceManager.GetString("Error_InvalidName", resourceCulture); }
+		}
+	}
+}

@@ -1,0 +1,53 @@
+// Stand-in for the Visual Studio Modeling SDK: the design-time resource attributes (data only).
+using System;
+
+namespace Microsoft.VisualStudio.Modeling.Design
+{
+	/// <summary>Resource key of the display name of a domain model, class, property or role.</summary>
+	[AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+	public sealed class DisplayNameResourceAttribute : Attribute
+	{
+		public DisplayNameResourceAttribute(string resourceKey, Type resourceOwnerType, string resourceBaseName)
+		{
+			ResourceKey = resourceKey;
+			ResourceOwnerType = resourceOwnerType;
+			ResourceBaseName = resourceBaseName;
+		}
+
+		public string ResourceKey { get; private set; }
+		public Type ResourceOwnerType { get; private set; }
+		public string ResourceBaseName { get; private set; }
+	}
+
+	/// <summary>Resource key of the description of a domain model, class, property or role.</summary>
+	[AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+	public sealed class DescriptionResourceAttribute : Attribute
+	{
+		public DescriptionResourceAttribute(string resourceKey, Type resourceOwnerType, string resourceBaseName)
+		{
+			ResourceKey = resourceKey;
+			ResourceOwnerType = resourceOwnerType;
+			ResourceBaseName = resourceBaseName;
+		}
+
+		public string ResourceKey { get; private set; }
+		public Type ResourceOwnerType { get; private set; }
+		public string ResourceBaseName { get; private set; }
+	}
+
+	/// <summary>Resource key of the property-grid category of a domain property.</summary>
+	[AttributeUsage(AttributeTargets.All, AllowMultiple = false, Inherited = true)]
+	public sealed class CategoryResourceAttribute : Attribute
+	{
+		public CategoryResourceAttribute(string resourceKey, Type resourceOwnerType, string resourceBaseName)
+		{
+			ResourceKey = resourceKey;
+			ResourceOwnerType = resourceOwnerType;
+			ResourceBaseName = resourceBaseName;
+		}
+
+		public string ResourceKey { get; private set; }
+		public Type ResourceOwnerType { get; private set; }
+		public string ResourceBaseName { get; private set; }
+	}
+}
