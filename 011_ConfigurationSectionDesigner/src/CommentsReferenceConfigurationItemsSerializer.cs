@@ -715,16 +715,16 @@ namespace ConfigurationSectionDesigner
 		#region MonikerizeReference
 
 		/// <summary>
-        /// Converts a string moniker to a moniker using either the scope of the current roleplayer or
+		/// Converts a string moniker to a moniker using either the scope of the current roleplayer or
 		/// BaseConfigurationType.
 		/// </summary>
 		/// <remarks>
 		/// Called when external code depends on getting a F.Q. Moniker from moniker.
 		/// </remarks>
 		/// <param name="serializationContext">Context for the serialization process.</param>
-        /// <param name="sourceElement">A Comment instance for which the monikerString will have context.</param>
-        /// <param name="domainClassId">The BaseConfigurationType domain class ID.</param>
-        /// <param name="monikerString">A string recognized as either a F.Q. or scoped moniker to a BaseConfigurationType.</param>
+		/// <param name="sourceElement">A Comment instance for which the monikerString will have context.</param>
+		/// <param name="domainClassId">The BaseConfigurationType domain class ID.</param>
+		/// <param name="monikerString">A string recognized as either a F.Q. or scoped moniker to a BaseConfigurationType.</param>
 		/// <param name="store">Store containing the domain model being serialized.</param>
 		public override Moniker MonikerizeReference(SerializationContext serializationContext, ModelElement sourceElement, Guid domainClassId, string monikerString, Store store)
 		{
@@ -737,7 +737,7 @@ namespace ConfigurationSectionDesigner
 			if (null == sourceElement) {
 				throw new ArgumentNullException("sourceElement");
 			}
-            Debug.Assert(sourceElement is global::ConfigurationSectionDesigner.Comment, "Expecting an instance of Comment!");
+			Debug.Assert(sourceElement is global::ConfigurationSectionDesigner.Comment, "Expecting an instance of Comment!");
 			// An empty string is rejected with ArgumentNullException, the same as null.
 			Debug.Assert(!string.IsNullOrEmpty(monikerString));
 			if (string.IsNullOrEmpty(monikerString)) {
@@ -756,86 +756,86 @@ namespace ConfigurationSectionDesigner
 			} else {
 				// convert .BaseConfigurationType monikers to Fully Qualified moniker
 				DomainClassXmlSerializer rolePlayerSerializer = serializationContext.Directory.GetSerializer(sourceElement.GetDomainClass().Id);
-                Debug.Assert(null != rolePlayerSerializer, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
+				Debug.Assert(null != rolePlayerSerializer, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
 
 				// The source comment's qualifier supplies the missing scope. This mirrors
 				// SerializeReference, which strips the same prefix on save.
 				string qualifier = rolePlayerSerializer.GetMonikerQualifier(serializationContext.Directory, sourceElement);
 
-                // Relative names are rebuilt as "{qualifier}/{name}". For example, qualifier "A"
-                // and moniker "B" give the key "A/B".
-                key = new MonikerKey(String.Format(CultureInfo.CurrentCulture, "{0}/{1}", qualifier, monikerString), CommentsReferenceConfigurationItems.DomainClassId, domainClassId, store);
-            }
-            // The moniker is only a key here. It is resolved against the store later, and if it
-            // cannot be found the link dangles.
-            return new Moniker(key, store);
+				// Relative names are rebuilt as "{qualifier}/{name}". For example, qualifier "A"
+				// and moniker "B" give the key "A/B".
+				key = new MonikerKey(String.Format(CultureInfo.CurrentCulture, "{0}/{1}", qualifier, monikerString), CommentsReferenceConfigurationItems.DomainClassId, domainClassId, store);
+			}
+			// The moniker is only a key here. It is resolved against the store later, and if it
+			// cannot be found the link dangles.
+			return new Moniker(key, store);
 		}
-        #endregion
-        #region SerializeReference
+		#endregion
+		#region SerializeReference
 
-        /// <summary>
-        /// Returns either a fully qualified moniker or a scoped moniker
-        /// to the specified BaseConfigurationType for the specified Comment.  If this
-        /// CommentsReferenceConfigurationItems relationship is serialized with an element
-        /// and the target is included in the moniker, then even simple indirect relationships
-        /// will have monikers.  Monikers are needed to disambiguate different elements.
-        /// </summary>
-        /// <param name="serializationContext">Context for the serialization process.</param>
-        /// <param name="sourceElement">Comment to which we reference.</param>
-        /// <param name="targetElement">BaseConfigurationType to which we reference.</param>
-        public override string SerializeReference(SerializationContext serializationContext, ModelElement sourceElement, ModelElement targetElement)
-        {
-            // Preconditions
-            Debug.Assert(null != serializationContext);
-            if (null == serializationContext) {
-                throw new ArgumentNullException("serializationContext");
-            }
-            Debug.Assert(null != sourceElement);
-            if (null == sourceElement) {
-                throw new ArgumentNullException("sourceElement");
-            }
-            Debug.Assert(sourceElement is global::ConfigurationSectionDesigner.Comment, "Expecting an instance of Comment!");
-            Debug.Assert(null != targetElement);
-            if (null == targetElement) {
-                throw new ArgumentNullException("targetElement");
-            }
-            Debug.Assert(targetElement is BaseConfigurationType, "Expecting an instance of BaseConfigurationType!");
+		/// <summary>
+		/// Returns either a fully qualified moniker or a scoped moniker
+		/// to the specified BaseConfigurationType for the specified Comment.  If this
+		/// CommentsReferenceConfigurationItems relationship is serialized with an element
+		/// and the target is included in the moniker, then even simple indirect relationships
+		/// will have monikers.  Monikers are needed to disambiguate different elements.
+		/// </summary>
+		/// <param name="serializationContext">Context for the serialization process.</param>
+		/// <param name="sourceElement">Comment to which we reference.</param>
+		/// <param name="targetElement">BaseConfigurationType to which we reference.</param>
+		public override string SerializeReference(SerializationContext serializationContext, ModelElement sourceElement, ModelElement targetElement)
+		{
+			// Preconditions
+			Debug.Assert(null != serializationContext);
+			if (null == serializationContext) {
+				throw new ArgumentNullException("serializationContext");
+			}
+			Debug.Assert(null != sourceElement);
+			if (null == sourceElement) {
+				throw new ArgumentNullException("sourceElement");
+			}
+			Debug.Assert(sourceElement is global::ConfigurationSectionDesigner.Comment, "Expecting an instance of Comment!");
+			Debug.Assert(null != targetElement);
+			if (null == targetElement) {
+				throw new ArgumentNullException("targetElement");
+			}
+			Debug.Assert(targetElement is BaseConfigurationType, "Expecting an instance of BaseConfigurationType!");
 
-            // find the serializers
-            DomainClassXmlSerializer targetSerializer = serializationContext.Directory.GetSerializer(targetElement.GetDomainClass().Id);
-            Debug.Assert(null != targetSerializer, "Cannot find serializer for " + targetElement.GetDomainClass().Name + "!");
+			// find the serializers
+			DomainClassXmlSerializer targetSerializer = serializationContext.Directory.GetSerializer(targetElement.GetDomainClass().Id);
+			Debug.Assert(null != targetSerializer, "Cannot find serializer for " + targetElement.GetDomainClass().Name + "!");
 
-            // This starts from the target's full name. It is shortened below only when the
-            // shortened form can be restored by MonikerizeReference.
-            string monikerString = targetSerializer.CalculateQualifiedName(serializationContext.Directory, targetElement);
+			// This starts from the target's full name. It is shortened below only when the
+			// shortened form can be restored by MonikerizeReference.
+			string monikerString = targetSerializer.CalculateQualifiedName(serializationContext.Directory, targetElement);
 
-            string targetQualifier = targetSerializer.GetMonikerQualifier(serializationContext.Directory, targetElement);
-            // A target with no qualifier is always written in full.
-            if (!String.IsNullOrEmpty(targetQualifier)) {
-                DomainClassXmlSerializer sourceSerializer = serializationContext.Directory.GetSerializer(sourceElement.GetDomainClass().Id);
-                Debug.Assert(null != sourceSerializer, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
+			string targetQualifier = targetSerializer.GetMonikerQualifier(serializationContext.Directory, targetElement);
+			// A target with no qualifier is always written in full.
+			if (!String.IsNullOrEmpty(targetQualifier)) {
+				DomainClassXmlSerializer sourceSerializer = serializationContext.Directory.GetSerializer(sourceElement.GetDomainClass().Id);
+				Debug.Assert(null != sourceSerializer, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
 
-                string sourceQualifier = sourceSerializer.GetMonikerQualifier(serializationContext.Directory, sourceElement);
-                // The name is shortened only when the comment and item share the same
-                // qualifier. This is the scope MonikerizeReference prefixes when reading back.
-                if (string.Compare(targetQualifier, sourceQualifier, StringComparison.CurrentCulture) == 0) {
-                    // Substring assumes the full name begins with the qualifier and "/". For
-                    // example, qualifier "A" and name "A/B" give "B".
-                    Debug.Assert(monikerString.StartsWith(targetQualifier + "/", StringComparison.CurrentCulture));
-                    string qualifiedName = monikerString.Substring(targetQualifier.Length + 1);
-                    // If the remainder still looks fully qualified, reading it back would skip the
-                    // prefix, so the full name is kept. This keeps save and load symmetric.
-                    if (!SimpleMonikerResolver.IsFullyQualified(qualifiedName)) {
-                        monikerString = qualifiedName;
-                    }
-                }
-            }
+				string sourceQualifier = sourceSerializer.GetMonikerQualifier(serializationContext.Directory, sourceElement);
+				// The name is shortened only when the comment and item share the same
+				// qualifier. This is the scope MonikerizeReference prefixes when reading back.
+				if (string.Compare(targetQualifier, sourceQualifier, StringComparison.CurrentCulture) == 0) {
+					// Substring assumes the full name begins with the qualifier and "/". For
+					// example, qualifier "A" and name "A/B" give "B".
+					Debug.Assert(monikerString.StartsWith(targetQualifier + "/", StringComparison.CurrentCulture));
+					string qualifiedName = monikerString.Substring(targetQualifier.Length + 1);
+					// If the remainder still looks fully qualified, reading it back would skip the
+					// prefix, so the full name is kept. This keeps save and load symmetric.
+					if (!SimpleMonikerResolver.IsFullyQualified(qualifiedName)) {
+						monikerString = qualifiedName;
+					}
+				}
+			}
 
-            // A item in another scope is written with its full name. One in the same scope is
-            // written with its name relative to that scope.
-            return monikerString;
-        }
-        #endregion
+			// A item in another scope is written with its full name. One in the same scope is
+			// written with its name relative to that scope.
+			return monikerString;
+		}
+		#endregion
 
 		/// <summary>
 		/// Indicates to subclasses whether this serializer is serializes Id attributes

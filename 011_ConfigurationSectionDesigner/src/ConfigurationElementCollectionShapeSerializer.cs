@@ -85,10 +85,10 @@ namespace ConfigurationSectionDesigner
 			if(!serializationContext.Result.Failed && !reader.IsEmptyElement)
 			{
 				global::Microsoft.VisualStudio.Modeling.SerializationUtilities.SkipToFirstChild(reader);
-			  	// Children are processed only while the reader sits on an element node. The loop
-			  	// ends when the reader reaches the end tag, hits end of file, or meets any
-			  	// non-element node, and it stops early if a child reports a failure.
-			  	while(!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == global::System.Xml.XmlNodeType.Element)
+				// Children are processed only while the reader sits on an element node. The loop
+				// ends when the reader reaches the end tag, hits end of file, or meets any
+				// non-element node, and it stops early if a child reports a failure.
+				while(!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == global::System.Xml.XmlNodeType.Element)
 				{
 					// The base reader consumes the child elements it recognises. If it leaves the
 					// reader on the same or another element, the check below treats that element
@@ -177,32 +177,32 @@ namespace ConfigurationSectionDesigner
 		/// Creates an instance of ConfigurationElementCollectionShape.
 		/// </summary>
 		/// <param name="serializationContext">Serialization context.</param>
-        /// <param name="reader">XmlReader to read from.</param>
+		/// <param name="reader">XmlReader to read from.</param>
 		/// <param name="partition">Partition to create new element in.</param>
 		/// <returns>The new instance, or null if no instance could be created.</returns>
 		protected override global::Microsoft.VisualStudio.Modeling.ModelElement CreateInstance(global::Microsoft.VisualStudio.Modeling.SerializationContext serializationContext, global::System.Xml.XmlReader reader, global::Microsoft.VisualStudio.Modeling.Partition partition)
 		{ 
 			string id = reader.GetAttribute("Id");
 			try
-		    {
-			    Guid idFromFile;
+			{
+				Guid idFromFile;
 			
-			    // A missing or empty Id does not fail the load. A fresh Guid is made and the
-			    // substitution is reported, so the shape still gets a unique identity. Links in
-			    // the file that pointed at the old Id cannot resolve to this new one.
-			    if (String.IsNullOrEmpty(id))
-			    {
-				    idFromFile = Guid.NewGuid();
+				// A missing or empty Id does not fail the load. A fresh Guid is made and the
+				// substitution is reported, so the shape still gets a unique identity. Links in
+				// the file that pointed at the old Id cannot resolve to this new one.
+				if (String.IsNullOrEmpty(id))
+				{
+					idFromFile = Guid.NewGuid();
             		
-				    ConfigurationSectionDesigner.ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.MissingId(serializationContext, reader, idFromFile);
-			    }
-			    else
-			    {
-				    // The Guid constructor accepts several text layouts, such as plain hex,
-				    // hyphenated, or wrapped in braces or parentheses. Text that fits none of them
-				    // throws FormatException, which is reported below, and no element is created.
-				    idFromFile = new Guid(id);
-			    }
+					ConfigurationSectionDesigner.ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.MissingId(serializationContext, reader, idFromFile);
+				}
+				else
+				{
+					// The Guid constructor accepts several text layouts, such as plain hex,
+					// hyphenated, or wrapped in braces or parentheses. Text that fits none of them
+					// throws FormatException, which is reported below, and no element is created.
+					idFromFile = new Guid(id);
+				}
 			
 				// The Id read from the file is passed as the element's identity at construction
 				// time, so monikers written elsewhere in the file with the same Id resolve to this
@@ -347,7 +347,7 @@ namespace ConfigurationSectionDesigner
 			
 			try
 			{
-                Guid parsedId = new Guid(id);
+				Guid parsedId = new Guid(id);
 				// Get it back from guid, since it could be in registry format.
 				id = parsedId.ToString("D", CultureInfo.CurrentCulture);
 				// The key combines the normalised Id, the relationship class and this shape's
@@ -471,12 +471,12 @@ namespace ConfigurationSectionDesigner
 			// Otherwise the element is written with no namespace.
 			if (rootElementSettings != null && !String.IsNullOrEmpty(rootElementSettings.SchemaTargetNamespace))
 			{
-		    	writer.WriteStartElement(XmlTagName, 
-	                                 		 rootElementSettings.SchemaTargetNamespace);
+				writer.WriteStartElement(XmlTagName, 
+											 rootElementSettings.SchemaTargetNamespace);
 			}
 			else
 			{
-		    	writer.WriteStartElement(XmlTagName); 
+				writer.WriteStartElement(XmlTagName); 
 			}
 			
 			if (rootElementSettings != null && rootElementSettings.Version != null)
@@ -510,11 +510,11 @@ namespace ConfigurationSectionDesigner
 			#region Preconditions
 			if(directory == null)
 			{
-                throw new global::System.ArgumentNullException("directory");
+				throw new global::System.ArgumentNullException("directory");
 			}
 			if(element == null)
 			{
-                throw new global::System.ArgumentNullException("element");
+				throw new global::System.ArgumentNullException("element");
 			}
 			#endregion
 			
@@ -535,11 +535,11 @@ namespace ConfigurationSectionDesigner
 			#region Preconditions
 			if(directory == null)
 			{
-                throw new global::System.ArgumentNullException("directory");
+				throw new global::System.ArgumentNullException("directory");
 			}
 			if(element == null)
 			{
-                throw new global::System.ArgumentNullException("element");
+				throw new global::System.ArgumentNullException("element");
 			}
 			#endregion
 			

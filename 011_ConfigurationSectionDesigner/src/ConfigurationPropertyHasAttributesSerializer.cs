@@ -172,8 +172,8 @@ namespace ConfigurationSectionDesigner
 					instanceSerializer.Read(serializationContext, targetInstance, reader);
 					break;
 				}			     
-                ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.UnexpectedXmlElement(serializationContext, reader);
-                SerializationUtilities.Skip(reader);			     
+				ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.UnexpectedXmlElement(serializationContext, reader);
+				SerializationUtilities.Skip(reader);			     
 			}	
 			
 			// No matching child was found, because the loop ended on failure, end of file or a
@@ -252,8 +252,8 @@ namespace ConfigurationSectionDesigner
 		/// <summary>
 		/// Internal implementation of the TryCreateInstanceMethod(s) above.
 		/// </summary>
-	    private ModelElement InternalTryCreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition, bool derivedTypesOnly)
-	    {
+		private ModelElement InternalTryCreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition, bool derivedTypesOnly)
+		{
 			ModelElement newElement = null;
 			if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
 			{
@@ -289,7 +289,7 @@ namespace ConfigurationSectionDesigner
 				}
 			}
 			return newElement;
-	    }
+		}
 
 		/// <summary>
 		/// Actually creates and instance of the link. Called from TryCreateInstanceImpl.
@@ -309,19 +309,19 @@ namespace ConfigurationSectionDesigner
 		/// Builds a dictionary that helps speed up deserialization by mapping an xml tag name to
 		/// appropriate DomainClassInfo.
 		/// </summary>
-	    private void ConstructDerivedClassesLookupTable(SerializationContext serializationContext, DomainDataDirectory domainDataDirectory)
+		private void ConstructDerivedClassesLookupTable(SerializationContext serializationContext, DomainDataDirectory domainDataDirectory)
 		{
-            Debug.Assert(null == derivedClasses);
-            // Uses the same culture-sensitive comparison as the String.Compare in
-            // InternalTryCreateInstance, so tag matching behaves the same in both places.
-            derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
+			Debug.Assert(null == derivedClasses);
+			// Uses the same culture-sensitive comparison as the String.Compare in
+			// InternalTryCreateInstance, so tag matching behaves the same in both places.
+			derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 
-            DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(ConfigurationPropertyHasAttributes.DomainClassId);
-            Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
+			DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(ConfigurationPropertyHasAttributes.DomainClassId);
+			Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
             
-            ReadOnlyCollection<DomainClassInfo> derivedDomainClasses = domainClass.AllDescendants;
-            if (derivedDomainClasses != null)
-            {
+			ReadOnlyCollection<DomainClassInfo> derivedDomainClasses = domainClass.AllDescendants;
+			if (derivedDomainClasses != null)
+			{
 				foreach (DomainClassInfo derivedDomainClass in derivedDomainClasses)
 				{
 					Type derivedType = derivedDomainClass.ImplementationClass;
@@ -346,7 +346,7 @@ namespace ConfigurationSectionDesigner
 						}
 					}
 				}
-		 	}
+			}
 		}
 		#endregion
 		#region Moniker read/write methods
@@ -413,23 +413,23 @@ namespace ConfigurationSectionDesigner
 			throw new NotSupportedException();
 		}		
 		
-	    /// <summary>
-	    /// Builds a dictionary that helps speed up deserialization by mapping an xml tag name to
-	    /// appropriate DomainClassInfo.
-	    /// </summary>
-	    private void ConstructDerivedClassMonikersLookupTable(SerializationContext serializationContext, DomainDataDirectory domainDataDirectory)
+		/// <summary>
+		/// Builds a dictionary that helps speed up deserialization by mapping an xml tag name to
+		/// appropriate DomainClassInfo.
+		/// </summary>
+		private void ConstructDerivedClassMonikersLookupTable(SerializationContext serializationContext, DomainDataDirectory domainDataDirectory)
 		{
-            Debug.Assert(null == derivedClassMonikers);
-            // Uses the same culture-sensitive comparison as the tag check in
-            // TryCreateMonikerInstance.
-            derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
+			Debug.Assert(null == derivedClassMonikers);
+			// Uses the same culture-sensitive comparison as the tag check in
+			// TryCreateMonikerInstance.
+			derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 
-            DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(ConfigurationPropertyHasAttributes.DomainClassId);
-            Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
+			DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(ConfigurationPropertyHasAttributes.DomainClassId);
+			Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
 
-            ReadOnlyCollection<DomainClassInfo> derivedDomainClasses = domainClass.AllDescendants;
-            if (derivedDomainClasses != null)
-            {
+			ReadOnlyCollection<DomainClassInfo> derivedDomainClasses = domainClass.AllDescendants;
+			if (derivedDomainClasses != null)
+			{
 				foreach (DomainClassInfo derivedDomainClass in derivedDomainClasses)
 				{
 					/* For moniker serializers, we include all derived classes found, not just the non-abstract ones.
@@ -454,7 +454,7 @@ namespace ConfigurationSectionDesigner
 						}
 					
 				}
-		 	}
+			}
 		}
 		#endregion
 		#region Write Methods

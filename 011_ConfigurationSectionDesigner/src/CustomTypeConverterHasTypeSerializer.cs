@@ -49,7 +49,7 @@ namespace ConfigurationSectionDesigner
 		#region Reset
 
 		/// <summary>
-        /// Work around the fact that xml serializiers may be cached globally. 
+		/// Work around the fact that xml serializiers may be cached globally. 
 		/// Therefore we need to reset any degenerated part and get a clean state.
 		/// </summary>
 		public override void Reset()
@@ -214,10 +214,10 @@ namespace ConfigurationSectionDesigner
 
 			// find the TypeBase (target class) XML serializer
 			DomainClassXmlSerializer rolePlayerSerializer = serializationContext.Directory.GetSerializer(TypeBase.DomainClassId);
-            // The loop below calls through this serializer with no null check. A missing
-            // serializer fails here under a debug build, and with a NullReferenceException
-            // otherwise.
-            Debug.Assert(null != rolePlayerSerializer, "Cannot find serializer for TypeBase!");
+			// The loop below calls through this serializer with no null check. A missing
+			// serializer fails here under a debug build, and with a NullReferenceException
+			// otherwise.
+			Debug.Assert(null != rolePlayerSerializer, "Cannot find serializer for TypeBase!");
 
 			// skip over any unexpected markup
 			while (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element) {
@@ -291,7 +291,7 @@ namespace ConfigurationSectionDesigner
 		public override ModelElement TryCreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition)
 		{
 			// preconditions
-            Debug.Assert(null != serializationContext);
+			Debug.Assert(null != serializationContext);
 			if (null == serializationContext) {
 				throw new ArgumentNullException("serializationContext");
 			}
@@ -380,9 +380,9 @@ namespace ConfigurationSectionDesigner
 						// get serializer for this derived class
 						CustomTypeConverterHasTypeSerializer derivedDSISerializer =
 							serializationContext.Directory.GetSerializer(derivedClass.Id) as CustomTypeConverterHasTypeSerializer;
-                        // The cast requires each derived link's serializer to derive from this
-                        // one. Any other serializer gives null and fails on the next call.
-                        Debug.Assert(null != derivedDSISerializer, "Cannot find serializer for " + derivedClass.Name + "!");
+						// The cast requires each derived link's serializer to derive from this
+						// one. Any other serializer gives null and fails on the next call.
+						Debug.Assert(null != derivedDSISerializer, "Cannot find serializer for " + derivedClass.Name + "!");
 
 						// use this serializer
 						element = derivedDSISerializer.CreateInstance(serializationContext, reader, partition);
@@ -403,16 +403,16 @@ namespace ConfigurationSectionDesigner
 		/// <param name="reader">XmlReader that will read model element in.</param>
 		/// <param name="partition">Partition where the link should be created.</param>
 		/// <returns>New CustomTypeConverterHasType element link.</returns>
-        protected override ModelElement CreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition)
+		protected override ModelElement CreateInstance(SerializationContext serializationContext, XmlReader reader, Partition partition)
 		{
-            // Both roles start as placeholders. The target is set from the moniker in
-            // ReadTargetRolePlayer, and the source is set by the CustomTypeConverter being
-            // loaded.
-            ConfigurationSectionDesigner.CustomTypeConverterHasType simpleLink = new global::ConfigurationSectionDesigner.CustomTypeConverterHasType(
+			// Both roles start as placeholders. The target is set from the moniker in
+			// ReadTargetRolePlayer, and the source is set by the CustomTypeConverter being
+			// loaded.
+			ConfigurationSectionDesigner.CustomTypeConverterHasType simpleLink = new global::ConfigurationSectionDesigner.CustomTypeConverterHasType(
 				partition,
 				new RoleAssignment[] {
-	                RoleAssignment.CreatePlaceholderRoleAssignment(global::ConfigurationSectionDesigner.CustomTypeConverterHasType.CustomTypeConverterDomainRoleId),
-	                RoleAssignment.CreatePlaceholderRoleAssignment(global::ConfigurationSectionDesigner.CustomTypeConverterHasType.TypeBaseDomainRoleId)
+					RoleAssignment.CreatePlaceholderRoleAssignment(global::ConfigurationSectionDesigner.CustomTypeConverterHasType.CustomTypeConverterDomainRoleId),
+					RoleAssignment.CreatePlaceholderRoleAssignment(global::ConfigurationSectionDesigner.CustomTypeConverterHasType.TypeBaseDomainRoleId)
 				});
 
 			// The link is created in the partition but is not yet connected to either role player.
@@ -439,9 +439,9 @@ namespace ConfigurationSectionDesigner
 
 			// find class info for us
 			DomainClassInfo classInfo = domainDataDirectory.GetDomainClass(CustomTypeConverterHasType.DomainClassId);
-            // This table uses the same culture-sensitive comparison as the tag test in
-            // InternalTryCreateInstance, so lookup and direct match agree.
-            Debug.Assert(null != classInfo, "Cannot find DomainClassInfo for ModelRoot!");
+			// This table uses the same culture-sensitive comparison as the tag test in
+			// InternalTryCreateInstance, so lookup and direct match agree.
+			Debug.Assert(null != classInfo, "Cannot find DomainClassInfo for ModelRoot!");
 
 			// find all children
 			ReadOnlyCollection<DomainClassInfo> descendants = classInfo.AllDescendants;
@@ -491,7 +491,7 @@ namespace ConfigurationSectionDesigner
 		public override Moniker TryCreateMonikerInstance(SerializationContext serializationContext, XmlReader reader, ModelElement sourceRolePlayer, Guid relDomainClassId, Partition partition)
 		{
 			// preconditions
-            Debug.Assert(null != serializationContext);
+			Debug.Assert(null != serializationContext);
 			if (null == serializationContext) {
 				throw new ArgumentNullException("serializationContext");
 			}
@@ -508,53 +508,53 @@ namespace ConfigurationSectionDesigner
 				throw new ArgumentNullException("partition");
 			}
 
-            // Stays null for any element that is not a registered derived moniker tag. The caller
-            // then reports it as unexpected.
-            Moniker result = null;
+			// Stays null for any element that is not a registered derived moniker tag. The caller
+			// then reports it as unexpected.
+			Moniker result = null;
 
-            // we make the assumption that we are already on an element,
-            // otherwise we would'nt get here, and also assume that our current
-            // context is correct.
-            if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element) {
-                // An XML element always has a non-empty local name, and MonikerTagName is empty.
-                // This comparison therefore never matches, and every lookup goes through the
-                // derived table.
-                string name = reader.LocalName;
+			// we make the assumption that we are already on an element,
+			// otherwise we would'nt get here, and also assume that our current
+			// context is correct.
+			if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element) {
+				// An XML element always has a non-empty local name, and MonikerTagName is empty.
+				// This comparison therefore never matches, and every lookup goes through the
+				// derived table.
+				string name = reader.LocalName;
 
-                // is this root type, or do we need to derive from that?
-                if (string.Compare(name, this.MonikerTagName, StringComparison.CurrentCulture) == 0) {
-                    // we are on a root, so serialize these guys and go
-                    result = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
-                } else {
-                    // we need to try to find a derived type
-                    // look for all derived classes
-                    // Note: we can't do this in the constructor of the serializer, as its called too early
-                    //       and the directory might not be fully initialized with all the serializers!
-                    if (derivedClassMonikers == null) {
-                        // This is built lazily for the same reason as the class table: the
-                        // directory must already contain every serializer.
-                        ConstructDerivedClassMonikersLookupTable(serializationContext, partition.DomainDataDirectory);
-                    }
-                    Debug.Assert(null != derivedClassMonikers);
+				// is this root type, or do we need to derive from that?
+				if (string.Compare(name, this.MonikerTagName, StringComparison.CurrentCulture) == 0) {
+					// we are on a root, so serialize these guys and go
+					result = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+				} else {
+					// we need to try to find a derived type
+					// look for all derived classes
+					// Note: we can't do this in the constructor of the serializer, as its called too early
+					//       and the directory might not be fully initialized with all the serializers!
+					if (derivedClassMonikers == null) {
+						// This is built lazily for the same reason as the class table: the
+						// directory must already contain every serializer.
+						ConstructDerivedClassMonikersLookupTable(serializationContext, partition.DomainDataDirectory);
+					}
+					Debug.Assert(null != derivedClassMonikers);
 
-                    // see if we can find and instantiate a derived direct switch indexer type
-                    DomainClassInfo derivedClass = null;
-                    // Descendants are included here without the abstract check used for the class
-                    // table. Only those whose serializer declares a moniker tag are added.
-                    if (derivedClassMonikers.TryGetValue(name, out derivedClass) && derivedClass != null) {
-                        // get serializer for this derived class
-                        CustomTypeConverterHasTypeSerializer derivedDSISerializer =
-                            serializationContext.Directory.GetSerializer(derivedClass.Id) as CustomTypeConverterHasTypeSerializer;
-                        // As with instance creation, derived serializers must derive from this
-                        // class, or the cast yields null.
-                        Debug.Assert(null != derivedDSISerializer, "Cannot find serializer for " + derivedClass.Name + "!");
+					// see if we can find and instantiate a derived direct switch indexer type
+					DomainClassInfo derivedClass = null;
+					// Descendants are included here without the abstract check used for the class
+					// table. Only those whose serializer declares a moniker tag are added.
+					if (derivedClassMonikers.TryGetValue(name, out derivedClass) && derivedClass != null) {
+						// get serializer for this derived class
+						CustomTypeConverterHasTypeSerializer derivedDSISerializer =
+							serializationContext.Directory.GetSerializer(derivedClass.Id) as CustomTypeConverterHasTypeSerializer;
+						// As with instance creation, derived serializers must derive from this
+						// class, or the cast yields null.
+						Debug.Assert(null != derivedDSISerializer, "Cannot find serializer for " + derivedClass.Name + "!");
 
-                        // use this serializer
-                        result = derivedDSISerializer.CreateMonikerInstance(serializationContext, reader,
-                            sourceRolePlayer, relDomainClassId, partition);
-                    }
-                }
-            }
+						// use this serializer
+						result = derivedDSISerializer.CreateMonikerInstance(serializationContext, reader,
+							sourceRolePlayer, relDomainClassId, partition);
+					}
+				}
+			}
 			return result;
 		}
 
@@ -588,7 +588,7 @@ namespace ConfigurationSectionDesigner
 
 			// find class info for us
 			DomainClassInfo classInfo = domainDataDirectory.GetDomainClass(CustomTypeConverterHasType.DomainClassId);
-            Debug.Assert(null != classInfo, "Cannot find DomainClassInfo for ModelRoot!");
+			Debug.Assert(null != classInfo, "Cannot find DomainClassInfo for ModelRoot!");
 
 			// find all children
 			ReadOnlyCollection<DomainClassInfo> descendants = classInfo.AllDescendants;
@@ -600,7 +600,7 @@ namespace ConfigurationSectionDesigner
 						// get moniker tag name to use as key for lookup table.
 						string tagName = derivedClassSerializer.MonikerTagName;
 						if (!string.IsNullOrEmpty(tagName))
-                        {
+						{
 							Debug.Assert(!this.derivedClassMonikers.ContainsKey(tagName));
 							// Add throws ArgumentException if two descendants share a moniker tag,
 							// even in release builds.
@@ -636,8 +636,8 @@ namespace ConfigurationSectionDesigner
 		#region CalculateQualifiedName
 
 		/// <summary>
-        /// Returns either a fully qualified moniker or a scoped moniker
-        /// to the specified CustomTypeConverterHasType element.
+		/// Returns either a fully qualified moniker or a scoped moniker
+		/// to the specified CustomTypeConverterHasType element.
 		/// </summary>
 		/// <param name="directory">All the XML Serializers.</param>
 		/// <param name="element">Element to monikerize.</param>
@@ -658,20 +658,20 @@ namespace ConfigurationSectionDesigner
 			string linkMoniker;
 
 			CustomTypeConverterHasType link = element as CustomTypeConverterHasType;
-            Debug.Assert(null != link, "Expecting an instance of CustomTypeConverterHasType!");
+			Debug.Assert(null != link, "Expecting an instance of CustomTypeConverterHasType!");
 
 			// A link whose source is not yet set, for example during loading, has no name and
 			// yields an empty string.
 			ModelElement source = link.CustomTypeConverter;
 			if (null != source) {
 				DomainClassXmlSerializer rolePlayer = directory.GetSerializer(source.GetDomainClass().Id);
-                Debug.Assert(null != rolePlayer, "Cannot find serializer for " + source.GetDomainClass().Name + "!");
-                // The source serializer decides the format. For example, a converter named "P" with
-                // qualifier "Q" might give "Q/P", and that is returned unchanged.
-                linkMoniker = rolePlayer.CalculateQualifiedName(directory, source);
-            } else {
-                linkMoniker = String.Empty;
-            }
+				Debug.Assert(null != rolePlayer, "Cannot find serializer for " + source.GetDomainClass().Name + "!");
+				// The source serializer decides the format. For example, a converter named "P" with
+				// qualifier "Q" might give "Q/P", and that is returned unchanged.
+				linkMoniker = rolePlayer.CalculateQualifiedName(directory, source);
+			} else {
+				linkMoniker = String.Empty;
+			}
 
 			// Still return a string for debugging
 			return linkMoniker;
@@ -686,7 +686,7 @@ namespace ConfigurationSectionDesigner
 		/// <param name="directory">The directory in which to find the domain class serializers.</param>
 		/// <param name="element">The CustomTypeConverterHasType for which the qualifier will be determined.</param>
 		/// <returns>The qualifier as a string.</returns>
-        public override string GetMonikerQualifier(DomainXmlSerializerDirectory directory, ModelElement element)
+		public override string GetMonikerQualifier(DomainXmlSerializerDirectory directory, ModelElement element)
 		{
 			// Preconditions
 			Debug.Assert(null != directory);
@@ -699,7 +699,7 @@ namespace ConfigurationSectionDesigner
 			}
 
 			CustomTypeConverterHasType link = element as CustomTypeConverterHasType;
-            Debug.Assert(null != link, "Expecting an instance of CustomTypeConverterHasType!");
+			Debug.Assert(null != link, "Expecting an instance of CustomTypeConverterHasType!");
 
 			// The qualifier is borrowed from the source converter, so links share their converter's
 			// scope.
@@ -708,26 +708,26 @@ namespace ConfigurationSectionDesigner
 				DomainClassXmlSerializer sourceSerializer = directory.GetSerializer(source.GetDomainClass().Id);
 				Debug.Assert(null != sourceSerializer, "Cannot find serializer for " + source.GetDomainClass().Name + "!");
 				return sourceSerializer.GetMonikerQualifier(directory, source);
-            } else {
-                // With no source, the qualifier is empty. Callers that join it with "/" would then
-                // produce a string that starts with "/".
-                return String.Empty;
-            }
+			} else {
+				// With no source, the qualifier is empty. Callers that join it with "/" would then
+				// produce a string that starts with "/".
+				return String.Empty;
+			}
 		}
 		#endregion
 		#region MonikerizeReference
 
 		/// <summary>
-        /// Converts a string moniker to a moniker using either the scope of the current roleplayer or
+		/// Converts a string moniker to a moniker using either the scope of the current roleplayer or
 		/// TypeBase.
 		/// </summary>
 		/// <remarks>
 		/// Called when external code depends on getting a F.Q. Moniker from moniker.
 		/// </remarks>
 		/// <param name="serializationContext">Context for the serialization process.</param>
-        /// <param name="sourceElement">A CustomTypeConverter instance for which the monikerString will have context.</param>
-        /// <param name="domainClassId">The TypeBase domain class ID.</param>
-        /// <param name="monikerString">A string recognized as either a F.Q. or scoped moniker to a TypeBase.</param>
+		/// <param name="sourceElement">A CustomTypeConverter instance for which the monikerString will have context.</param>
+		/// <param name="domainClassId">The TypeBase domain class ID.</param>
+		/// <param name="monikerString">A string recognized as either a F.Q. or scoped moniker to a TypeBase.</param>
 		/// <param name="store">Store containing the domain model being serialized.</param>
 		public override Moniker MonikerizeReference(SerializationContext serializationContext, ModelElement sourceElement, Guid domainClassId, string monikerString, Store store)
 		{
@@ -740,7 +740,7 @@ namespace ConfigurationSectionDesigner
 			if (null == sourceElement) {
 				throw new ArgumentNullException("sourceElement");
 			}
-            Debug.Assert(sourceElement is global::ConfigurationSectionDesigner.CustomTypeConverter, "Expecting an instance of CustomTypeConverter!");
+			Debug.Assert(sourceElement is global::ConfigurationSectionDesigner.CustomTypeConverter, "Expecting an instance of CustomTypeConverter!");
 			// An empty string is rejected with ArgumentNullException, the same as null.
 			Debug.Assert(!string.IsNullOrEmpty(monikerString));
 			if (string.IsNullOrEmpty(monikerString)) {
@@ -759,88 +759,88 @@ namespace ConfigurationSectionDesigner
 			} else {
 				// convert .TypeBase monikers to Fully Qualified moniker
 				DomainClassXmlSerializer rolePlayerSerializer = serializationContext.Directory.GetSerializer(sourceElement.GetDomainClass().Id);
-                Debug.Assert(null != rolePlayerSerializer, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
+				Debug.Assert(null != rolePlayerSerializer, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
 
 				// The source converter's qualifier supplies the missing scope. This mirrors
 				// SerializeReference, which strips the same prefix on save.
 				string qualifier = rolePlayerSerializer.GetMonikerQualifier(serializationContext.Directory, sourceElement);
 
-                // Relative names are rebuilt as "{qualifier}/{name}". For example, qualifier "A"
-                // and moniker "B" give the key "A/B".
-                key = new MonikerKey(String.Format(CultureInfo.CurrentCulture, "{0}/{1}", qualifier, monikerString), CustomTypeConverterHasType.DomainClassId, domainClassId, store);
-            }
-            // The moniker is only a key here. It is resolved against the store later, and if it
-            // cannot be found the link dangles.
-            return new Moniker(key, store);
+				// Relative names are rebuilt as "{qualifier}/{name}". For example, qualifier "A"
+				// and moniker "B" give the key "A/B".
+				key = new MonikerKey(String.Format(CultureInfo.CurrentCulture, "{0}/{1}", qualifier, monikerString), CustomTypeConverterHasType.DomainClassId, domainClassId, store);
+			}
+			// The moniker is only a key here. It is resolved against the store later, and if it
+			// cannot be found the link dangles.
+			return new Moniker(key, store);
 		}
-        #endregion
-        #region SerializeReference
+		#endregion
+		#region SerializeReference
 
-        /// <summary>
-        /// Returns either a fully qualified moniker or a scoped moniker
-        /// to the specified TypeBase for the specified CustomTypeConverter.  If this
-        /// CustomTypeConverterHasType relationship is serialized with an element
-        /// and the target is included in the moniker, then even simple indirect relationships
-        /// will have monikers.  Monikers are needed to disambiguate different elements.
-        /// </summary>
-        /// <param name="serializationContext">Context for the serialization process.</param>
-        /// <param name="sourceElement">CustomTypeConverter to which we reference.</param>
-        /// <param name="targetElement">TypeBase to which we reference.</param>
-        public override string SerializeReference(SerializationContext serializationContext, ModelElement sourceElement, ModelElement targetElement)
-        {
-            // Preconditions
-            Debug.Assert(null != serializationContext);
-            if (null == serializationContext) {
-                throw new ArgumentNullException("serializationContext");
-            }
-            Debug.Assert(null != sourceElement);
-            if (null == sourceElement) {
-                throw new ArgumentNullException("sourceElement");
-            }
-            Debug.Assert(sourceElement is global::ConfigurationSectionDesigner.CustomTypeConverter, "Expecting an instance of CustomTypeConverter!");
-            Debug.Assert(null != targetElement);
-            if (null == targetElement) {
-                throw new ArgumentNullException("targetElement");
-            }
-            Debug.Assert(targetElement is TypeBase, "Expecting an instance of TypeBase!");
+		/// <summary>
+		/// Returns either a fully qualified moniker or a scoped moniker
+		/// to the specified TypeBase for the specified CustomTypeConverter.  If this
+		/// CustomTypeConverterHasType relationship is serialized with an element
+		/// and the target is included in the moniker, then even simple indirect relationships
+		/// will have monikers.  Monikers are needed to disambiguate different elements.
+		/// </summary>
+		/// <param name="serializationContext">Context for the serialization process.</param>
+		/// <param name="sourceElement">CustomTypeConverter to which we reference.</param>
+		/// <param name="targetElement">TypeBase to which we reference.</param>
+		public override string SerializeReference(SerializationContext serializationContext, ModelElement sourceElement, ModelElement targetElement)
+		{
+			// Preconditions
+			Debug.Assert(null != serializationContext);
+			if (null == serializationContext) {
+				throw new ArgumentNullException("serializationContext");
+			}
+			Debug.Assert(null != sourceElement);
+			if (null == sourceElement) {
+				throw new ArgumentNullException("sourceElement");
+			}
+			Debug.Assert(sourceElement is global::ConfigurationSectionDesigner.CustomTypeConverter, "Expecting an instance of CustomTypeConverter!");
+			Debug.Assert(null != targetElement);
+			if (null == targetElement) {
+				throw new ArgumentNullException("targetElement");
+			}
+			Debug.Assert(targetElement is TypeBase, "Expecting an instance of TypeBase!");
 
-            // find the serializers
-            DomainClassXmlSerializer targetSerializer = serializationContext.Directory.GetSerializer(targetElement.GetDomainClass().Id);
-            Debug.Assert(null != targetSerializer, "Cannot find serializer for " + targetElement.GetDomainClass().Name + "!");
+			// find the serializers
+			DomainClassXmlSerializer targetSerializer = serializationContext.Directory.GetSerializer(targetElement.GetDomainClass().Id);
+			Debug.Assert(null != targetSerializer, "Cannot find serializer for " + targetElement.GetDomainClass().Name + "!");
 
-            // This starts from the target's full name. It is shortened below only when the
-            // shortened form can be restored by MonikerizeReference.
-            string monikerString = targetSerializer.CalculateQualifiedName(serializationContext.Directory, targetElement);
+			// This starts from the target's full name. It is shortened below only when the
+			// shortened form can be restored by MonikerizeReference.
+			string monikerString = targetSerializer.CalculateQualifiedName(serializationContext.Directory, targetElement);
 
-            string targetQualifier = targetSerializer.GetMonikerQualifier(serializationContext.Directory, targetElement);
-            // A target with no qualifier is always written in full.
-            if (!String.IsNullOrEmpty(targetQualifier)) {
-                DomainClassXmlSerializer sourceSerializer = serializationContext.Directory.GetSerializer(sourceElement.GetDomainClass().Id);
-                Debug.Assert(null != sourceSerializer, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
+			string targetQualifier = targetSerializer.GetMonikerQualifier(serializationContext.Directory, targetElement);
+			// A target with no qualifier is always written in full.
+			if (!String.IsNullOrEmpty(targetQualifier)) {
+				DomainClassXmlSerializer sourceSerializer = serializationContext.Directory.GetSerializer(sourceElement.GetDomainClass().Id);
+				Debug.Assert(null != sourceSerializer, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
 
-                string sourceQualifier = sourceSerializer.GetMonikerQualifier(serializationContext.Directory, sourceElement);
-                // The name is shortened only when the converter and type share the same
-                // qualifier. This is the scope MonikerizeReference prefixes when reading back.
-                if (string.Compare(targetQualifier, sourceQualifier, StringComparison.CurrentCulture) == 0) {
-                    // Substring assumes the full name begins with the qualifier and "/". For
-                    // example, qualifier "A" and name "A/B" give "B".
-                    Debug.Assert(monikerString.StartsWith(targetQualifier + "/", StringComparison.CurrentCulture));
-                    string qualifiedName = monikerString.Substring(targetQualifier.Length + 1);
-                    // If the remainder still looks fully qualified, reading it back would skip the
-                    // prefix, so the full name is kept. This keeps save and load symmetric.
-                    if (!SimpleMonikerResolver.IsFullyQualified(qualifiedName)) {
-                        monikerString = qualifiedName;
-                    }
-                }
-            }
+				string sourceQualifier = sourceSerializer.GetMonikerQualifier(serializationContext.Directory, sourceElement);
+				// The name is shortened only when the converter and type share the same
+				// qualifier. This is the scope MonikerizeReference prefixes when reading back.
+				if (string.Compare(targetQualifier, sourceQualifier, StringComparison.CurrentCulture) == 0) {
+					// Substring assumes the full name begins with the qualifier and "/". For
+					// example, qualifier "A" and name "A/B" give "B".
+					Debug.Assert(monikerString.StartsWith(targetQualifier + "/", StringComparison.CurrentCulture));
+					string qualifiedName = monikerString.Substring(targetQualifier.Length + 1);
+					// If the remainder still looks fully qualified, reading it back would skip the
+					// prefix, so the full name is kept. This keeps save and load symmetric.
+					if (!SimpleMonikerResolver.IsFullyQualified(qualifiedName)) {
+						monikerString = qualifiedName;
+					}
+				}
+			}
 
-            // A type in another scope is written with its full name. One in the same scope is
-            // written with its name relative to that scope.
-            return monikerString;
-        }
-        #endregion
-        #endregion
-        #region Writing
+			// A type in another scope is written with its full name. One in the same scope is
+			// written with its name relative to that scope.
+			return monikerString;
+		}
+		#endregion
+		#endregion
+		#region Writing
 
 		#region Write
 
@@ -898,7 +898,7 @@ namespace ConfigurationSectionDesigner
 
 		#region SerializesId
 		/// <summary>
-        /// We don't serialize the CustomTypeConverterHasType element's ID because we serialize it with
+		/// We don't serialize the CustomTypeConverterHasType element's ID because we serialize it with
 		/// either a fully qualified moniker or a scoped moniker, and ID is not required.
 		/// </summary>
 		/// <returns>True when ID is to be serialized.</returns>
@@ -914,7 +914,7 @@ namespace ConfigurationSectionDesigner
 		#endregion
 		#region UsesFullForm
 		/// <summary>
-        /// We don't serialize the CustomTypeConverterHasType element in its full form
+		/// We don't serialize the CustomTypeConverterHasType element in its full form
 		/// because we serialize it with either a fully qualified or scoped moniker.
 		/// </summary>
 		/// <returns>True when fully qualified element name is serialized.</returns>

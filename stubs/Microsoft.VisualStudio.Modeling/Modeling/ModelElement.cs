@@ -96,13 +96,6 @@ namespace Microsoft.VisualStudio.Modeling
 			return domainClass;
 		}
 
-		public override string ToString()
-		{
-			DomainClassInfo info = GetDomainClass();
-			DomainPropertyInfo name = info != null ? info.NameDomainProperty : null;
-			return (info != null ? info.Name : GetType().Name) + (name != null ? " " + name.GetValue(this) : string.Empty) + " (" + id + ")";
-		}
-
 		#region Links
 
 		internal IEnumerable<KeyValuePair<DomainRoleInfo, List<ElementLink>>> RoleLinks { get { return roleLinks; } }
@@ -494,11 +487,36 @@ namespace Microsoft.VisualStudio.Modeling
 		public bool IsPlaceholder { get; private set; }
 	}
 
-	/// <summary>Element creation constants.</summary>
-	public static class ElementFactory
+	/// <summary>Creates elements and links by domain class id, through the domain model that owns the class.</summary>
+	public class ElementFactory
 	{
 		/// <summary>Pseudo property id: the assignment's value (a Guid) is the new element's Id.</summary>
 		public static readonly Guid IdPropertyAssignment = new Guid("0a004f6b-92dc-4546-99c1-7fc2d5bdfdd7");
+
+		private readonly Partition partition;
+
+		public ElementFactory(Store store)
+			: this(store.DefaultPartition)
+		{
+		}
+
+		public ElementFactory(Partition partition)
+		{
+			if (partition == null) throw new ArgumentNullException("partition");
+			this.partition = partition;
+		}
+
+		public ModelElement CreateElement(Guid domainClassId, params PropertyAssignment[] propertyAssignments)
+		{
+			DomainClassInfo domainClass = partition.DomainDataDirectory.GetDomainClass(domainClassId);
+			return domainClass.DomainModel.Model.CreateElement(partition, domainClass.ImplementationClass, propertyAssignments ?? new PropertyAssignment[0]);
+		}
+
+		public ElementLink CreateElementLink(Guid domainRelationshipId, params RoleAssignment[] roleAssignments)
+		{
+			DomainRelationshipInfo relationship = partition.DomainDataDirectory.GetDomainRelationship(domainRelationshipId);
+			return relationship.DomainModel.Model.CreateElementLink(partition, relationship.ImplementationClass, roleAssignments, new PropertyAssignment[0]);
+		}
 	}
 
 	/// <summary>

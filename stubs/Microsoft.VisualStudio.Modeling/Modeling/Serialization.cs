@@ -2,10 +2,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Xml;
 
@@ -670,10 +668,11 @@ namespace Microsoft.VisualStudio.Modeling
 				}
 				else
 				{
-					if (context != null)
+					// After a failure (such as a file cut short) unresolved references are only its consequence.
+					if (context != null && !context.Result.Failed)
 					{
 						context.Result.AddMessage(new SerializationMessage(SerializationMessageKind.Error,
-							string.Format(CultureInfo.CurrentCulture, "The reference '{0}' to a {1} cannot be resolved.", key.MonikerString, target != null ? target.Name : key.DomainClassId.ToString()),
+							string.Format(CultureInfo.CurrentCulture, "Cannot resolve the reference '{0}' to an element of type {1}.", key.MonikerString, target != null ? target.Name : key.DomainClassId.ToString()),
 							pending.Moniker.Location, pending.Moniker.Line, pending.Moniker.Column));
 					}
 					DomainRoleInfo[] roles = pending.Link.Roles;
