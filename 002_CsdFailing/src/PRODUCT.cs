@@ -23,8 +23,8 @@ namespace CsdFailing
             param.Key = "1";
             param.Value = "2";
 
-            // BaseAdd matches on Key; with BasicMapAlternate, adding "1" when a parameter with
-            // that key already exists replaces it rather than adding a duplicate.
+            // Add matches on Key: adding "1" when a parameter with that key already exists
+            // replaces it rather than adding a duplicate.
             parameters.Add(param);
 
             try
@@ -235,6 +235,8 @@ namespace CsdFailing
 
         public void Add(Parameter parameter)
         {
+            // Mono's BaseAdd appends to a BasicMapAlternate collection even when the key is taken.
+            BaseRemove(parameter.Key);
             BaseAdd(parameter);
         }
 
