@@ -1,4 +1,4 @@
-// Stand-in for the Visual Studio Modeling SDK: the design-time resource attributes (data only).
+// Stand-in for the Visual Studio Modeling SDK: the design-time resource attributes (markers only; nothing reads them).
 using System;
 
 namespace Microsoft.VisualStudio.Modeling.Design
@@ -9,14 +9,7 @@ namespace Microsoft.VisualStudio.Modeling.Design
 	{
 		public DisplayNameResourceAttribute(string resourceKey, Type resourceOwnerType, string resourceBaseName)
 		{
-			ResourceKey = resourceKey;
-			ResourceOwnerType = resourceOwnerType;
-			ResourceBaseName = resourceBaseName;
 		}
-
-		public string ResourceKey { get; private set; }
-		public Type ResourceOwnerType { get; private set; }
-		public string ResourceBaseName { get; private set; }
 	}
 
 	/// <summary>Resource key of the description of a domain model, class, property or role.</summary>
@@ -25,14 +18,7 @@ namespace Microsoft.VisualStudio.Modeling.Design
 	{
 		public DescriptionResourceAttribute(string resourceKey, Type resourceOwnerType, string resourceBaseName)
 		{
-			ResourceKey = resourceKey;
-			ResourceOwnerType = resourceOwnerType;
-			ResourceBaseName = resourceBaseName;
 		}
-
-		public string ResourceKey { get; private set; }
-		public Type ResourceOwnerType { get; private set; }
-		public string ResourceBaseName { get; private set; }
 	}
 
 	/// <summary>Resource key of the property-grid category of a domain property.</summary>
@@ -41,13 +27,6 @@ namespace Microsoft.VisualStudio.Modeling.Design
 	{
 		public CategoryResourceAttribute(string resourceKey, Type resourceOwnerType, string resourceBaseName)
 		{
-			ResourceKey = resourceKey;
-			ResourceOwnerType = resourceOwnerType;
-			ResourceBaseName = resourceBaseName;
 		}
-
-		public string ResourceKey { get; private set; }
-		public Type ResourceOwnerType { get; private set; }
-		public string ResourceBaseName { get; private set; }
 	}
 }

@@ -11,10 +11,8 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	/// <summary>The root shape of a diagram; its subject is the model's root element.</summary>
 	[DomainObjectId("7f3bb52a-37ef-474a-b8cc-41d0026fa8d8")]
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
-	public abstract class Diagram : NodeShape, IDisposable
+	public abstract class Diagram : NodeShape
 	{
-		public static readonly new Guid DomainClassId = new Guid("7f3bb52a-37ef-474a-b8cc-41d0026fa8d8");
-
 		protected Diagram(Partition partition, params PropertyAssignment[] propertyAssignments)
 			: base(partition, propertyAssignments)
 		{
@@ -200,14 +198,9 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 
 		#endregion
 
-		#region IDisposable
+		#region Dispose
 
-		public void Dispose()
-		{
-			Dispose(true);
-			GC.SuppressFinalize(this);
-		}
-
+		/// <summary>Releases what the diagram holds; the base holds nothing.</summary>
 		protected virtual void Dispose(bool disposing)
 		{
 		}

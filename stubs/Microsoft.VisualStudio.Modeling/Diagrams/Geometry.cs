@@ -7,8 +7,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	/// <summary>A point in diagram coordinates.</summary>
 	public struct PointD
 	{
-		public static readonly PointD Empty = new PointD();
-
 		public PointD(double x, double y)
 			: this()
 		{
@@ -24,8 +22,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	/// <summary>A size in diagram coordinates.</summary>
 	public struct SizeD
 	{
-		public static readonly SizeD Empty = new SizeD();
-
 		public SizeD(double width, double height)
 			: this()
 		{

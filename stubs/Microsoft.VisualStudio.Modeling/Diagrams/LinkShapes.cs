@@ -10,8 +10,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public abstract class LinkShape : ShapeElement
 	{
-		public static readonly new Guid DomainClassId = new Guid("273dd5ac-13a8-4a1e-93e9-ae69d94570ac");
-
 		protected LinkShape(Partition partition, params PropertyAssignment[] propertyAssignments)
 			: base(partition, propertyAssignments)
 		{
@@ -29,8 +27,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public abstract class BinaryLinkShape : LinkShape
 	{
-		public static readonly new Guid DomainClassId = new Guid("1b253ea3-18ad-47bf-a6e6-87a9581463a9");
-
 		protected BinaryLinkShape(Partition partition, params PropertyAssignment[] propertyAssignments)
 			: base(partition, propertyAssignments)
 		{

@@ -16,18 +16,13 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public sealed class PresentationViewsSubject : ElementLink
 	{
-		public static readonly new Guid DomainClassId = new Guid("9cc631c2-3ff5-4cc5-9e1e-387a21e714cc");
+		public static readonly Guid DomainClassId = new Guid("9cc631c2-3ff5-4cc5-9e1e-387a21e714cc");
 		public static readonly Guid SubjectDomainRoleId = new Guid("4e074e7e-f588-45f1-8833-e863af690e6b");
 		public static readonly Guid PresentationDomainRoleId = new Guid("da3d98e9-278f-49dc-9a07-031e9bc39a02");
 
 		/// <summary>Links the presentation to its subject, in the presentation's partition.</summary>
 		public PresentationViewsSubject(ModelElement subject, PresentationElement presentation)
 			: base(presentation != null ? presentation.Partition : null, new RoleAssignment(SubjectDomainRoleId, subject), new RoleAssignment(PresentationDomainRoleId, presentation))
-		{
-		}
-
-		public PresentationViewsSubject(Partition partition, RoleAssignment[] roleAssignments, PropertyAssignment[] propertyAssignments)
-			: base(partition, roleAssignments, propertyAssignments)
 		{
 		}
 
@@ -85,7 +80,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public sealed class ParentShapeContainsNestedChildShapes : ElementLink
 	{
-		public static readonly new Guid DomainClassId = new Guid("b07ac677-7cb7-4d3f-9add-40b8d2468c4b");
+		public static readonly Guid DomainClassId = new Guid("b07ac677-7cb7-4d3f-9add-40b8d2468c4b");
 		public static readonly Guid ParentShapeDomainRoleId = new Guid("7ed8029b-0530-49c5-84d8-e9881c000cbd");
 		public static readonly Guid NestedChildShapesDomainRoleId = new Guid("f3970c09-c3e9-4ff9-84c3-d86396fd512c");
 
@@ -124,17 +119,12 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public sealed class ParentShapeHasRelativeChildShapes : ElementLink
 	{
-		public static readonly new Guid DomainClassId = new Guid("76c36b73-0398-481b-9437-b9be390e9757");
+		public static readonly Guid DomainClassId = new Guid("76c36b73-0398-481b-9437-b9be390e9757");
 		public static readonly Guid ParentShapeDomainRoleId = new Guid("a5720c25-fed6-47ab-b716-3e4b940eaff9");
 		public static readonly Guid RelativeChildShapesDomainRoleId = new Guid("9b67fd51-ae2f-4b59-a413-08f24e81f7dc");
 
 		public ParentShapeHasRelativeChildShapes(ShapeElement parentShape, ShapeElement relativeChildShape)
 			: base(parentShape != null ? parentShape.Partition : null, new RoleAssignment(ParentShapeDomainRoleId, parentShape), new RoleAssignment(RelativeChildShapesDomainRoleId, relativeChildShape))
-		{
-		}
-
-		public ParentShapeHasRelativeChildShapes(Partition partition, RoleAssignment[] roleAssignments, PropertyAssignment[] propertyAssignments)
-			: base(partition, roleAssignments, propertyAssignments)
 		{
 		}
 
@@ -163,7 +153,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public sealed class FromLinkConnectsToNode : ElementLink
 	{
-		public static readonly new Guid DomainClassId = new Guid("6d171e3c-1de3-4d1a-be62-c92d3f1ed852");
+		public static readonly Guid DomainClassId = new Guid("6d171e3c-1de3-4d1a-be62-c92d3f1ed852");
 		public static readonly Guid LinkDomainRoleId = new Guid("81df6afa-9d04-4ea7-8ce1-cc6aeebafb88");
 		public static readonly Guid NodeDomainRoleId = new Guid("3ed79344-5c61-4420-be86-a0eeaa54bfb3");
 
@@ -198,7 +188,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public sealed class ToLinkConnectsToNode : ElementLink
 	{
-		public static readonly new Guid DomainClassId = new Guid("ff620102-0c3c-4940-a7fa-4ffb38eb8cde");
+		public static readonly Guid DomainClassId = new Guid("ff620102-0c3c-4940-a7fa-4ffb38eb8cde");
 		public static readonly Guid LinkDomainRoleId = new Guid("adb03879-3949-4dc7-94e8-ccfa498e87d4");
 		public static readonly Guid NodeDomainRoleId = new Guid("b88ca210-dfde-4d23-955f-67fa1edc3c65");
 

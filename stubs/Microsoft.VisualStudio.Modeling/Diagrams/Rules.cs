@@ -28,9 +28,9 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	}
 
 	/// <summary>
-	/// Follows a change of a domain property that a decorator shows. Decorators read their property when asked
-	/// (Decorator.GetDisplayText, IsVisible) and nothing is painted, so no shape holds a stale value; the rule has
-	/// nothing to fire on, and is kept so that domain models can register, enable and disable it.
+	/// Follows a change of a domain property that a decorator shows. Nothing is painted, so no shape holds a
+	/// stale value; the rule has nothing to fire on, and is kept so that domain models can register, enable and
+	/// disable it.
 	/// </summary>
 	public sealed class DecoratorPropertyChanged : ChangeRule
 	{

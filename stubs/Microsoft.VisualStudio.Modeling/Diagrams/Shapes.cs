@@ -16,7 +16,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public abstract class PresentationElement : ModelElement
 	{
-		public static readonly new Guid DomainClassId = new Guid("58424dc5-0c0b-4c4d-a4b9-35c2bbf3fea8");
+		public static readonly Guid DomainClassId = new Guid("58424dc5-0c0b-4c4d-a4b9-35c2bbf3fea8");
 
 		protected PresentationElement(Partition partition, params PropertyAssignment[] propertyAssignments)
 			: base(partition, propertyAssignments)
@@ -294,8 +294,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public abstract class SwimlaneShape : NodeShape
 	{
-		public static readonly new Guid DomainClassId = new Guid("c443b044-044d-458e-a6d1-12b3d02be76d");
-
 		protected SwimlaneShape(Partition partition, params PropertyAssignment[] propertyAssignments)
 			: base(partition, propertyAssignments)
 		{
@@ -315,15 +313,12 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	/// <summary>Describes a compartment of a compartment shape.</summary>
 	public abstract class CompartmentDescription
 	{
-		protected CompartmentDescription(string name, string title)
+		protected CompartmentDescription(string name)
 		{
 			Name = name;
-			Title = title;
 		}
 
 		public string Name { get; private set; }
-
-		public string Title { get; private set; }
 	}
 
 	/// <summary>
@@ -333,7 +328,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	public class ElementListCompartmentDescription : CompartmentDescription
 	{
 		public ElementListCompartmentDescription(string name, string title, Guid domainRoleId, Guid displayPropertyId)
-			: base(name, title)
+			: base(name)
 		{
 			DomainRoleId = domainRoleId;
 			DisplayPropertyId = displayPropertyId;
@@ -349,8 +344,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public abstract class CompartmentShape : NodeShape
 	{
-		public static readonly new Guid DomainClassId = new Guid("05907b8d-eae7-4c7d-aba9-84fb0a9d7267");
-
 		protected CompartmentShape(Partition partition, params PropertyAssignment[] propertyAssignments)
 			: base(partition, propertyAssignments)
 		{
@@ -409,7 +402,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	[DomainModelOwner(typeof(CoreDesignSurfaceDomainModel))]
 	public abstract class Compartment : NodeShape
 	{
-		public static readonly new Guid DomainClassId = new Guid("5c67e360-c01b-4d6f-aa80-c7599161e2dc");
 		public static readonly Guid NameDomainPropertyId = new Guid("e8e28841-c0fe-4440-85e0-d45aff190851");
 
 		private string namePropertyStorage = string.Empty;
@@ -476,7 +468,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	{
 		public static readonly new Guid DomainClassId = new Guid("6591ecb6-1f4b-4ef7-ab40-a7a88d1e4c83");
 
-		private List<ModelElement> items = new List<ModelElement>();
 		private List<string> itemTexts = new List<string>();
 
 		public ElementListCompartment(Partition partition, params PropertyAssignment[] propertyAssignments)
@@ -484,13 +475,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 		{
 		}
 
-		/// <summary>The elements listed, in link order.</summary>
-		public ReadOnlyCollection<ModelElement> Items
-		{
-			get { return items.AsReadOnly(); }
-		}
-
-		/// <summary>The text of each item: its display property.</summary>
+		/// <summary>The text of each element listed, in link order: its display property.</summary>
 		public ReadOnlyCollection<string> ItemTexts
 		{
 			get { return itemTexts.AsReadOnly(); }
@@ -499,7 +484,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 		/// <summary>Lists again the elements linked to the shape's subject through the description's role.</summary>
 		public void UpdateItems()
 		{
-			List<ModelElement> newItems = new List<ModelElement>();
 			List<string> newTexts = new List<string>();
 			ElementListCompartmentDescription description = Description as ElementListCompartmentDescription;
 			ShapeElement parent = ParentShape;
@@ -513,13 +497,11 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 					foreach (ModelElement item in role.GetLinkedElements(subject))
 					{
 						if (item.IsDeleted) continue;
-						newItems.Add(item);
 						object text = displayProperty != null && item.GetDomainClass().IsDerivedFrom(displayProperty.DomainClass) ? displayProperty.GetValue(item) : null;
 						newTexts.Add(Convert.ToString(text, CultureInfo.InvariantCulture));
 					}
 				}
 			}
-			items = newItems;
 			itemTexts = newTexts;
 		}
 	}

@@ -5,30 +5,22 @@ using System.Drawing.Drawing2D;
 
 namespace Microsoft.VisualStudio.Modeling.Diagrams
 {
-	/// <summary>Names a pen or brush of a style set.</summary>
+	/// <summary>Identifies a pen or brush of a style set.</summary>
 	public sealed class StyleSetResourceId
 	{
-		public StyleSetResourceId(string name)
-		{
-			Name = name;
-		}
-
-		public string Name { get; private set; }
-
-		public override string ToString() { return Name; }
 	}
 
 	/// <summary>The standard pens.</summary>
 	public static class DiagramPens
 	{
-		public static readonly StyleSetResourceId ConnectionLine = new StyleSetResourceId("ConnectionLine");
-		public static readonly StyleSetResourceId ConnectionLineDecorator = new StyleSetResourceId("ConnectionLineDecorator");
+		public static readonly StyleSetResourceId ConnectionLine = new StyleSetResourceId();
+		public static readonly StyleSetResourceId ConnectionLineDecorator = new StyleSetResourceId();
 	}
 
 	/// <summary>The standard brushes.</summary>
 	public static class DiagramBrushes
 	{
-		public static readonly StyleSetResourceId ConnectionLineDecorator = new StyleSetResourceId("ConnectionLineDecorator");
+		public static readonly StyleSetResourceId ConnectionLineDecorator = new StyleSetResourceId();
 	}
 
 	/// <summary>Settings that override a pen.</summary>

@@ -13,11 +13,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	/// <summary>Arguments of mouse events over a view.</summary>
 	public class DiagramPointEventArgs : DiagramEventArgs
 	{
-		public DiagramPointEventArgs(DiagramClientView diagramClientView)
-		{
-			DiagramClientView = diagramClientView;
-		}
-
 		public DiagramClientView DiagramClientView { get; private set; }
 	}
 
@@ -82,10 +77,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	{
 		public DiagramHitTestInfo(DiagramClientView view)
 		{
-			View = view;
 		}
-
-		public DiagramClientView View { get; private set; }
 
 		public DiagramItem HitDiagramItem { get; set; }
 	}
@@ -108,12 +100,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 		}
 
 		public void Dispose()
-		{
-			Dispose(true);
-			GC.SuppressFinalize(this);
-		}
-
-		protected virtual void Dispose(bool disposing)
 		{
 		}
 	}

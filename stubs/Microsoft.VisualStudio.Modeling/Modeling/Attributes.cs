@@ -15,8 +15,7 @@ namespace Microsoft.VisualStudio.Modeling
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
 	public sealed class DomainModelOwnerAttribute : Attribute
 	{
-		public DomainModelOwnerAttribute(Type domainModelType) { DomainModelType = domainModelType; }
-		public Type DomainModelType { get; private set; }
+		public DomainModelOwnerAttribute(Type domainModelType) { }
 	}
 
 	/// <summary>Marks a domain relationship class.</summary>
@@ -24,7 +23,6 @@ namespace Microsoft.VisualStudio.Modeling
 	public sealed class DomainRelationshipAttribute : Attribute
 	{
 		public bool IsEmbedding { get; set; }
-		public bool AllowsDuplicates { get; set; }
 	}
 
 	/// <summary>Describes one role of a domain relationship, on the role accessor property of the link class.</summary>
@@ -62,15 +60,13 @@ namespace Microsoft.VisualStudio.Modeling
 		public RuleOnAttribute(Type typeRuleIsDefinedOn) { TypeRuleIsDefinedOn = typeRuleIsDefinedOn; FireTime = TimeToFire.TopLevelCommit; }
 		public Type TypeRuleIsDefinedOn { get; private set; }
 		public TimeToFire FireTime { get; set; }
-		public int Priority { get; set; }
 	}
 
 	public enum Multiplicity
 	{
 		ZeroOne,
 		One,
-		ZeroMany,
-		OneMany
+		ZeroMany
 	}
 
 	public enum DomainRoleOrder
@@ -84,15 +80,12 @@ namespace Microsoft.VisualStudio.Modeling
 	public enum PropagatesCopyOption
 	{
 		DoNotPropagateCopy = 0,
-		PropagatesCopyToLinkOnly = 1,
-		PropagatesCopyToLinkAndOppositeRolePlayer = 2,
-		PropagateCopyToLinkOnly = PropagatesCopyToLinkOnly,
-		PropagateCopyToLinkAndOppositeRolePlayer = PropagatesCopyToLinkAndOppositeRolePlayer
+		PropagateCopyToLinkOnly = 1,
+		PropagatesCopyToLinkAndOppositeRolePlayer = 2
 	}
 
 	public enum TimeToFire
 	{
-		Inline,
 		LocalCommit,
 		TopLevelCommit
 	}

@@ -60,18 +60,6 @@ namespace Microsoft.VisualStudio.Modeling
 			return info;
 		}
 
-		public DomainRelationshipInfo FindDomainRelationship(Guid domainRelationshipId)
-		{
-			return FindDomainClass(domainRelationshipId) as DomainRelationshipInfo;
-		}
-
-		public DomainRelationshipInfo GetDomainRelationship(Guid domainRelationshipId)
-		{
-			DomainRelationshipInfo info = FindDomainRelationship(domainRelationshipId);
-			if (info == null) throw new DomainDataNotFoundException(domainRelationshipId);
-			return info;
-		}
-
 		public DomainPropertyInfo FindDomainProperty(Guid domainPropertyId)
 		{
 			DomainPropertyInfo info;
@@ -155,7 +143,6 @@ namespace Microsoft.VisualStudio.Modeling
 			{
 				classesByType[t] = info;
 			}
-			modelInfo.classes.Add(info);
 		}
 
 		private static Guid GetDomainObjectId(MemberInfo member, FieldInfo idField)
@@ -242,15 +229,12 @@ namespace Microsoft.VisualStudio.Modeling
 		public string Name { get; private set; }
 
 		public DomainModelInfo DomainModel { get; private set; }
-
-		public override string ToString() { return Name; }
 	}
 
 	/// <summary>A loaded domain model.</summary>
 	public class DomainModelInfo : DomainObjectInfo
 	{
 		private readonly Store store;
-		internal readonly List<DomainClassInfo> classes = new List<DomainClassInfo>();
 
 		internal DomainModelInfo(Store store, DomainModel model)
 			: base(model.DomainModelId, model.GetType().Name, null)
@@ -260,10 +244,6 @@ namespace Microsoft.VisualStudio.Modeling
 		}
 
 		internal DomainModel Model { get; private set; }
-
-		public Type ImplementationType { get { return Model.GetType(); } }
-
-		public ReadOnlyCollection<DomainClassInfo> DomainClasses { get { return classes.AsReadOnly(); } }
 
 		/// <summary>The resolver registered with Store.AddMonikerResolver for this model, or null.</summary>
 		public IMonikerResolver MonikerResolver { get { return store.FindMonikerResolver(Id); } }
@@ -288,8 +268,6 @@ namespace Microsoft.VisualStudio.Modeling
 		public Type ImplementationClass { get; private set; }
 
 		public DomainClassInfo BaseDomainClass { get { return baseClass; } }
-
-		public ReadOnlyCollection<DomainClassInfo> LocalDescendants { get { return localDescendants.AsReadOnly(); } }
 
 		/// <summary>Every transitive subclass, not the class itself.</summary>
 		public ReadOnlyCollection<DomainClassInfo> AllDescendants
@@ -321,8 +299,6 @@ namespace Microsoft.VisualStudio.Modeling
 			return domainClass != null && IsDerivedFrom(domainClass.Id);
 		}
 
-		public ReadOnlyCollection<DomainPropertyInfo> LocalDomainProperties { get { return localProperties.AsReadOnly(); } }
-
 		public ReadOnlyCollection<DomainPropertyInfo> AllDomainProperties
 		{
 			get
@@ -332,8 +308,6 @@ namespace Microsoft.VisualStudio.Modeling
 				return all.AsReadOnly();
 			}
 		}
-
-		public ReadOnlyCollection<DomainRoleInfo> LocalDomainRolesPlayed { get { return localRolesPlayed.AsReadOnly(); } }
 
 		/// <summary>The roles played by this class or by one of its bases.</summary>
 		public ReadOnlyCollection<DomainRoleInfo> AllDomainRolesPlayed
@@ -453,8 +427,6 @@ namespace Microsoft.VisualStudio.Modeling
 			DomainRelationship = relationship;
 			RolePlayer = rolePlayer;
 			IsSource = attribute.Order == DomainRoleOrder.Source;
-			PropertyName = attribute.PropertyName;
-			Multiplicity = attribute.Multiplicity;
 			PropagatesDelete = attribute.PropagatesDelete;
 			if (attribute.PropagatesCopy is PropagatesCopyOption)
 			{
@@ -473,8 +445,6 @@ namespace Microsoft.VisualStudio.Modeling
 
 		public DomainRelationshipInfo DomainRelationship { get; private set; }
 
-		public Multiplicity Multiplicity { get; private set; }
-
 		public bool IsSource { get; private set; }
 
 		/// <summary>True for the source role of an embedding relationship.</summary>
@@ -483,14 +453,9 @@ namespace Microsoft.VisualStudio.Modeling
 		/// <summary>True for the target role of an embedding relationship.</summary>
 		public bool IsEmbedded { get { return !IsSource && DomainRelationship.IsEmbedding; } }
 
-		public bool IsMany { get { return Multiplicity == Multiplicity.ZeroMany || Multiplicity == Multiplicity.OneMany; } }
-
 		public bool PropagatesDelete { get; private set; }
 
 		public PropagatesCopyOption PropagatesCopy { get; private set; }
-
-		/// <summary>The name of the property generated on the role player for this role.</summary>
-		public string PropertyName { get; private set; }
 
 		/// <summary>The links in which rolePlayer plays this role, in order.</summary>
 		public ReadOnlyCollection<ElementLink> GetElementLinks(ModelElement rolePlayer)
@@ -588,8 +553,6 @@ namespace Microsoft.VisualStudio.Modeling
 		public DomainClassInfo DomainClass { get; private set; }
 
 		public DomainPropertyValueHandler PropertyValueHandler { get; private set; }
-
-		public Type PropertyType { get { return PropertyValueHandler.ValueType; } }
 
 		public bool IsElementName { get; private set; }
 

@@ -15,11 +15,8 @@ namespace Microsoft.VisualStudio.Modeling
 		protected DomainModel(Store store, Guid id)
 		{
 			if (store == null) throw new ArgumentNullException("store");
-			Store = store;
 			DomainModelId = id;
 		}
-
-		public Store Store { get; private set; }
 
 		public Guid DomainModelId { get; private set; }
 
@@ -29,11 +26,8 @@ namespace Microsoft.VisualStudio.Modeling
 
 		protected virtual DomainMemberInfo[] GetGeneratedDomainProperties() { return new DomainMemberInfo[0]; }
 
-		/// <summary>The roles of the model's relationships, two per relationship (the name the generated models override).</summary>
+		/// <summary>The roles of the model's relationships, two per relationship.</summary>
 		protected virtual DomainRolePlayerInfo[] GetGeneratedDomainRoles() { return new DomainRolePlayerInfo[0]; }
-
-		/// <summary>The same list under another name; both are read.</summary>
-		protected virtual DomainRolePlayerInfo[] GetGeneratedDomainRolePlayers() { return new DomainRolePlayerInfo[0]; }
 
 		internal Type[] AllDomainModelTypes()
 		{
@@ -44,12 +38,7 @@ namespace Microsoft.VisualStudio.Modeling
 
 		internal DomainMemberInfo[] AllDomainProperties() { return GetGeneratedDomainProperties() ?? new DomainMemberInfo[0]; }
 
-		internal DomainRolePlayerInfo[] AllDomainRoles()
-		{
-			List<DomainRolePlayerInfo> roles = new List<DomainRolePlayerInfo>(GetGeneratedDomainRoles() ?? new DomainRolePlayerInfo[0]);
-			roles.AddRange(GetGeneratedDomainRolePlayers() ?? new DomainRolePlayerInfo[0]);
-			return roles.ToArray();
-		}
+		internal DomainRolePlayerInfo[] AllDomainRoles() { return GetGeneratedDomainRoles() ?? new DomainRolePlayerInfo[0]; }
 
 		/// <summary>
 		/// Creates an element of the given type. The base finds the type's (Partition, PropertyAssignment[]) constructor.

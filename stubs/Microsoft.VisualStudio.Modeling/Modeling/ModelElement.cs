@@ -15,8 +15,6 @@ namespace Microsoft.VisualStudio.Modeling
 	[DomainObjectId("03314a5b-f4b9-416e-8ec6-ad761985b2d6")]
 	public abstract class ModelElement
 	{
-		public static readonly Guid DomainClassId = new Guid("03314a5b-f4b9-416e-8ec6-ad761985b2d6");
-
 		private readonly Partition partition;
 		private readonly Guid id;
 		private DomainClassInfo domainClass;
@@ -112,24 +110,6 @@ namespace Microsoft.VisualStudio.Modeling
 			return list;
 		}
 
-		/// <summary>Moves one of the element's links of a role to another position (undoable, raises the order change).</summary>
-		internal void MoveLink(DomainRoleInfo role, int oldIndex, int newIndex)
-		{
-			List<ElementLink> links = GetLinkList(role, true);
-			newIndex = Math.Max(0, Math.Min(newIndex, links.Count - 1));
-			if (oldIndex == newIndex) return;
-			Store.CheckInTransaction();
-			ElementLink link = links[oldIndex];
-			links.RemoveAt(oldIndex);
-			links.Insert(newIndex, link);
-			Store.TransactionManager.RecordUndo(delegate
-			{
-				links.Remove(link);
-				links.Insert(oldIndex, link);
-			});
-			Store.NotifyRolePlayerOrderChanged(link, this, role.OppositeDomainRole, oldIndex, newIndex);
-		}
-
 		/// <summary>The links in which this element plays the role, in order.</summary>
 		internal IEnumerable<ElementLink> GetLinks(Guid domainRoleId)
 		{
@@ -188,8 +168,6 @@ namespace Microsoft.VisualStudio.Modeling
 			isDeleting = true;
 			try
 			{
-				OnDeleting();
-				store.NotifyElementDeleting(this);
 				foreach (KeyValuePair<DomainRoleInfo, List<ElementLink>> entry in roleLinks.ToList())
 				{
 					foreach (ElementLink link in entry.Value.ToList())
@@ -216,16 +194,7 @@ namespace Microsoft.VisualStudio.Modeling
 			{
 				isDeleting = false;
 			}
-			OnDeleted();
 			store.NotifyElementDeleted(this);
-		}
-
-		protected virtual void OnDeleting()
-		{
-		}
-
-		protected virtual void OnDeleted()
-		{
 		}
 
 		#endregion
@@ -275,8 +244,6 @@ namespace Microsoft.VisualStudio.Modeling
 	[DomainObjectId("b12dac5b-4536-4c10-ac5c-ed5306d5cb66")]
 	public abstract class ElementLink : ModelElement
 	{
-		public static readonly new Guid DomainClassId = new Guid("b12dac5b-4536-4c10-ac5c-ed5306d5cb66");
-
 		// [0] source, [1] target. They stay readable after the link is deleted.
 		internal readonly ModelElement[] players = new ModelElement[2];
 		private DomainRoleInfo[] roles;
@@ -430,7 +397,7 @@ namespace Microsoft.VisualStudio.Modeling
 	[DomainObjectId("abeead8f-f09b-487f-b702-fa55dc0b6f30")]
 	public abstract class ExtensionElement : ModelElement
 	{
-		public static readonly new Guid DomainClassId = new Guid("abeead8f-f09b-487f-b702-fa55dc0b6f30");
+		public static readonly Guid DomainClassId = new Guid("abeead8f-f09b-487f-b702-fa55dc0b6f30");
 
 		protected ExtensionElement(Partition partition, params PropertyAssignment[] propertyAssignments)
 			: base(partition, propertyAssignments)
@@ -470,7 +437,6 @@ namespace Microsoft.VisualStudio.Modeling
 		private RoleAssignment(Guid domainRoleId)
 		{
 			DomainRoleId = domainRoleId;
-			IsPlaceholder = true;
 		}
 
 		public static RoleAssignment CreatePlaceholderRoleAssignment(Guid domainRoleId)
@@ -483,47 +449,20 @@ namespace Microsoft.VisualStudio.Modeling
 		public ModelElement RolePlayer { get; private set; }
 
 		public Moniker RolePlayerMoniker { get; private set; }
-
-		public bool IsPlaceholder { get; private set; }
 	}
 
-	/// <summary>Creates elements and links by domain class id, through the domain model that owns the class.</summary>
-	public class ElementFactory
+	/// <summary>Holds the pseudo property id that gives a new element its Id.</summary>
+	public static class ElementFactory
 	{
 		/// <summary>Pseudo property id: the assignment's value (a Guid) is the new element's Id.</summary>
 		public static readonly Guid IdPropertyAssignment = new Guid("0a004f6b-92dc-4546-99c1-7fc2d5bdfdd7");
-
-		private readonly Partition partition;
-
-		public ElementFactory(Store store)
-			: this(store.DefaultPartition)
-		{
-		}
-
-		public ElementFactory(Partition partition)
-		{
-			if (partition == null) throw new ArgumentNullException("partition");
-			this.partition = partition;
-		}
-
-		public ModelElement CreateElement(Guid domainClassId, params PropertyAssignment[] propertyAssignments)
-		{
-			DomainClassInfo domainClass = partition.DomainDataDirectory.GetDomainClass(domainClassId);
-			return domainClass.DomainModel.Model.CreateElement(partition, domainClass.ImplementationClass, propertyAssignments ?? new PropertyAssignment[0]);
-		}
-
-		public ElementLink CreateElementLink(Guid domainRelationshipId, params RoleAssignment[] roleAssignments)
-		{
-			DomainRelationshipInfo relationship = partition.DomainDataDirectory.GetDomainRelationship(domainRelationshipId);
-			return relationship.DomainModel.Model.CreateElementLink(partition, relationship.ImplementationClass, roleAssignments, new PropertyAssignment[0]);
-		}
 	}
 
 	/// <summary>
 	/// Live view of the opposite role players of the links in which an element plays a role, in link order.
 	/// Adding creates a link of the role's relationship; removing deletes one.
 	/// </summary>
-	public class LinkedElementCollection<T> : IList<T>, IList where T : ModelElement
+	public class LinkedElementCollection<T> : ICollection<T> where T : ModelElement
 	{
 		private readonly ModelElement sourceElement;
 		private readonly DomainRoleInfo sourceRole;
@@ -535,10 +474,6 @@ namespace Microsoft.VisualStudio.Modeling
 			sourceRole = sourceElement.Store.DomainDataDirectory.GetDomainRole(sourceDomainRoleId);
 		}
 
-		public ModelElement SourceElement { get { return sourceElement; } }
-
-		public DomainRoleInfo SourceDomainRole { get { return sourceRole; } }
-
 		private List<T> Items
 		{
 			get { return sourceElement.GetLinkedElements(sourceRole.Id).OfType<T>().ToList(); }
@@ -548,17 +483,9 @@ namespace Microsoft.VisualStudio.Modeling
 
 		public bool IsReadOnly { get { return false; } }
 
-		public T this[int index]
-		{
-			get { return Items[index]; }
-			set { throw new NotSupportedException(); }
-		}
-
 		public IEnumerator<T> GetEnumerator() { return Items.GetEnumerator(); }
 
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
-
-		public int IndexOf(T item) { return Items.IndexOf(item); }
 
 		public bool Contains(T item) { return Items.Contains(item); }
 
@@ -570,19 +497,6 @@ namespace Microsoft.VisualStudio.Modeling
 			sourceRole.CreateLink(sourceElement, item);
 		}
 
-		public void Insert(int index, T item)
-		{
-			Add(item);
-			List<ElementLink> links = sourceElement.GetLinkList(sourceRole, true);
-			sourceElement.MoveLink(sourceRole, links.Count - 1, index);
-		}
-
-		/// <summary>Moves the link at oldIndex to newIndex among the element's links of this role.</summary>
-		public void Move(int oldIndex, int newIndex)
-		{
-			sourceElement.MoveLink(sourceRole, oldIndex, newIndex);
-		}
-
 		public bool Remove(T item)
 		{
 			int opposite = sourceRole.IsSource ? 1 : 0;
@@ -592,27 +506,10 @@ namespace Microsoft.VisualStudio.Modeling
 			return true;
 		}
 
-		public void RemoveAt(int index) { Remove(this[index]); }
-
 		public void Clear()
 		{
 			foreach (T item in Items) Remove(item);
 		}
-
-		#region IList
-
-		object IList.this[int index] { get { return this[index]; } set { throw new NotSupportedException(); } }
-		bool IList.IsFixedSize { get { return false; } }
-		int IList.Add(object value) { Add((T)value); return Count - 1; }
-		bool IList.Contains(object value) { return Contains(value as T); }
-		int IList.IndexOf(object value) { return IndexOf(value as T); }
-		void IList.Insert(int index, object value) { Insert(index, (T)value); }
-		void IList.Remove(object value) { Remove(value as T); }
-		void ICollection.CopyTo(Array array, int index) { ((ICollection)Items).CopyTo(array, index); }
-		bool ICollection.IsSynchronized { get { return false; } }
-		object ICollection.SyncRoot { get { return this; } }
-
-		#endregion
 	}
 
 	/// <summary>
@@ -625,8 +522,6 @@ namespace Microsoft.VisualStudio.Modeling
 		}
 
 		public abstract Guid DomainPropertyId { get; }
-
-		public abstract Type ValueType { get; }
 
 		public abstract object GetValueAsObject(ModelElement element);
 
@@ -646,8 +541,6 @@ namespace Microsoft.VisualStudio.Modeling
 		public abstract TValue GetValue(TElement element);
 
 		public abstract void SetValue(TElement element, TValue newValue);
-
-		public sealed override Type ValueType { get { return typeof(TValue); } }
 
 		public sealed override object GetValueAsObject(ModelElement element)
 		{
@@ -676,7 +569,6 @@ namespace Microsoft.VisualStudio.Modeling
 		{
 			if (element == null) throw new ArgumentNullException("element");
 			element.Store.CheckInTransaction();
-			OnValueChanging(element, oldValue, newValue);
 		}
 
 		/// <summary>Called after the value is stored.</summary>
@@ -688,13 +580,9 @@ namespace Microsoft.VisualStudio.Modeling
 			{
 				store.TransactionManager.RecordUndo(delegate { SetValue(element, oldValue); });
 				DomainPropertyInfo property = store.DomainDataDirectory.FindDomainProperty(DomainPropertyId);
-				if (property != null && !element.IsDeleted) store.NotifyElementPropertyChanged(element, property, oldValue, newValue);
+				if (property != null && !element.IsDeleted) store.NotifyElementPropertyChanged(element, property);
 			}
 			OnValueChanged(element, oldValue, newValue);
-		}
-
-		protected virtual void OnValueChanging(TElement element, TValue oldValue, TValue newValue)
-		{
 		}
 
 		protected virtual void OnValueChanged(TElement element, TValue oldValue, TValue newValue)
@@ -707,39 +595,17 @@ namespace Microsoft.VisualStudio.Modeling
 	/// <summary>Description of one element of a prototype group (paste, toolbox).</summary>
 	public class ProtoElementBase
 	{
-		public ProtoElementBase(Guid domainClassId)
-		{
-			DomainClassId = domainClassId;
-		}
-
 		public Guid DomainClassId { get; private set; }
 	}
 
 	/// <summary>A group of prototype elements being merged.</summary>
 	public class ElementGroupPrototype
 	{
-		private readonly List<ProtoElementBase> rootProtoElements = new List<ProtoElementBase>();
-
-		public ElementGroupPrototype()
-		{
-		}
-
-		public IList<ProtoElementBase> RootProtoElements { get { return rootProtoElements; } }
 	}
 
 	/// <summary>A group of elements being merged.</summary>
 	public class ElementGroup
 	{
-		private readonly List<ModelElement> rootElements = new List<ModelElement>();
-
-		public ElementGroup(Partition partition)
-		{
-			Partition = partition;
-		}
-
-		public Partition Partition { get; private set; }
-
-		public IList<ModelElement> RootElements { get { return rootElements; } }
 	}
 
 	#endregion

@@ -14,8 +14,7 @@ namespace Microsoft.VisualStudio.Modeling
 	public enum SerializationMessageKind
 	{
 		Error,
-		Warning,
-		Info
+		Warning
 	}
 
 	/// <summary>One message of a load or save.</summary>
@@ -73,11 +72,6 @@ namespace Microsoft.VisualStudio.Modeling
 	{
 		/// <summary>Key of the context in the TransactionContext of the serializing transaction.</summary>
 		public static readonly object TransactionContextKey = new object();
-
-		public SerializationContext(DomainXmlSerializerDirectory directory)
-			: this(directory, string.Empty, new SerializationResult())
-		{
-		}
 
 		public SerializationContext(DomainXmlSerializerDirectory directory, string location, SerializationResult result)
 		{
@@ -153,11 +147,9 @@ namespace Microsoft.VisualStudio.Modeling
 		public DomainXmlSerializerNamespaceEntry(string targetNamespace, Type domainModelType)
 		{
 			TargetNamespace = targetNamespace;
-			DomainModelType = domainModelType;
 		}
 
 		public string TargetNamespace { get; private set; }
-		public Type DomainModelType { get; private set; }
 	}
 
 	/// <summary>Maps domain class ids to the (one) serializer instance of each class.</summary>
@@ -199,14 +191,6 @@ namespace Microsoft.VisualStudio.Modeling
 		public IEnumerable<DomainXmlSerializerNamespaceEntry> Namespaces
 		{
 			get { return behaviors.SelectMany(b => b.Namespaces ?? new DomainXmlSerializerNamespaceEntry[0]); }
-		}
-
-		public void Reset()
-		{
-			foreach (DomainClassXmlSerializer serializer in instances.Values)
-			{
-				serializer.Reset();
-			}
 		}
 	}
 
@@ -382,16 +366,6 @@ namespace Microsoft.VisualStudio.Modeling
 		{
 			return string.Empty;
 		}
-
-		public virtual void ReadRootElement(SerializationContext serializationContext, ModelElement element, XmlReader reader, ISchemaResolver schemaResolver)
-		{
-			Read(serializationContext, element, reader);
-		}
-
-		public virtual void WriteRootElement(SerializationContext serializationContext, ModelElement element, XmlWriter writer)
-		{
-			Write(serializationContext, element, writer, new RootElementSettings { Version = new Version(1, 0, 0, 0) });
-		}
 	}
 
 	/// <summary>Base of the serializer of a domain relationship.</summary>
@@ -468,17 +442,11 @@ namespace Microsoft.VisualStudio.Modeling
 		public MonikerKey(string monikerString, Guid relationshipDomainClassId, Guid domainClassId, Store store)
 		{
 			MonikerString = monikerString;
-			RelationshipDomainClassId = relationshipDomainClassId;
 			DomainClassId = domainClassId;
-			Store = store;
 		}
 
 		public string MonikerString { get; private set; }
-		public Guid RelationshipDomainClassId { get; private set; }
 		public Guid DomainClassId { get; private set; }
-		public Store Store { get; private set; }
-
-		public override string ToString() { return MonikerString; }
 	}
 
 	/// <summary>A reference to an element by name, resolved when the serializing transaction commits.</summary>
@@ -496,8 +464,6 @@ namespace Microsoft.VisualStudio.Modeling
 		public string Location { get; set; }
 		public int Line { get; set; }
 		public int Column { get; set; }
-
-		public override string ToString() { return MonikerKey.MonikerString; }
 	}
 
 	/// <summary>Finds the element a moniker names.</summary>
@@ -598,12 +564,6 @@ namespace Microsoft.VisualStudio.Modeling
 		}
 
 		public void Dispose()
-		{
-			Dispose(true);
-			GC.SuppressFinalize(this);
-		}
-
-		protected virtual void Dispose(bool disposing)
 		{
 			processed = null;
 		}

@@ -169,15 +169,13 @@ namespace Microsoft.VisualStudio.Modeling
 				lineInfo != null ? lineInfo.LineNumber : 0, lineInfo != null ? lineInfo.LinePosition : 0));
 		}
 
-		/// <summary>Copies a validation message into a serialization result (a validation error is an error).</summary>
+		/// <summary>Copies a validation message (an error, the only kind logged) into a serialization result as an error.</summary>
 		public static void AddValidationMessage(SerializationResult serializationResult, ValidationMessage validationMessage)
 		{
 			if (serializationResult == null) throw new ArgumentNullException("serializationResult");
 			if (validationMessage == null) throw new ArgumentNullException("validationMessage");
-			SerializationMessageKind kind = validationMessage.Type == ViolationType.Error ? SerializationMessageKind.Error
-				: validationMessage.Type == ViolationType.Warning ? SerializationMessageKind.Warning : SerializationMessageKind.Info;
 			string text = string.IsNullOrEmpty(validationMessage.Code) ? validationMessage.Description : validationMessage.Code + ": " + validationMessage.Description;
-			serializationResult.AddMessage(new SerializationMessage(kind, text, string.Empty, 0, 0));
+			serializationResult.AddMessage(new SerializationMessage(SerializationMessageKind.Error, text, string.Empty, 0, 0));
 		}
 
 		#endregion

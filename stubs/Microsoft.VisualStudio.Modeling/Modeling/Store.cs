@@ -9,11 +9,10 @@ namespace Microsoft.VisualStudio.Modeling
 	/// <summary>
 	/// The in-memory model store: domain models, elements in partitions, transactions, rules and events.
 	/// </summary>
-	public partial class Store : IDisposable
+	public partial class Store
 	{
 		private readonly List<DomainModel> domainModels = new List<DomainModel>();
 		private readonly Dictionary<Guid, IMonikerResolver> monikerResolvers = new Dictionary<Guid, IMonikerResolver>();
-		internal readonly List<Partition> partitions = new List<Partition>();
 		// Every element of the store, in creation order, and by id.
 		internal readonly List<ModelElement> elements = new List<ModelElement>();
 		internal readonly Dictionary<Guid, ModelElement> elementsById = new Dictionary<Guid, ModelElement>();
@@ -54,18 +53,9 @@ namespace Microsoft.VisualStudio.Modeling
 			DomainDataDirectory.AddDomainModel(model);
 		}
 
-		public IEnumerable<DomainModel> DomainModels { get { return domainModels.AsReadOnly(); } }
-
-		public T GetDomainModel<T>() where T : DomainModel
-		{
-			return domainModels.OfType<T>().FirstOrDefault();
-		}
-
 		public Partition DefaultPartition { get; private set; }
 
 		public Partition DefaultPartitionForClass(Guid domainClassId) { return DefaultPartition; }
-
-		public ReadOnlyCollection<Partition> Partitions { get { return partitions.AsReadOnly(); } }
 
 		public DomainDataDirectory DomainDataDirectory { get; private set; }
 
@@ -108,10 +98,6 @@ namespace Microsoft.VisualStudio.Modeling
 
 		internal IEnumerable<IMonikerResolver> MonikerResolvers { get { return monikerResolvers.Values; } }
 
-		public void Dispose()
-		{
-		}
-
 		#region Element bookkeeping
 
 		/// <summary>Throws unless a transaction is open (the store changes only inside one).</summary>
@@ -153,12 +139,8 @@ namespace Microsoft.VisualStudio.Modeling
 		{
 			if (store == null) throw new ArgumentNullException("store");
 			Store = store;
-			Id = Guid.NewGuid();
 			ElementDirectory = new ElementDirectory(store, this);
-			store.partitions.Add(this);
 		}
-
-		public Guid Id { get; private set; }
 
 		public Store Store { get; private set; }
 
@@ -191,11 +173,6 @@ namespace Microsoft.VisualStudio.Modeling
 			get { return Elements.ToList().AsReadOnly(); }
 		}
 
-		public ReadOnlyCollection<ModelElement> FindElements(Guid domainClassId)
-		{
-			return FindElements(domainClassId, false);
-		}
-
 		public ReadOnlyCollection<ModelElement> FindElements(Guid domainClassId, bool includeDerivedClasses)
 		{
 			DomainClassInfo domainClass = store.DomainDataDirectory.FindDomainClass(domainClassId);
@@ -215,20 +192,6 @@ namespace Microsoft.VisualStudio.Modeling
 		public ReadOnlyCollection<T> FindElements<T>(bool includeDerivedClasses) where T : ModelElement
 		{
 			return Elements.OfType<T>().Where(e => includeDerivedClasses || e.GetType() == typeof(T)).ToList().AsReadOnly();
-		}
-
-		public ModelElement FindElement(Guid id)
-		{
-			ModelElement element;
-			if (store.elementsById.TryGetValue(id, out element) && (partition == null || element.Partition == partition)) return element;
-			return null;
-		}
-
-		public ModelElement GetElement(Guid id)
-		{
-			ModelElement element = FindElement(id);
-			if (element == null) throw new ArgumentException("No element with id " + id + " in the store.", "id");
-			return element;
 		}
 	}
 }

@@ -18,27 +18,15 @@ namespace Microsoft.VisualStudio.Modeling
 			this.store = store;
 		}
 
-		public Store Store { get { return store; } }
-
-		public Transaction BeginTransaction()
-		{
-			return BeginTransaction(string.Empty, false, null);
-		}
-
 		public Transaction BeginTransaction(string transactionName)
 		{
 			return BeginTransaction(transactionName, false, null);
 		}
 
-		public Transaction BeginTransaction(string transactionName, bool isSerializing)
-		{
-			return BeginTransaction(transactionName, isSerializing, null);
-		}
-
 		public Transaction BeginTransaction(string transactionName, bool isSerializing, TransactionContext context)
 		{
 			if (store.InUndoRedoOrRollback) throw new InvalidOperationException("A transaction cannot be opened during a rollback.");
-			Transaction transaction = new Transaction(store, CurrentTransaction, transactionName, isSerializing, context);
+			Transaction transaction = new Transaction(store, CurrentTransaction, isSerializing, context);
 			open.Add(transaction);
 			return transaction;
 		}
@@ -68,27 +56,20 @@ namespace Microsoft.VisualStudio.Modeling
 		internal readonly List<QueuedRule> topLevelCommitRules = new List<QueuedRule>();
 		internal readonly List<Action> events = new List<Action>();
 
-		internal Transaction(Store store, Transaction parent, string name, bool isSerializing, TransactionContext context)
+		internal Transaction(Store store, Transaction parent, bool isSerializing, TransactionContext context)
 		{
 			this.store = store;
 			Parent = parent;
-			Name = name ?? string.Empty;
 			IsSerializing = isSerializing;
 			Context = context ?? new TransactionContext();
 			IsActive = true;
 		}
-
-		public Store Store { get { return store; } }
-
-		public string Name { get; private set; }
 
 		public bool IsSerializing { get; private set; }
 
 		public TransactionContext Context { get; private set; }
 
 		public Transaction Parent { get; private set; }
-
-		public bool IsNested { get { return Parent != null; } }
 
 		public Transaction TopLevelTransaction
 		{
@@ -101,8 +82,6 @@ namespace Microsoft.VisualStudio.Modeling
 		}
 
 		public bool IsActive { get; private set; }
-
-		public bool HasPendingChanges { get { return undo.Count > 0; } }
 
 		public void Commit()
 		{
@@ -218,11 +197,6 @@ namespace Microsoft.VisualStudio.Modeling
 		public virtual void ElementDeleted(ElementDeletedEventArgs e) { }
 	}
 
-	public abstract class DeletingRule : Rule
-	{
-		public virtual void ElementDeleting(ElementDeletingEventArgs e) { }
-	}
-
 	public abstract class ChangeRule : Rule
 	{
 		public virtual void ElementPropertyChanged(ElementPropertyChangedEventArgs e) { }
@@ -269,17 +243,12 @@ namespace Microsoft.VisualStudio.Modeling
 			foreach (RegisteredRule rule in rules.Where(r => r.Rule.GetType() == ruleType)) rule.Enabled = false;
 		}
 
-		public bool IsRuleEnabled(Type ruleType)
-		{
-			return rules.Any(r => r.Rule.GetType() == ruleType && r.Enabled);
-		}
-
 		/// <summary>Fires, or queues by their fire time, the enabled rules of kind TRule that apply to element.</summary>
 		internal void Fire<TRule>(ModelElement element, bool skipIfDeleted, Action<TRule> invoke) where TRule : Rule
 		{
 			Type elementType = element.GetType();
 			HashSet<Rule> fired = new HashSet<Rule>();
-			foreach (RegisteredRule registered in rules.Where(r => r.Enabled && r.Rule is TRule && r.RuleOn.TypeRuleIsDefinedOn.IsAssignableFrom(elementType)).OrderBy(r => r.RuleOn.Priority).ToList())
+			foreach (RegisteredRule registered in rules.Where(r => r.Enabled && r.Rule is TRule && r.RuleOn.TypeRuleIsDefinedOn.IsAssignableFrom(elementType)).ToList())
 			{
 				if (!fired.Add(registered.Rule)) continue;
 				TRule rule = (TRule)registered.Rule;
@@ -290,9 +259,6 @@ namespace Microsoft.VisualStudio.Modeling
 				});
 				switch (registered.RuleOn.FireTime)
 				{
-					case TimeToFire.Inline:
-						queued.Fire();
-						break;
 					case TimeToFire.LocalCommit:
 						current.localCommitRules.Add(queued);
 						break;
@@ -350,36 +316,24 @@ namespace Microsoft.VisualStudio.Modeling
 	{
 		public ElementAddedEventArgs(ModelElement element) { ModelElement = element; }
 		public ModelElement ModelElement { get; private set; }
-		public Guid DomainClassId { get { return ModelElement.GetDomainClass().Id; } }
 	}
 
 	public class ElementDeletedEventArgs : EventArgs
 	{
 		public ElementDeletedEventArgs(ModelElement element) { ModelElement = element; }
 		public ModelElement ModelElement { get; private set; }
-		public Guid DomainClassId { get { return ModelElement.GetDomainClass().Id; } }
-	}
-
-	public class ElementDeletingEventArgs : EventArgs
-	{
-		public ElementDeletingEventArgs(ModelElement element) { ModelElement = element; }
-		public ModelElement ModelElement { get; private set; }
 	}
 
 	public class ElementPropertyChangedEventArgs : EventArgs
 	{
-		public ElementPropertyChangedEventArgs(ModelElement element, DomainPropertyInfo domainProperty, object oldValue, object newValue)
+		public ElementPropertyChangedEventArgs(ModelElement element, DomainPropertyInfo domainProperty)
 		{
 			ModelElement = element;
 			DomainProperty = domainProperty;
-			OldValue = oldValue;
-			NewValue = newValue;
 		}
 
 		public ModelElement ModelElement { get; private set; }
 		public DomainPropertyInfo DomainProperty { get; private set; }
-		public object OldValue { get; private set; }
-		public object NewValue { get; private set; }
 	}
 
 	public class RolePlayerChangedEventArgs : EventArgs
@@ -401,20 +355,7 @@ namespace Microsoft.VisualStudio.Modeling
 
 	public class RolePlayerOrderChangedEventArgs : EventArgs
 	{
-		public RolePlayerOrderChangedEventArgs(ElementLink link, ModelElement sourceElement, DomainRoleInfo counterpartDomainRole, int oldOrdinal, int newOrdinal)
-		{
-			Link = link;
-			SourceElement = sourceElement;
-			CounterpartDomainRole = counterpartDomainRole;
-			OldOrdinal = oldOrdinal;
-			NewOrdinal = newOrdinal;
-		}
-
 		public ElementLink Link { get; private set; }
-		public ModelElement SourceElement { get; private set; }
-		public DomainRoleInfo CounterpartDomainRole { get; private set; }
-		public int OldOrdinal { get; private set; }
-		public int NewOrdinal { get; private set; }
 	}
 
 	/// <summary>Subscribers to one kind of store event.</summary>
@@ -485,13 +426,6 @@ namespace Microsoft.VisualStudio.Modeling
 			RuleManager.Fire<AddRule>(element, true, rule => rule.ElementAdded(args));
 		}
 
-		internal void NotifyElementDeleting(ModelElement element)
-		{
-			if (InUndoRedoOrRollback) return;
-			ElementDeletingEventArgs args = new ElementDeletingEventArgs(element);
-			RuleManager.Fire<DeletingRule>(element, false, rule => rule.ElementDeleting(args));
-		}
-
 		internal void NotifyElementDeleted(ModelElement element)
 		{
 			if (InUndoRedoOrRollback) return;
@@ -500,10 +434,10 @@ namespace Microsoft.VisualStudio.Modeling
 			RuleManager.Fire<DeleteRule>(element, false, rule => rule.ElementDeleted(args));
 		}
 
-		internal void NotifyElementPropertyChanged(ModelElement element, DomainPropertyInfo property, object oldValue, object newValue)
+		internal void NotifyElementPropertyChanged(ModelElement element, DomainPropertyInfo property)
 		{
 			if (InUndoRedoOrRollback) return;
-			ElementPropertyChangedEventArgs args = new ElementPropertyChangedEventArgs(element, property, oldValue, newValue);
+			ElementPropertyChangedEventArgs args = new ElementPropertyChangedEventArgs(element, property);
 			QueueEvent(delegate { EventManagerDirectory.ElementPropertyChanged.Raise(this, args); });
 			RuleManager.Fire<ChangeRule>(element, true, rule => rule.ElementPropertyChanged(args));
 		}
@@ -514,14 +448,6 @@ namespace Microsoft.VisualStudio.Modeling
 			RolePlayerChangedEventArgs args = new RolePlayerChangedEventArgs(link, role, oldRolePlayer, newRolePlayer);
 			QueueEvent(delegate { EventManagerDirectory.RolePlayerChanged.Raise(this, args); });
 			RuleManager.Fire<RolePlayerChangeRule>(link, true, rule => rule.RolePlayerChanged(args));
-		}
-
-		internal void NotifyRolePlayerOrderChanged(ElementLink link, ModelElement sourceElement, DomainRoleInfo counterpartRole, int oldOrdinal, int newOrdinal)
-		{
-			if (InUndoRedoOrRollback) return;
-			RolePlayerOrderChangedEventArgs args = new RolePlayerOrderChangedEventArgs(link, sourceElement, counterpartRole, oldOrdinal, newOrdinal);
-			QueueEvent(delegate { EventManagerDirectory.RolePlayerOrderChanged.Raise(this, args); });
-			RuleManager.Fire<RolePlayerPositionChangeRule>(link, true, rule => rule.RolePlayerPositionChanged(args));
 		}
 
 		#endregion

@@ -13,25 +13,20 @@ namespace Microsoft.VisualStudio.Modeling.Validation
 		Open = 1,
 		Save = 2,
 		Menu = 4,
-		Load = 8,
-		Custom = 16
+		Load = 8
 	}
 
 	public enum ValidationState
 	{
-		Enabled,
-		Disabled,
-		Inherited
+		Enabled
 	}
 
 	public enum ViolationType
 	{
-		Error,
-		Warning,
-		Message
+		Error
 	}
 
-	/// <summary>Turns validation on or off for a domain class (and, unless they say otherwise, its subclasses).</summary>
+	/// <summary>Turns validation on for a domain class and its subclasses.</summary>
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = true)]
 	public sealed class ValidationStateAttribute : Attribute
 	{
@@ -74,27 +69,14 @@ namespace Microsoft.VisualStudio.Modeling.Validation
 	{
 		private readonly ValidationController controller;
 
-		internal ValidationContext(ValidationController controller, ValidationCategories categories)
+		internal ValidationContext(ValidationController controller)
 		{
 			this.controller = controller;
-			Categories = categories;
 		}
-
-		public ValidationCategories Categories { get; private set; }
 
 		public void LogError(string description, string code, params ModelElement[] elements)
 		{
 			LogViolation(ViolationType.Error, description, code, elements);
-		}
-
-		public void LogWarning(string description, string code, params ModelElement[] elements)
-		{
-			LogViolation(ViolationType.Warning, description, code, elements);
-		}
-
-		public void LogMessage(string description, string code, params ModelElement[] elements)
-		{
-			LogViolation(ViolationType.Message, description, code, elements);
 		}
 
 		public void LogViolation(ViolationType type, string description, string code, params ModelElement[] elements)
@@ -153,16 +135,11 @@ namespace Microsoft.VisualStudio.Modeling.Validation
 			return Validate(partition.ElementDirectory.AllElements, categories);
 		}
 
-		public bool Validate(ModelElement element, ValidationCategories categories)
-		{
-			return Validate(new ModelElement[] { element }, categories);
-		}
-
 		public bool Validate(IEnumerable<ModelElement> elements, ValidationCategories categories)
 		{
 			if (elements == null) throw new ArgumentNullException("elements");
 			messages.Clear();
-			ValidationContext context = new ValidationContext(this, categories);
+			ValidationContext context = new ValidationContext(this);
 			foreach (ModelElement element in elements.ToList())
 			{
 				if (element.IsDeleted || !IsEnabled(element.GetType())) continue;
@@ -195,7 +172,7 @@ namespace Microsoft.VisualStudio.Modeling.Validation
 			for (; type != null; type = type.BaseType)
 			{
 				ValidationStateAttribute state = (ValidationStateAttribute)Attribute.GetCustomAttribute(type, typeof(ValidationStateAttribute), false);
-				if (state != null && state.State != ValidationState.Inherited) return state.State == ValidationState.Enabled;
+				if (state != null) return state.State == ValidationState.Enabled;
 			}
 			return false;
 		}
