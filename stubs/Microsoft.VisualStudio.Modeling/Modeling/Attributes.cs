@@ -35,8 +35,7 @@ namespace Microsoft.VisualStudio.Modeling
 		public string PropertyDisplayNameKey { get; set; }
 		public Multiplicity Multiplicity { get; set; }
 		public bool PropagatesDelete { get; set; }
-		/// <summary>A PropagatesCopyOption, or a bool in older code.</summary>
-		public object PropagatesCopy { get; set; }
+		public PropagatesCopyOption PropagatesCopy { get; set; }
 	}
 
 	/// <summary>A domain model that must be loaded before the one carrying this attribute.</summary>

@@ -428,14 +428,7 @@ namespace Microsoft.VisualStudio.Modeling
 			RolePlayer = rolePlayer;
 			IsSource = attribute.Order == DomainRoleOrder.Source;
 			PropagatesDelete = attribute.PropagatesDelete;
-			if (attribute.PropagatesCopy is PropagatesCopyOption)
-			{
-				PropagatesCopy = (PropagatesCopyOption)attribute.PropagatesCopy;
-			}
-			else if (attribute.PropagatesCopy is bool)
-			{
-				PropagatesCopy = (bool)attribute.PropagatesCopy ? PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer : PropagatesCopyOption.DoNotPropagateCopy;
-			}
+			PropagatesCopy = attribute.PropagatesCopy;
 			if (rolePlayer != null) rolePlayer.localRolesPlayed.Add(this);
 		}
 
