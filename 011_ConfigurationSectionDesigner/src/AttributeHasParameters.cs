@@ -37,38 +37,6 @@ namespace ConfigurationSectionDesigner
 
 		/// <summary>
 		/// Constructor
-		/// Creates a AttributeHasParameters link in the same Partition as the given Attribute
-		/// </summary>
-		/// <param name="source">Attribute to use as the source of the relationship.</param>
-		/// <param name="target">AttributeParameter to use as the target of the relationship.</param>
-		public AttributeHasParameters(global::ConfigurationSectionDesigner.Attribute source, global::ConfigurationSectionDesigner.AttributeParameter target)
-			: base((source != null ? source.Partition : null), new DslModeling::RoleAssignment[]{new DslModeling::RoleAssignment(global::ConfigurationSectionDesigner.AttributeHasParameters.AttributeDomainRoleId, source), new DslModeling::RoleAssignment(global::ConfigurationSectionDesigner.AttributeHasParameters.AttributeParameterDomainRoleId, target)}, null)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
-		/// <param name="store">Store where new link is to be created.</param>
-		/// <param name="roleAssignments">List of relationship role assignments.</param>
-		public AttributeHasParameters(DslModeling::Store store, params DslModeling::RoleAssignment[] roleAssignments)
-			: base(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, null)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
-		/// <param name="store">Store where new link is to be created.</param>
-		/// <param name="roleAssignments">List of relationship role assignments.</param>
-		/// <param name="propertyAssignments">List of properties assignments to set on the new link.</param>
-		public AttributeHasParameters(DslModeling::Store store, DslModeling::RoleAssignment[] roleAssignments, DslModeling::PropertyAssignment[] propertyAssignments)
-			: base(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, propertyAssignments)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
 		/// </summary>
 		/// <param name="partition">Partition where new link is to be created.</param>
 		/// <param name="roleAssignments">List of relationship role assignments.</param>
@@ -137,96 +105,12 @@ namespace ConfigurationSectionDesigner
 		#region Parameters role accessors
 
 		/// <summary>
-		/// Gets a list of Parameters.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.AttributeParameter> GetParameters(global::ConfigurationSectionDesigner.Attribute element)
-		{
-			return GetRoleCollection<DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.AttributeParameter>, global::ConfigurationSectionDesigner.AttributeParameter>(element, global::ConfigurationSectionDesigner.AttributeHasParameters.AttributeDomainRoleId);
-		}
-
-		/// <summary>
 		/// Gets the links to Parameters.
 		/// </summary>
 		[global::System.Diagnostics.DebuggerStepThrough]
 		public static global::System.Collections.ObjectModel.ReadOnlyCollection<global::ConfigurationSectionDesigner.AttributeHasParameters> GetLinksToParameters(global::ConfigurationSectionDesigner.Attribute attributeInstance)
 		{
 			return DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.AttributeHasParameters>(attributeInstance, global::ConfigurationSectionDesigner.AttributeHasParameters.AttributeDomainRoleId);
-		}
-		#endregion
-		#region Attribute role accessors
-
-		/// <summary>
-		/// Gets Attribute.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.Attribute GetAttribute(global::ConfigurationSectionDesigner.AttributeParameter element)
-		{
-			return DslModeling::DomainRoleInfo.GetLinkedElement(element, global::ConfigurationSectionDesigner.AttributeHasParameters.AttributeParameterDomainRoleId) as global::ConfigurationSectionDesigner.Attribute;
-		}
-
-		/// <summary>
-		/// Sets Attribute.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static void SetAttribute(global::ConfigurationSectionDesigner.AttributeParameter element, global::ConfigurationSectionDesigner.Attribute newAttribute)
-		{
-			DslModeling::DomainRoleInfo.SetLinkedElement(element, global::ConfigurationSectionDesigner.AttributeHasParameters.AttributeParameterDomainRoleId, newAttribute);
-		}
-
-		/// <summary>
-		/// Gets the link to Attribute, or null when there is none.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.AttributeHasParameters GetLinkToAttribute(global::ConfigurationSectionDesigner.AttributeParameter attributeParameterInstance)
-		{
-			global::System.Collections.Generic.IList<global::ConfigurationSectionDesigner.AttributeHasParameters> links = DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.AttributeHasParameters>(attributeParameterInstance, global::ConfigurationSectionDesigner.AttributeHasParameters.AttributeParameterDomainRoleId);
-			global::System.Diagnostics.Debug.Assert(links.Count <= 1, "Multiplicity of AttributeParameter not obeyed.");
-			if (links.Count == 0)
-			{
-				return null;
-			}
-			else
-			{
-				return links[0];
-			}
-		}
-		#endregion
-		#region Source-target link accessors
-
-		/// <summary>
-		/// Gets the links between the specified <paramref name="source"/> and <paramref name="target"/>.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::System.Collections.ObjectModel.ReadOnlyCollection<global::ConfigurationSectionDesigner.AttributeHasParameters> GetLinks(global::ConfigurationSectionDesigner.Attribute source, global::ConfigurationSectionDesigner.AttributeParameter target)
-		{
-			global::System.Collections.Generic.List<global::ConfigurationSectionDesigner.AttributeHasParameters> outLinks = new global::System.Collections.Generic.List<global::ConfigurationSectionDesigner.AttributeHasParameters>();
-			global::System.Collections.Generic.IList<global::ConfigurationSectionDesigner.AttributeHasParameters> links = DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.AttributeHasParameters>(source, global::ConfigurationSectionDesigner.AttributeHasParameters.AttributeDomainRoleId);
-			foreach (global::ConfigurationSectionDesigner.AttributeHasParameters link in links)
-			{
-				if (target.Equals(link.AttributeParameter))
-				{
-					outLinks.Add(link);
-				}
-			}
-			return outLinks.AsReadOnly();
-		}
-
-		/// <summary>
-		/// Gets the first link between the specified <paramref name="source"/> and <paramref name="target"/>, or null.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.AttributeHasParameters GetLink(global::ConfigurationSectionDesigner.Attribute source, global::ConfigurationSectionDesigner.AttributeParameter target)
-		{
-			global::System.Collections.Generic.IList<global::ConfigurationSectionDesigner.AttributeHasParameters> links = DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.AttributeHasParameters>(source, global::ConfigurationSectionDesigner.AttributeHasParameters.AttributeDomainRoleId);
-			foreach (global::ConfigurationSectionDesigner.AttributeHasParameters link in links)
-			{
-				if (target.Equals(link.AttributeParameter))
-				{
-					return link;
-				}
-			}
-			return null;
 		}
 		#endregion
 	}

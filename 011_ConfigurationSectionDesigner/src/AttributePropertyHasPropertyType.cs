@@ -37,38 +37,6 @@ namespace ConfigurationSectionDesigner
 
 		/// <summary>
 		/// Constructor
-		/// Creates a AttributePropertyHasPropertyType link in the same Partition as the given AttributeProperty
-		/// </summary>
-		/// <param name="source">AttributeProperty to use as the source of the relationship.</param>
-		/// <param name="target">TypeDefinition to use as the target of the relationship.</param>
-		public AttributePropertyHasPropertyType(global::ConfigurationSectionDesigner.AttributeProperty source, global::ConfigurationSectionDesigner.TypeDefinition target)
-			: base((source != null ? source.Partition : null), new DslModeling::RoleAssignment[]{new DslModeling::RoleAssignment(global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType.AttributePropertyDomainRoleId, source), new DslModeling::RoleAssignment(global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType.TypeDefinitionDomainRoleId, target)}, null)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
-		/// <param name="store">Store where new link is to be created.</param>
-		/// <param name="roleAssignments">List of relationship role assignments.</param>
-		public AttributePropertyHasPropertyType(DslModeling::Store store, params DslModeling::RoleAssignment[] roleAssignments)
-			: base(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, null)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
-		/// <param name="store">Store where new link is to be created.</param>
-		/// <param name="roleAssignments">List of relationship role assignments.</param>
-		/// <param name="propertyAssignments">List of properties assignments to set on the new link.</param>
-		public AttributePropertyHasPropertyType(DslModeling::Store store, DslModeling::RoleAssignment[] roleAssignments, DslModeling::PropertyAssignment[] propertyAssignments)
-			: base(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, propertyAssignments)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
 		/// </summary>
 		/// <param name="partition">Partition where new link is to be created.</param>
 		/// <param name="roleAssignments">List of relationship role assignments.</param>
@@ -137,24 +105,6 @@ namespace ConfigurationSectionDesigner
 		#region Type role accessors
 
 		/// <summary>
-		/// Gets Type.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.TypeDefinition GetType(global::ConfigurationSectionDesigner.AttributeProperty element)
-		{
-			return DslModeling::DomainRoleInfo.GetLinkedElement(element, global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType.AttributePropertyDomainRoleId) as global::ConfigurationSectionDesigner.TypeDefinition;
-		}
-
-		/// <summary>
-		/// Sets Type.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static void SetType(global::ConfigurationSectionDesigner.AttributeProperty element, global::ConfigurationSectionDesigner.TypeDefinition newTypeDefinition)
-		{
-			DslModeling::DomainRoleInfo.SetLinkedElement(element, global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType.AttributePropertyDomainRoleId, newTypeDefinition);
-		}
-
-		/// <summary>
 		/// Gets the link to Type, or null when there is none.
 		/// </summary>
 		[global::System.Diagnostics.DebuggerStepThrough]
@@ -170,63 +120,6 @@ namespace ConfigurationSectionDesigner
 			{
 				return links[0];
 			}
-		}
-		#endregion
-		#region ReferringAttributeProperties role accessors
-
-		/// <summary>
-		/// Gets a list of ReferringAttributeProperties.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.AttributeProperty> GetReferringAttributeProperties(global::ConfigurationSectionDesigner.TypeDefinition element)
-		{
-			return GetRoleCollection<DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.AttributeProperty>, global::ConfigurationSectionDesigner.AttributeProperty>(element, global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType.TypeDefinitionDomainRoleId);
-		}
-
-		/// <summary>
-		/// Gets the links to ReferringAttributeProperties.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::System.Collections.ObjectModel.ReadOnlyCollection<global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType> GetLinksToReferringAttributeProperties(global::ConfigurationSectionDesigner.TypeDefinition typeDefinitionInstance)
-		{
-			return DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType>(typeDefinitionInstance, global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType.TypeDefinitionDomainRoleId);
-		}
-		#endregion
-		#region Source-target link accessors
-
-		/// <summary>
-		/// Gets the links between the specified <paramref name="source"/> and <paramref name="target"/>.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::System.Collections.ObjectModel.ReadOnlyCollection<global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType> GetLinks(global::ConfigurationSectionDesigner.AttributeProperty source, global::ConfigurationSectionDesigner.TypeDefinition target)
-		{
-			global::System.Collections.Generic.List<global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType> outLinks = new global::System.Collections.Generic.List<global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType>();
-			global::System.Collections.Generic.IList<global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType> links = DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType>(source, global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType.AttributePropertyDomainRoleId);
-			foreach (global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType link in links)
-			{
-				if (target.Equals(link.TypeDefinition))
-				{
-					outLinks.Add(link);
-				}
-			}
-			return outLinks.AsReadOnly();
-		}
-
-		/// <summary>
-		/// Gets the first link between the specified <paramref name="source"/> and <paramref name="target"/>, or null.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType GetLink(global::ConfigurationSectionDesigner.AttributeProperty source, global::ConfigurationSectionDesigner.TypeDefinition target)
-		{
-			global::System.Collections.Generic.IList<global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType> links = DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType>(source, global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType.AttributePropertyDomainRoleId);
-			foreach (global::ConfigurationSectionDesigner.AttributePropertyHasPropertyType link in links)
-			{
-				if (target.Equals(link.TypeDefinition))
-				{
-					return link;
-				}
-			}
-			return null;
 		}
 		#endregion
 	}

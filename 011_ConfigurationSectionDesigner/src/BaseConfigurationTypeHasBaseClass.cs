@@ -49,27 +49,6 @@ namespace ConfigurationSectionDesigner
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		/// <param name="store">Store where new link is to be created.</param>
-		/// <param name="roleAssignments">List of relationship role assignments.</param>
-		public BaseConfigurationTypeHasBaseClass(DslModeling::Store store, params DslModeling::RoleAssignment[] roleAssignments)
-			: base(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, null)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
-		/// <param name="store">Store where new link is to be created.</param>
-		/// <param name="roleAssignments">List of relationship role assignments.</param>
-		/// <param name="propertyAssignments">List of properties assignments to set on the new link.</param>
-		public BaseConfigurationTypeHasBaseClass(DslModeling::Store store, DslModeling::RoleAssignment[] roleAssignments, DslModeling::PropertyAssignment[] propertyAssignments)
-			: base(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, propertyAssignments)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
 		/// <param name="partition">Partition where new link is to be created.</param>
 		/// <param name="roleAssignments">List of relationship role assignments.</param>
 		public BaseConfigurationTypeHasBaseClass(DslModeling::Partition partition, params DslModeling::RoleAssignment[] roleAssignments)
@@ -137,24 +116,6 @@ namespace ConfigurationSectionDesigner
 		#region BaseClass role accessors
 
 		/// <summary>
-		/// Gets BaseClass.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.BaseConfigurationType GetBaseClass(global::ConfigurationSectionDesigner.BaseConfigurationType element)
-		{
-			return DslModeling::DomainRoleInfo.GetLinkedElement(element, global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass.SourceBaseConfigurationTypeDomainRoleId) as global::ConfigurationSectionDesigner.BaseConfigurationType;
-		}
-
-		/// <summary>
-		/// Sets BaseClass.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static void SetBaseClass(global::ConfigurationSectionDesigner.BaseConfigurationType element, global::ConfigurationSectionDesigner.BaseConfigurationType newBaseConfigurationType)
-		{
-			DslModeling::DomainRoleInfo.SetLinkedElement(element, global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass.SourceBaseConfigurationTypeDomainRoleId, newBaseConfigurationType);
-		}
-
-		/// <summary>
 		/// Gets the link to BaseClass, or null when there is none.
 		/// </summary>
 		[global::System.Diagnostics.DebuggerStepThrough]
@@ -170,26 +131,6 @@ namespace ConfigurationSectionDesigner
 			{
 				return links[0];
 			}
-		}
-		#endregion
-		#region DerivedClasses role accessors
-
-		/// <summary>
-		/// Gets a list of DerivedClasses.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.BaseConfigurationType> GetDerivedClasses(global::ConfigurationSectionDesigner.BaseConfigurationType element)
-		{
-			return GetRoleCollection<DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.BaseConfigurationType>, global::ConfigurationSectionDesigner.BaseConfigurationType>(element, global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass.TargetBaseConfigurationTypeDomainRoleId);
-		}
-
-		/// <summary>
-		/// Gets the links to DerivedClasses.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::System.Collections.ObjectModel.ReadOnlyCollection<global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass> GetLinksToDerivedClasses(global::ConfigurationSectionDesigner.BaseConfigurationType baseConfigurationTypeInstance)
-		{
-			return DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass>(baseConfigurationTypeInstance, global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass.TargetBaseConfigurationTypeDomainRoleId);
 		}
 		#endregion
 		#region Source-target link accessors
@@ -210,23 +151,6 @@ namespace ConfigurationSectionDesigner
 				}
 			}
 			return outLinks.AsReadOnly();
-		}
-
-		/// <summary>
-		/// Gets the first link between the specified <paramref name="source"/> and <paramref name="target"/>, or null.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass GetLink(global::ConfigurationSectionDesigner.BaseConfigurationType source, global::ConfigurationSectionDesigner.BaseConfigurationType target)
-		{
-			global::System.Collections.Generic.IList<global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass> links = DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass>(source, global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass.SourceBaseConfigurationTypeDomainRoleId);
-			foreach (global::ConfigurationSectionDesigner.BaseConfigurationTypeHasBaseClass link in links)
-			{
-				if (target.Equals(link.TargetBaseConfigurationType))
-				{
-					return link;
-				}
-			}
-			return null;
 		}
 		#endregion
 	}

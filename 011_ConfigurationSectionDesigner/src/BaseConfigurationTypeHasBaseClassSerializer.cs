@@ -4,11 +4,8 @@ using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
-using System.IO;
-using System.Linq;
 using System.Xml;
 using Microsoft.VisualStudio.Modeling;
-using Microsoft.VisualStudio.Modeling.Diagrams;
 
 namespace ConfigurationSectionDesigner
 {
@@ -893,39 +890,6 @@ namespace ConfigurationSectionDesigner
 		{
 			// invoke base class method
 			base.WriteElements(serializationContext, element, writer);
-		}
-		#endregion
-
-		#region SerializesId
-		/// <summary>
-		/// We don't serialize the BaseConfigurationTypeHasBaseClass element's ID because we serialize it with
-		/// either a fully qualified moniker or a scoped moniker, and ID is not required.
-		/// </summary>
-		/// <returns>True when ID is to be serialized.</returns>
-		public override bool SerializesId
-		{
-			get
-			{
-				// No Id is written, so identity on load comes only from the source element and the
-				// base class moniker.
-				return false;
-			}
-		}
-		#endregion
-		#region UsesFullForm
-		/// <summary>
-		/// We don't serialize the BaseConfigurationTypeHasBaseClass element in its full form
-		/// because we serialize it with either a fully qualified or scoped moniker.
-		/// </summary>
-		/// <returns>True when fully qualified element name is serialized.</returns>
-		public override bool UsesFullForm
-		{
-			get
-			{
-				// False keeps the compact form, in which the base class moniker appears directly
-				// inside the link tag.
-				return false;
-			}
 		}
 		#endregion
 		#endregion

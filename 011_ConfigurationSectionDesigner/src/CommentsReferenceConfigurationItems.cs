@@ -50,27 +50,6 @@ namespace ConfigurationSectionDesigner
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		/// <param name="store">Store where new link is to be created.</param>
-		/// <param name="roleAssignments">List of relationship role assignments.</param>
-		public CommentsReferenceConfigurationItems(DslModeling::Store store, params DslModeling::RoleAssignment[] roleAssignments)
-			: base(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, null)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
-		/// <param name="store">Store where new link is to be created.</param>
-		/// <param name="roleAssignments">List of relationship role assignments.</param>
-		/// <param name="propertyAssignments">List of properties assignments to set on the new link.</param>
-		public CommentsReferenceConfigurationItems(DslModeling::Store store, DslModeling::RoleAssignment[] roleAssignments, DslModeling::PropertyAssignment[] propertyAssignments)
-			: base(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, propertyAssignments)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
 		/// <param name="partition">Partition where new link is to be created.</param>
 		/// <param name="roleAssignments">List of relationship role assignments.</param>
 		public CommentsReferenceConfigurationItems(DslModeling::Partition partition, params DslModeling::RoleAssignment[] roleAssignments)
@@ -138,41 +117,12 @@ namespace ConfigurationSectionDesigner
 		#region Subjects role accessors
 
 		/// <summary>
-		/// Gets a list of Subjects.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.BaseConfigurationType> GetSubjects(global::ConfigurationSectionDesigner.Comment element)
-		{
-			return GetRoleCollection<DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.BaseConfigurationType>, global::ConfigurationSectionDesigner.BaseConfigurationType>(element, global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems.CommentDomainRoleId);
-		}
-
-		/// <summary>
 		/// Gets the links to Subjects.
 		/// </summary>
 		[global::System.Diagnostics.DebuggerStepThrough]
 		public static global::System.Collections.ObjectModel.ReadOnlyCollection<global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems> GetLinksToSubjects(global::ConfigurationSectionDesigner.Comment commentInstance)
 		{
 			return DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems>(commentInstance, global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems.CommentDomainRoleId);
-		}
-		#endregion
-		#region Comments role accessors
-
-		/// <summary>
-		/// Gets a list of Comments.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.Comment> GetComments(global::ConfigurationSectionDesigner.BaseConfigurationType element)
-		{
-			return GetRoleCollection<DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.Comment>, global::ConfigurationSectionDesigner.Comment>(element, global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems.SubjectDomainRoleId);
-		}
-
-		/// <summary>
-		/// Gets the links to Comments.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::System.Collections.ObjectModel.ReadOnlyCollection<global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems> GetLinksToComments(global::ConfigurationSectionDesigner.BaseConfigurationType baseConfigurationTypeInstance)
-		{
-			return DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems>(baseConfigurationTypeInstance, global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems.SubjectDomainRoleId);
 		}
 		#endregion
 		#region Source-target link accessors
@@ -193,23 +143,6 @@ namespace ConfigurationSectionDesigner
 				}
 			}
 			return outLinks.AsReadOnly();
-		}
-
-		/// <summary>
-		/// Gets the first link between the specified <paramref name="source"/> and <paramref name="target"/>, or null.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems GetLink(global::ConfigurationSectionDesigner.Comment source, global::ConfigurationSectionDesigner.BaseConfigurationType target)
-		{
-			global::System.Collections.Generic.IList<global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems> links = DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems>(source, global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems.CommentDomainRoleId);
-			foreach (global::ConfigurationSectionDesigner.CommentsReferenceConfigurationItems link in links)
-			{
-				if (target.Equals(link.Subject))
-				{
-					return link;
-				}
-			}
-			return null;
 		}
 		#endregion
 	}

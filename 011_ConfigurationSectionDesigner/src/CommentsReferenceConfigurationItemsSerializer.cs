@@ -7,7 +7,6 @@ namespace ConfigurationSectionDesigner
 	using System.Globalization;
 	using System.Xml;
 	using Microsoft.VisualStudio.Modeling;
-	using Microsoft.VisualStudio.Modeling.Diagrams;
 
 	#region CommentsReferenceConfigurationItemsSerializer
 	/// <summary>
@@ -836,17 +835,6 @@ namespace ConfigurationSectionDesigner
 			return monikerString;
 		}
 		#endregion
-
-		/// <summary>
-		/// Indicates to subclasses whether this serializer is serializes Id attributes
-		/// </summary>
-		public override bool SerializesId { get { return true; } }
-		
-		/// <summary>
-		/// If true, subclasses should always 'refer' to other classes using their 'fullform'
-		/// </summary>
-		/// <returns>true if the implementing class should always 'refer' to other classes using their fullform. If false, shortform may be used.</returns>
-		public override bool UsesFullForm { get { return true; } }
 		#endregion
 	}
 	#endregion

@@ -296,15 +296,6 @@ namespace ConfigurationSectionDesigner
 	internal sealed class CompartmentItemRolePlayerPositionChangeRule : RolePlayerPositionChangeRule
 	{
 		/// <summary>
-		/// Called by the store when the order of a mapped link changes.
-		/// </summary>
-		public override void RolePlayerPositionChanged(RolePlayerOrderChangedEventArgs e)
-		{
-			if (e == null) throw new ArgumentNullException("e");
-			RolePlayerPositionChanged(e, !e.Link.Store.InUndoRedoOrRollback);
-		}
-
-		/// <summary>
 		/// Updates the compartments of the owner whose list was reordered.
 		/// </summary>
 		/// <param name="e">The link and its old and new position.</param>

@@ -26,21 +26,6 @@ namespace ConfigurationSectionDesigner
 			return false;
 		}
 		/// <summary>
-		/// A method to determine whether the provided ModelElement can be accepted as the target of a new connection
-		/// </summary>
-		/// <param name="candidate">ModelElement under consideration</param>
-		/// <returns>true if the ModelElement can be accepted as Target</returns>
-		public static bool CanAcceptTarget(Microsoft.VisualStudio.Modeling.ModelElement candidate)
-		{
-			if (candidate == null)
-				return false;
-			if (candidate is ConfigurationSectionDesigner.ConfigurationElement)
-			{
-				return true;
-			}
-			return false;
-		}
-		/// <summary>
 		/// A method to determine whether the provided ModelElements can be accepted as the source and target of a new connection
 		/// </summary>
 		/// <param name="candidateSource">ModelElement to be accepted as source</param>

@@ -19,16 +19,6 @@ namespace ConfigurationSectionDesigner
 		/// <summary>
 		/// Constructor.
 		/// </summary>
-		/// <param name="store">Store where new element is to be added.</param>
-		/// <param name="propertyAssignments">List of domain property id/value pairs to set once elements is initialized.</param>
-		public ConfigurationElementCollectionHasItemTypeConnector(global::Microsoft.VisualStudio.Modeling.Store store, params global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)
-			: this(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, propertyAssignments)
-		{
-		}
-
-		/// <summary>
-		/// Constructor.
-		/// </summary>
 		/// <param name="partition">Partition where new element is to be added.</param>
 		/// <param name="propertyAssignments">List of domain property id/value pairs to set once elements is initialized.</param>
 		public ConfigurationElementCollectionHasItemTypeConnector(global::Microsoft.VisualStudio.Modeling.Partition partition, params global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)

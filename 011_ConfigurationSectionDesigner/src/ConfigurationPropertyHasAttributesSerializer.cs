@@ -4,7 +4,6 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Microsoft.VisualStudio.Modeling;
-using Microsoft.VisualStudio.Modeling.Validation;
 
 namespace ConfigurationSectionDesigner
 {
@@ -552,24 +551,6 @@ namespace ConfigurationSectionDesigner
 			}
 			// A link without a source role player yields an empty qualifier.
 			return string.Empty;
-		}
-
-		/// <summary>
-		/// Whether the link's id is written out.
-		/// </summary>
-		public override bool SerializesId
-		{
-			// No id attribute is written for the link, so links cannot be referred to by id.
-			get { return false; }
-		}
-
-		/// <summary>
-		/// Whether the link is written in full form.
-		/// </summary>
-		public override bool UsesFullForm
-		{
-			// The short form is used, with no full-form wrapper element.
-			get { return false; }
 		}
 		#endregion
 	}

@@ -37,38 +37,6 @@ namespace ConfigurationSectionDesigner
 
 		/// <summary>
 		/// Constructor
-		/// Creates a ConfigurationSectionModelHasTypeDefinitions link in the same Partition as the given ConfigurationSectionModel
-		/// </summary>
-		/// <param name="source">ConfigurationSectionModel to use as the source of the relationship.</param>
-		/// <param name="target">TypeDefinition to use as the target of the relationship.</param>
-		public ConfigurationSectionModelHasTypeDefinitions(global::ConfigurationSectionDesigner.ConfigurationSectionModel source, global::ConfigurationSectionDesigner.TypeDefinition target)
-			: base((source != null ? source.Partition : null), new DslModeling::RoleAssignment[]{new DslModeling::RoleAssignment(global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions.ConfigurationSectionModelDomainRoleId, source), new DslModeling::RoleAssignment(global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions.TypeDefinitionDomainRoleId, target)}, null)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
-		/// <param name="store">Store where new link is to be created.</param>
-		/// <param name="roleAssignments">List of relationship role assignments.</param>
-		public ConfigurationSectionModelHasTypeDefinitions(DslModeling::Store store, params DslModeling::RoleAssignment[] roleAssignments)
-			: base(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, null)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>
-		/// <param name="store">Store where new link is to be created.</param>
-		/// <param name="roleAssignments">List of relationship role assignments.</param>
-		/// <param name="propertyAssignments">List of properties assignments to set on the new link.</param>
-		public ConfigurationSectionModelHasTypeDefinitions(DslModeling::Store store, DslModeling::RoleAssignment[] roleAssignments, DslModeling::PropertyAssignment[] propertyAssignments)
-			: base(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, propertyAssignments)
-		{
-		}
-
-		/// <summary>
-		/// Constructor
 		/// </summary>
 		/// <param name="partition">Partition where new link is to be created.</param>
 		/// <param name="roleAssignments">List of relationship role assignments.</param>
@@ -134,64 +102,6 @@ namespace ConfigurationSectionDesigner
 			}
 		}
 		#endregion
-		#region TypeDefinitions role accessors
-
-		/// <summary>
-		/// Gets a list of TypeDefinitions.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.TypeDefinition> GetTypeDefinitions(global::ConfigurationSectionDesigner.ConfigurationSectionModel element)
-		{
-			return GetRoleCollection<DslModeling::LinkedElementCollection<global::ConfigurationSectionDesigner.TypeDefinition>, global::ConfigurationSectionDesigner.TypeDefinition>(element, global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions.ConfigurationSectionModelDomainRoleId);
-		}
-
-		/// <summary>
-		/// Gets the links to TypeDefinitions.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::System.Collections.ObjectModel.ReadOnlyCollection<global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions> GetLinksToTypeDefinitions(global::ConfigurationSectionDesigner.ConfigurationSectionModel configurationSectionModelInstance)
-		{
-			return DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions>(configurationSectionModelInstance, global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions.ConfigurationSectionModelDomainRoleId);
-		}
-		#endregion
-		#region ConfigurationSectionModel role accessors
-
-		/// <summary>
-		/// Gets ConfigurationSectionModel.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.ConfigurationSectionModel GetConfigurationSectionModel(global::ConfigurationSectionDesigner.TypeDefinition element)
-		{
-			return DslModeling::DomainRoleInfo.GetLinkedElement(element, global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions.TypeDefinitionDomainRoleId) as global::ConfigurationSectionDesigner.ConfigurationSectionModel;
-		}
-
-		/// <summary>
-		/// Sets ConfigurationSectionModel.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static void SetConfigurationSectionModel(global::ConfigurationSectionDesigner.TypeDefinition element, global::ConfigurationSectionDesigner.ConfigurationSectionModel newConfigurationSectionModel)
-		{
-			DslModeling::DomainRoleInfo.SetLinkedElement(element, global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions.TypeDefinitionDomainRoleId, newConfigurationSectionModel);
-		}
-
-		/// <summary>
-		/// Gets the link to ConfigurationSectionModel, or null when there is none.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions GetLinkToConfigurationSectionModel(global::ConfigurationSectionDesigner.TypeDefinition typeDefinitionInstance)
-		{
-			global::System.Collections.Generic.IList<global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions> links = DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions>(typeDefinitionInstance, global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions.TypeDefinitionDomainRoleId);
-			global::System.Diagnostics.Debug.Assert(links.Count <= 1, "Multiplicity of TypeDefinition not obeyed.");
-			if (links.Count == 0)
-			{
-				return null;
-			}
-			else
-			{
-				return links[0];
-			}
-		}
-		#endregion
 		#region Source-target link accessors
 
 		/// <summary>
@@ -210,23 +120,6 @@ namespace ConfigurationSectionDesigner
 				}
 			}
 			return outLinks.AsReadOnly();
-		}
-
-		/// <summary>
-		/// Gets the first link between the specified <paramref name="source"/> and <paramref name="target"/>, or null.
-		/// </summary>
-		[global::System.Diagnostics.DebuggerStepThrough]
-		public static global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions GetLink(global::ConfigurationSectionDesigner.ConfigurationSectionModel source, global::ConfigurationSectionDesigner.TypeDefinition target)
-		{
-			global::System.Collections.Generic.IList<global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions> links = DslModeling::DomainRoleInfo.GetElementLinks<global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions>(source, global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions.ConfigurationSectionModelDomainRoleId);
-			foreach (global::ConfigurationSectionDesigner.ConfigurationSectionModelHasTypeDefinitions link in links)
-			{
-				if (target.Equals(link.TypeDefinition))
-				{
-					return link;
-				}
-			}
-			return null;
 		}
 		#endregion
 	}

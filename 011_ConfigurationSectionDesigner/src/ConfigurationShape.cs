@@ -49,30 +49,6 @@ namespace ConfigurationSectionDesigner
 
 		#endregion
 
-		#region Shape styles
-
-		/// <summary>
-		/// Built once, on first access, and shared by every shape of this class.
-		/// </summary>
-		private static global::Microsoft.VisualStudio.Modeling.Diagrams.StyleSet classStyleSet;
-
-		/// <summary>
-		/// Returns the class's StyleSet, creating it with CreateClassStyleSet on first use.
-		/// </summary>
-		protected override global::Microsoft.VisualStudio.Modeling.Diagrams.StyleSet ClassStyleSet
-		{
-			get
-			{
-				if (classStyleSet == null)
-				{
-					classStyleSet = this.CreateClassStyleSet();
-				}
-				return classStyleSet;
-			}
-		}
-
-		#endregion
-
 		#region Shape fields and decorators
 
 		/// <summary>
@@ -379,16 +355,6 @@ namespace ConfigurationSectionDesigner
 	public class ConfigurationShape : ConfigurationShapeBase
 	{
 		#region Constructors
-
-		/// <summary>
-		/// Constructor.
-		/// </summary>
-		/// <param name="store">Store where new element is to be added.</param>
-		/// <param name="propertyAssignments">List of domain property id/value pairs to set once elements is initialized.</param>
-		public ConfigurationShape(global::Microsoft.VisualStudio.Modeling.Store store, params global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)
-			: this(store != null ? store.DefaultPartitionForClass(DomainClassId) : null, propertyAssignments)
-		{
-		}
 
 		/// <summary>
 		/// Constructor.

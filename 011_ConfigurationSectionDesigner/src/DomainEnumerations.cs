@@ -1,8 +1,5 @@
 namespace ConfigurationSectionDesigner
 {
-	using System;
-	using System.ComponentModel;
-
 	using Microsoft.VisualStudio.Modeling.Design;
 
 	/// <summary>

@@ -10,11 +10,6 @@ namespace ConfigurationSectionDesigner.Properties
 		/// </summary>
 		private static global::System.Resources.ResourceManager resourceMan;
 
-		/// <summary>
-		/// Null, the current UI culture, unless set.
-		/// </summary>
-		private static global::System.Globalization.CultureInfo resourceCulture;
-
 		internal Resources()
 		{
 		}
@@ -36,20 +31,11 @@ namespace ConfigurationSectionDesigner.Properties
 		}
 
 		/// <summary>
-		/// The culture of the lookups made through this class.
-		/// </summary>
-		internal static global::System.Globalization.CultureInfo Culture
-		{
-			get { return resourceCulture; }
-			set { resourceCulture = value; }
-		}
-
-		/// <summary>
 		/// The message for a name that NamingHelper.IsValidName refuses.
 		/// </summary>
 		internal static string Error_InvalidName
 		{
-			get { return ResourceManager.GetString("Error_InvalidName", resourceCulture); }
+			get { return ResourceManager.GetString("Error_InvalidName"); }
 		}
 	}
 }
