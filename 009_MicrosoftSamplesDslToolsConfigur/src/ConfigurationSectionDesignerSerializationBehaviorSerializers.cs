@@ -7,14 +7,14 @@ using Microsoft.VisualStudio.Modeling.Diagrams;
 using System.Xml;
 using System.IO;
 
-namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
+namespace ConfigurationSectionDesigner
 {
 	/// <summary>
 	/// DomainModel: ConfigurationSectionDesigner
-	/// Serializer for DomainClass ConfigurationElementShapeBase.
+	/// Serializer for DomainClass ConfigurationElementShape.
 	/// </summary>
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling", Justification = "Generated code.")]
-	public abstract class ConfigurationElementShapeBaseSerializerBase : CompartmentShapeSerializer
+	public abstract class ConfigurationElementShapeSerializerBase : ConfigurationShapeSerializer
 	{
 
 		/// <summary>
@@ -29,7 +29,7 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		/// <summary>
 		/// Default constructor.
 		/// </summary>
-		protected ConfigurationElementShapeBaseSerializerBase()
+		protected ConfigurationElementShapeSerializerBase()
 		{
 		}
 
@@ -41,7 +41,7 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		public override string XmlTagName
 		{
 			[System.Diagnostics.DebuggerStepThrough]
-			get { return @"configurationElementShapeBase"; }
+			get { return @"configurationElementShape"; }
 		}
 
 		/// <summary>
@@ -50,7 +50,7 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 		public override string MonikerTagName
 		{
 			[System.Diagnostics.DebuggerStepThrough]
-			get { return @"configurationElementShapeBaseMoniker"; }
+			get { return @"configurationElementShapeMoniker"; }
 		}
 
 		/// <summary>
@@ -155,7 +155,7 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 						// The as-cast yields null if the registered serializer does not derive
 						// from this base, and the next line would then throw
 						// NullReferenceException.
-						ConfigurationElementShapeBaseSerializerBase serializer = serializationContext.Directory.GetSerializer(info.Id) as ConfigurationElementShapeBaseSerializerBase;
+						ConfigurationElementShapeSerializerBase serializer = serializationContext.Directory.GetSerializer(info.Id) as ConfigurationElementShapeSerializerBase;
 						element = serializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
@@ -193,7 +193,7 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 					id = new Guid(idString);
 				}
 
-				element = new ConfigurationElementShapeBase(partition,
+				element = new ConfigurationElementShape(partition,
 					new PropertyAssignment(ElementFactory.IdPropertyAssignment, id)
 				);
 			}
@@ -224,7 +224,7 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 			this.derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 
 			// Find all classes derived from this one.
-			DomainClassInfo thisClassInfo = domainDataDirectory.GetDomainClass(ConfigurationElementShapeBaseBase.DomainClassId);
+			DomainClassInfo thisClassInfo = domainDataDirectory.GetDomainClass(ConfigurationElementShapeBase.DomainClassId);
 			// Derived classes are looked up through this domain class's descendants, so a
 			// subclass's tag resolves here even when this serializer was chosen for a base tag.
 			ReadOnlyCollection<DomainClassInfo> derivedClasses = thisClassInfo.AllDescendants;
@@ -299,7 +299,7 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 					{
 						// Same rule as element creation: the derived serializer must derive from
 						// this base or the call below dereferences null.
-						ConfigurationElementShapeBaseSerializerBase serializer = serializationContext.Directory.GetSerializer(info.Id) as ConfigurationElementShapeBaseSerializerBase;
+						ConfigurationElementShapeSerializerBase serializer = serializationContext.Directory.GetSerializer(info.Id) as ConfigurationElementShapeSerializerBase;
 						moniker = serializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
@@ -325,7 +325,7 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 			// moniker instead of throwing.
 			if (String.IsNullOrEmpty(monikerFormatString))
 			{
-				Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.MissingMoniker(serializationContext, reader, this.MonikerAttributeName);
+				ConfigurationSectionDesigner.ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.MissingMoniker(serializationContext, reader, this.MonikerAttributeName);
 				return null;
 			}
 
@@ -338,7 +338,7 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 				monikerFormatString = monikerTargetId.ToString("D", System.Globalization.CultureInfo.CurrentCulture);
 				// The key uses this base class's DomainClassId rather than the derived one, so
 				// references to any subclass shape resolve in the same key space.
-				Moniker monikerInstance = new Moniker(new MonikerKey(monikerFormatString, relDomainClassId, ConfigurationElementShapeBaseBase.DomainClassId, partition.Store), partition.Store);
+				Moniker monikerInstance = new Moniker(new MonikerKey(monikerFormatString, relDomainClassId, ConfigurationElementShapeBase.DomainClassId, partition.Store), partition.Store);
 				monikerInstance.Location = serializationContext.Location;
 				// Line and column are recorded only when the reader tracks positions, so
 				// unresolved-moniker messages can point at the source location.
@@ -352,11 +352,11 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 			}
 			catch (FormatException)
 			{
-				Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, this.MonikerAttributeName, typeof(Guid), monikerFormatString);
+				ConfigurationSectionDesigner.ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, this.MonikerAttributeName, typeof(Guid), monikerFormatString);
 			}
             catch (OverflowException)
             {
-                Microsoft.Samples.DslTools.ConfigurationSectionDesigner.ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, this.MonikerAttributeName, typeof(Guid), monikerFormatString);
+                ConfigurationSectionDesigner.ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, this.MonikerAttributeName, typeof(Guid), monikerFormatString);
             }
             // Reached only after a parse failure has been logged; callers get null.
             return null;
@@ -372,7 +372,7 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 			this.derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 
 			// Find all classes derived from this one.
-			DomainClassInfo thisClassInfo = domainDataDirectory.GetDomainClass(ConfigurationElementShapeBaseBase.DomainClassId);
+			DomainClassInfo thisClassInfo = domainDataDirectory.GetDomainClass(ConfigurationElementShapeBase.DomainClassId);
 			ReadOnlyCollection<DomainClassInfo> derivedClasses = thisClassInfo.AllDescendants;
 			if (derivedClasses != null)
 			{
@@ -508,9 +508,9 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 			}
 			#endregion
 
-			// The as-cast yields null for an element that is not a ConfigurationElementShapeBase,
+			// The as-cast yields null for an element that is not a ConfigurationElementShape,
 			// and the next line would then throw; callers must pass only such shapes.
-			ConfigurationElementShapeBase sourceElement = element as ConfigurationElementShapeBase;
+			ConfigurationElementShape sourceElement = element as ConfigurationElementShape;
 			return sourceElement.Id.ToString("D", System.Globalization.CultureInfo.CurrentCulture);
 		}
 
@@ -543,14 +543,14 @@ namespace Microsoft.Samples.DslTools.ConfigurationSectionDesigner
 
 	/// <summary>
 	/// DomainModel: ConfigurationSectionDesigner
-	/// Serializer for DomainClass ConfigurationElementShapeBase.
+	/// Serializer for DomainClass ConfigurationElementShape.
 	/// </summary>
-	public class ConfigurationElementShapeBaseSerializer : ConfigurationElementShapeBaseSerializerBase
+	public class ConfigurationElementShapeSerializer : ConfigurationElementShapeSerializerBase
 	{
 		/// <summary>
 		/// Default Constructor
 		/// </summary>
-		public ConfigurationElementShapeBaseSerializer()
+		public ConfigurationElementShapeSerializer()
 		{
 		}
 	}
