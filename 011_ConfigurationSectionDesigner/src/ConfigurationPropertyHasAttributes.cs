@@ -144,7 +144,7 @@ namespace ConfigurationSectionDesigner
 		/// Gets or sets the value of embedding relationship Attribute.
 		/// </summary>
 		[global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Second, PropertyName="ConfigurationProperty", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationPropertyHasAttributes/Attribute.Propert" +
-			"yDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, PropagatesDelete=true, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne)]
+			"yDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.DoNotPropagateCopy, PropagatesDelete=true, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne)]
 		[global::Microsoft.VisualStudio.Modeling.DomainObjectIdAttribute("890cf041-32e8-4db9-8602-bcfc98beab11")]
 		[global::Microsoft.VisualStudio.Modeling.Design.DisplayNameResourceAttribute("ConfigurationSectionDesigner.ConfigurationPropertyHasAttributes/Attribute.Display" +
 			"Name", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
