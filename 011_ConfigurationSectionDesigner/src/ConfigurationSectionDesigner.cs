@@ -152,7 +152,7 @@ namespace ConfigurationSectionDesigner
         [DisplayNameResource("ConfigurationSectionDesigner.ConfigurationSectionModelHasPropertyValidators/PropertyValidators.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
         [DomainObjectId("2e404e32-005e-4975-96b0-2689b178ffab")]
         [DescriptionResource("ConfigurationSectionDesigner.ConfigurationSectionModelHasPropertyValidators/PropertyValidators.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-        [DomainRole(DomainRoleOrder.Target, PropertyName="ConfigurationSectionModel", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationSectionModelHasPropertyValidators/PropertyValidators.PropertyDisplayName", PropagatesDelete=true, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity=Multiplicity.One)]
+        [DomainRole(DomainRoleOrder.Target, PropertyName="ConfigurationSectionModel", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationSectionModelHasPropertyValidators/PropertyValidators.PropertyDisplayName", PropagatesDelete=true, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=Multiplicity.One)]
         public virtual global::ConfigurationSectionDesigner.PropertyValidators PropertyValidators
         {
             // Target role with Multiplicity One: each PropertyValidators is meant to sit under
@@ -423,7 +423,7 @@ namespace ConfigurationSectionDesigner
         [DisplayNameResource("ConfigurationSectionDesigner.PropertyValidatorsHasValidators/PropertyValidator.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
         [DomainObjectId("b66cd1b8-ee71-40b1-828a-dbd4106fb49d")]
         [DescriptionResource("ConfigurationSectionDesigner.PropertyValidatorsHasValidators/PropertyValidator.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-        [DomainRole(DomainRoleOrder.Target, PropertyName="PropertyValidators", PropertyDisplayNameKey="ConfigurationSectionDesigner.PropertyValidatorsHasValidators/PropertyValidator.PropertyDisplayName", PropagatesDelete=true, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity=Multiplicity.One)]
+        [DomainRole(DomainRoleOrder.Target, PropertyName="PropertyValidators", PropertyDisplayNameKey="ConfigurationSectionDesigner.PropertyValidatorsHasValidators/PropertyValidator.PropertyDisplayName", PropagatesDelete=true, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=Multiplicity.One)]
         public virtual global::ConfigurationSectionDesigner.PropertyValidator PropertyValidator
         {
             // Target role with Multiplicity One and PropagatesDelete: each PropertyValidator has

@@ -144,7 +144,7 @@ namespace ConfigurationSectionDesigner
 		/// EnumeratedType contains EnumerationLiterals.
 		/// </summary>
 		[DomainObjectId("6f8dffe1-be1e-4ef0-a7d2-e32f53033331")]
-		[DomainRole(DomainRoleOrder.Target, PropertyName="EnumeratedType", PropertyDisplayNameKey="ConfigurationSectionDesigner.EnumeratedTypeHasLiterals/EnumerationLiteral.PropertyDisplayName", Multiplicity=Multiplicity.One, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, PropagatesDelete=true)]
+		[DomainRole(DomainRoleOrder.Target, PropertyName="EnumeratedType", PropertyDisplayNameKey="ConfigurationSectionDesigner.EnumeratedTypeHasLiterals/EnumerationLiteral.PropertyDisplayName", Multiplicity=Multiplicity.One, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, PropagatesDelete=true)]
 		[DisplayNameResource("ConfigurationSectionDesigner.EnumeratedTypeHasLiterals/EnumerationLiteral.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("ConfigurationSectionDesigner.EnumeratedTypeHasLiterals/EnumerationLiteral.Description", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		public virtual global::ConfigurationSectionDesigner.EnumerationLiteral EnumerationLiteral
