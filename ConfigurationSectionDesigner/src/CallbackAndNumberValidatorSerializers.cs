@@ -508,7 +508,7 @@ namespace ConfigurationSectionDesigner
 			{
 				// The parent's own serializer computes its name, so the path is built recursively
 				// up through the owners.
-				DomainClassXmlSerializer rolePlayerSerializer = (DomainClassXmlSerializer)directory.GetSerializer(propertyValidatorsInstance.GetDomainClass().Id);
+				DomainClassXmlSerializer rolePlayerSerializer = directory.GetSerializer(propertyValidatorsInstance.GetDomainClass().Id);
 				rolePlayerNaturalName = rolePlayerSerializer.CalculateQualifiedName(directory, propertyValidatorsInstance);
 			}
 			// With no parent name the result is rooted at "/", for example "/cb1".
@@ -557,7 +557,7 @@ namespace ConfigurationSectionDesigner
 			// no owner gets an empty qualifier.
 			if (propertyValidatorsInstance != null)
 			{
-				DomainClassXmlSerializer rolePlayerSerializer = (DomainClassXmlSerializer)directory.GetSerializer(propertyValidatorsInstance.GetDomainClass().Id);
+				DomainClassXmlSerializer rolePlayerSerializer = directory.GetSerializer(propertyValidatorsInstance.GetDomainClass().Id);
 				return rolePlayerSerializer.GetMonikerQualifier(directory, propertyValidatorsInstance);
 			}
 
@@ -1030,7 +1030,7 @@ namespace ConfigurationSectionDesigner
 			ModelElement propertyValidatorsInstance = numberValidatorElement.PropertyValidators;
 			if (propertyValidatorsInstance != null)
 			{
-				DomainClassXmlSerializer rolePlayerSerializer = (DomainClassXmlSerializer)directory.GetSerializer(propertyValidatorsInstance.GetDomainClass().Id);
+				DomainClassXmlSerializer rolePlayerSerializer = directory.GetSerializer(propertyValidatorsInstance.GetDomainClass().Id);
 				rolePlayerNaturalName = rolePlayerSerializer.CalculateQualifiedName(directory, propertyValidatorsInstance);
 			}
 			// Same rule as CallbackValidator: with no parent name the result is "/name", otherwise
@@ -1077,7 +1077,7 @@ namespace ConfigurationSectionDesigner
 			// when there is no owner.
 			if (propertyValidatorsInstance != null)
 			{
-				DomainClassXmlSerializer rolePlayerSerializer = (DomainClassXmlSerializer)directory.GetSerializer(propertyValidatorsInstance.GetDomainClass().Id);
+				DomainClassXmlSerializer rolePlayerSerializer = directory.GetSerializer(propertyValidatorsInstance.GetDomainClass().Id);
 				return rolePlayerSerializer.GetMonikerQualifier(directory, propertyValidatorsInstance);
 			}
 

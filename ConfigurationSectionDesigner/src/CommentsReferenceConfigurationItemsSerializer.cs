@@ -691,7 +691,7 @@ namespace ConfigurationSectionDesigner
 			Debug.Assert(elementAsCommentsReferenceConfigurationItems != null, "Expecting an instance of CommentsReferenceConfigurationItems!");
 			
 			// The Id in "D" form serves both as the qualified name and as the moniker value.
-			return ((ModelElement)elementAsCommentsReferenceConfigurationItems).Id.ToString("D", System.Globalization.CultureInfo.CurrentCulture);
+			return elementAsCommentsReferenceConfigurationItems.Id.ToString("D", System.Globalization.CultureInfo.CurrentCulture);
 		}
 		
 		/// <summary>

@@ -87,7 +87,7 @@ namespace ConfigurationSectionDesigner
 		/// <summary>
 		/// There are no comments for ConfigurationElementCollection in the schema.
 		/// </summary>
-		[global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute((global::Microsoft.VisualStudio.Modeling.DomainRoleOrder)0, PropertyName="ItemType", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationElementCollectionHasItemType/Configurati" +
+		[global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Source, PropertyName="ItemType", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationElementCollectionHasItemType/Configurati" +
 			"onElementCollection.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroOne)]
 
 
@@ -141,7 +141,7 @@ namespace ConfigurationSectionDesigner
 		/// <summary>
 		/// There are no comments for ReferringConfigurationElementCollections in the schema.
 		/// </summary>
-		[global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute((global::Microsoft.VisualStudio.Modeling.DomainRoleOrder)1, PropertyName="ReferringConfigurationElementCollections", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationElementCollectionHasItemType/Configurati" +
+		[global::Microsoft.VisualStudio.Modeling.DomainRoleAttribute(global::Microsoft.VisualStudio.Modeling.DomainRoleOrder.Target, PropertyName="ReferringConfigurationElementCollections", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationElementCollectionHasItemType/Configurati" +
 			"onElement.PropertyDisplayName", PropagatesCopy=global::Microsoft.VisualStudio.Modeling.PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=global::Microsoft.VisualStudio.Modeling.Multiplicity.ZeroMany)]
 		[global::Microsoft.VisualStudio.Modeling.Design.DescriptionResource("ConfigurationSectionDesigner.ConfigurationElementCollectionHasItemType/Configurati" +
 			"onElement.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]

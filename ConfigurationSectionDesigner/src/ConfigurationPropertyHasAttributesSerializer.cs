@@ -440,9 +440,8 @@ namespace ConfigurationSectionDesigner
 					DomainClassXmlSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedDomainClass.Id);
 						if (null != derivedSerializer)
 						{
-							// Both branches read MonikerTagName. An empty tag keeps the class out
-							// of the table.
-							string derivedXmlTagName = derivedSerializer is ConfigurationPropertyHasAttributesSerializer ? ((ConfigurationPropertyHasAttributesSerializer)derivedSerializer).MonikerTagName : derivedSerializer.MonikerTagName;
+							// An empty tag keeps the class out of the table.
+							string derivedXmlTagName = derivedSerializer.MonikerTagName;
 							if (!String.IsNullOrEmpty(derivedXmlTagName))
 							{
 								// Moniker tags must be unique across descendants. In a release

@@ -42,7 +42,7 @@ namespace ConfigurationSectionDesigner
 		/// Constructor.
 		/// </summary>
 		public ConfigurationPropertyReferencesCustomTypeConverter(global::ConfigurationSectionDesigner.ConfigurationProperty source, global::ConfigurationSectionDesigner.CustomTypeConverter target)
-			: base((global::Microsoft.VisualStudio.Modeling.Partition)(source != null ? source.Partition : null),
+			: base((source != null ? source.Partition : null),
 			new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::ConfigurationSectionDesigner.ConfigurationPropertyReferencesCustomTypeConverter.ConfigurationPropertyDomainRoleId, source)
 			,
 			new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::ConfigurationSectionDesigner.ConfigurationPropertyReferencesCustomTypeConverter.CustomTypeConverterDomainRoleId, target)

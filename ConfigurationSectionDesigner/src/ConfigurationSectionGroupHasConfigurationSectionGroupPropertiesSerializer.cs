@@ -170,7 +170,7 @@ namespace ConfigurationSectionDesigner
 			Debug.Assert(reader != null);
 			if (reader == null) throw new ArgumentNullException("reader");
 
-			Microsoft.VisualStudio.Modeling.ModelElement targetRolePlayer = (Microsoft.VisualStudio.Modeling.ModelElement)null;
+			Microsoft.VisualStudio.Modeling.ModelElement targetRolePlayer = null;
 			// The target role is always read through the property class serializer, which can also
 			// create subclasses of the property from their own tags.
 			Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer targetRolePlayerSerializer = serializationContext.Directory.GetSerializer(ConfigurationSectionGroupProperty.DomainClassId);

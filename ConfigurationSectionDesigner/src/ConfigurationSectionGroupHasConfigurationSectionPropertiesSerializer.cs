@@ -331,7 +331,7 @@ namespace ConfigurationSectionDesigner
             this.derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 
             // Scan this domain model for inherited classes
-            DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(ConfigurationSectionGroupHasConfigurationSectionProperties.DomainClassId) as DomainClassInfo;
+            DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(ConfigurationSectionGroupHasConfigurationSectionProperties.DomainClassId);
             Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
             // AllDescendants covers indirect descendants too, despite the variable name.
             ReadOnlyCollection<DomainClassInfo> allDirectDescendants = domainClass.AllDescendants;
@@ -453,7 +453,7 @@ namespace ConfigurationSectionDesigner
             this.derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 
             // Scan this domain model for inherited classes
-            DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(ConfigurationSectionGroupHasConfigurationSectionProperties.DomainClassId) as DomainClassInfo;
+            DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(ConfigurationSectionGroupHasConfigurationSectionProperties.DomainClassId);
             Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
             ReadOnlyCollection<DomainClassInfo> allDirectDescendants = domainClass.AllDescendants;
             if (allDirectDescendants != null)

@@ -221,7 +221,7 @@ namespace ConfigurationSectionDesigner
 				// The source role player passed in is this link's own ConfigurationSectionGroupProperty. A
 				// relative moniker is therefore scoped to that property's qualifier.
 				rolePlayerMoniker = rolePlayerSerializer.TryCreateMonikerInstance(serializationContext,
-					reader, (ModelElement) ((ConfigurationSectionGroupPropertyHasConfigurationSectionGroup) (element)).ConfigurationSectionGroupProperty, ConfigurationSectionGroupPropertyHasConfigurationSectionGroup.DomainClassId,
+					reader, ((ConfigurationSectionGroupPropertyHasConfigurationSectionGroup) (element)).ConfigurationSectionGroupProperty, ConfigurationSectionGroupPropertyHasConfigurationSectionGroup.DomainClassId,
 					element.Partition);
 				// The first child that yields a moniker wins. Only the target role is set here;
 				// the source role is filled by the element that owns this link.

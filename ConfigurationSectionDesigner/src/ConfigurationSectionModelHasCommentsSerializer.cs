@@ -695,7 +695,7 @@ namespace ConfigurationSectionDesigner
 			Debug.Assert(elementAsConfigurationSectionModelHasComments != null, "Expecting an instance of ConfigurationSectionModelHasComments!");
 			
 			// The Id in "D" form serves both as the qualified name and as the moniker value.
-			return ((ModelElement)elementAsConfigurationSectionModelHasComments).Id.ToString("D", System.Globalization.CultureInfo.CurrentCulture);
+			return elementAsConfigurationSectionModelHasComments.Id.ToString("D", System.Globalization.CultureInfo.CurrentCulture);
 		}
 		
 		/// <summary>

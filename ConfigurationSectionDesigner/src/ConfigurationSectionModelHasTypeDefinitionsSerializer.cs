@@ -190,8 +190,8 @@ namespace ConfigurationSectionDesigner
 					DomainRoleInfo.SetRolePlayer(element as ElementLink, ConfigurationSectionModelHasTypeDefinitions.TypeDefinitionDomainRoleId, target);
 					// The serializer is looked up again for the created element's actual class,
 					// which may be a subclass of TypeDefinition with properties of its own.
-					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)(target.GetDomainClass())).Id);
-					Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)(target.GetDomainClass())).Name + "!");
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(target.GetDomainClass().Id);
+					Debug.Assert(serializer != null, "Cannot find serializer for " + target.GetDomainClass().Name + "!");
 					serializer.Read(serializationContext, target, reader);
 					// Only the first recognized TypeDefinition becomes the target. Any later
 					// sibling elements are left for the loop in Read.
@@ -321,8 +321,8 @@ namespace ConfigurationSectionDesigner
 					if (derivedClasses.TryGetValue(domainName, out derivedClass) && (derivedClass != null))
 					{
 						ConfigurationSectionModelHasTypeDefinitionsSerializer superSerializer =
-							serializationContext.Directory.GetSerializer(((DomainObjectInfo)derivedClass).Id) as ConfigurationSectionModelHasTypeDefinitionsSerializer;
-						Debug.Assert(superSerializer != null, "Cannot find serializer for " + ((DomainObjectInfo)derivedClass).Name + "!");
+							serializationContext.Directory.GetSerializer(derivedClass.Id) as ConfigurationSectionModelHasTypeDefinitionsSerializer;
+						Debug.Assert(superSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
 						element = superSerializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
@@ -369,7 +369,7 @@ namespace ConfigurationSectionDesigner
 					// their tag.
 					if (!type.IsAbstract)
 					{
-						DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)(descendant)).Id);
+						DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(descendant.Id);
 						if (serializer != null)
 						{						
 							string tagName = serializer.XmlTagName;
@@ -435,8 +435,8 @@ namespace ConfigurationSectionDesigner
 					if (derivedClassMonikers.TryGetValue(domainName, out derivedClass) && (derivedClass != null))
 					{
 						ConfigurationSectionModelHasTypeDefinitionsSerializer superSerializer =
-							serializationContext.Directory.GetSerializer(((DomainObjectInfo)derivedClass).Id) as ConfigurationSectionModelHasTypeDefinitionsSerializer;
-						Debug.Assert(superSerializer != null, "Cannot find serializer for " + ((DomainObjectInfo)derivedClass).Name + "!");
+							serializationContext.Directory.GetSerializer(derivedClass.Id) as ConfigurationSectionModelHasTypeDefinitionsSerializer;
+						Debug.Assert(superSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
 						element = superSerializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
@@ -478,7 +478,7 @@ namespace ConfigurationSectionDesigner
 			{
 				foreach (DomainClassInfo descendant in descendants)
 				{						
-					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(((DomainObjectInfo)(descendant)).Id);
+					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(descendant.Id);
 					if (serializer != null)
 					{							
 						string tagName = serializer.MonikerTagName;
@@ -572,8 +572,8 @@ namespace ConfigurationSectionDesigner
 			ModelElement target = instance.ConfigurationSectionModel;
 			if (target != null)
 			{
-				DomainClassXmlSerializer serializer = directory.GetSerializer(((DomainObjectInfo)(target.GetDomainClass())).Id);
-				Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)(target.GetDomainClass())).Name + "!");
+				DomainClassXmlSerializer serializer = directory.GetSerializer(target.GetDomainClass().Id);
+				Debug.Assert(serializer != null, "Cannot find serializer for " + target.GetDomainClass().Name + "!");
 				return serializer.CalculateQualifiedName(directory, target);
 			}
 			return string.Empty;
@@ -602,8 +602,8 @@ namespace ConfigurationSectionDesigner
 			ModelElement target = instance.ConfigurationSectionModel;
 			if (target != null)
 			{
-				DomainClassXmlSerializer serializer = directory.GetSerializer(((DomainObjectInfo)(target.GetDomainClass())).Id);
-				Debug.Assert(serializer != null, "Cannot find serializer for " + ((DomainObjectInfo)(target.GetDomainClass())).Name + "!");
+				DomainClassXmlSerializer serializer = directory.GetSerializer(target.GetDomainClass().Id);
+				Debug.Assert(serializer != null, "Cannot find serializer for " + target.GetDomainClass().Name + "!");
 				return serializer.GetMonikerQualifier(directory, target);
 			}
 			return String.Empty;

@@ -42,7 +42,7 @@ namespace ConfigurationSectionDesigner
 		/// Constructor.
 		/// </summary>
 		public CustomTypeConverterHasType(global::ConfigurationSectionDesigner.CustomTypeConverter source, global::ConfigurationSectionDesigner.TypeBase target)
-			: base((global::Microsoft.VisualStudio.Modeling.Partition)(source != null ? source.Partition : null),
+			: base((source != null ? source.Partition : null),
 			new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::ConfigurationSectionDesigner.CustomTypeConverterHasType.CustomTypeConverterDomainRoleId, source)
 			,
 			new global::Microsoft.VisualStudio.Modeling.RoleAssignment(global::ConfigurationSectionDesigner.CustomTypeConverterHasType.TypeBaseDomainRoleId, target)

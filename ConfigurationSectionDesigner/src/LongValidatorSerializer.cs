@@ -439,7 +439,7 @@ namespace ConfigurationSectionDesigner
             // In that case, a non-null rootElementSettings param indicates this serialization is top-level and
             // the settings should be considered (if not null) in controlling the serialization behavior.
             if (null != rootElementSettings
-                && rootElementSettings.Version != (Version)null)
+                && rootElementSettings.Version != null)
             {
                 writer.WriteAttributeString("dslVersion", rootElementSettings.Version.ToString(4));
             }

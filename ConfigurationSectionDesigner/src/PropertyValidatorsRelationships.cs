@@ -37,7 +37,7 @@ namespace ConfigurationSectionDesigner
         /// <summary>
         /// ConfigurationSectionModelHasPropertyValidators domain relationship constructor.
         /// </summary>
-        public ConfigurationSectionModelHasPropertyValidators(ConfigurationSectionModel source, global::ConfigurationSectionDesigner.PropertyValidators target) : base(((source != null) ? (global::Microsoft.VisualStudio.Modeling.Partition)source.Partition : (global::Microsoft.VisualStudio.Modeling.Partition)null), new RoleAssignment[] {new RoleAssignment(ConfigurationSectionModelDomainRoleId, (global::Microsoft.VisualStudio.Modeling.ModelElement)source), new RoleAssignment(PropertyValidatorsDomainRoleId, (global::Microsoft.VisualStudio.Modeling.ModelElement)target)}, null) {
+        public ConfigurationSectionModelHasPropertyValidators(ConfigurationSectionModel source, global::ConfigurationSectionDesigner.PropertyValidators target) : base(((source != null) ? source.Partition : null), new RoleAssignment[] {new RoleAssignment(ConfigurationSectionModelDomainRoleId, source), new RoleAssignment(PropertyValidatorsDomainRoleId, target)}, null) {
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace ConfigurationSectionDesigner
         /// <param name='store'>Store where the relationship is to be created.</param>
         /// <param name='roleAssignments'>List of relationship role assignments for the relationship.</param>
         public ConfigurationSectionModelHasPropertyValidators(global::Microsoft.VisualStudio.Modeling.Store store, params RoleAssignment[] roleAssignments)
-            : base((store != null) ? (global::Microsoft.VisualStudio.Modeling.Partition)store.DefaultPartitionForClass(DomainClassId) : (global::Microsoft.VisualStudio.Modeling.Partition)null, roleAssignments)
+            : base((store != null) ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments)
         {
         }
 
@@ -57,7 +57,7 @@ namespace ConfigurationSectionDesigner
         /// <param name='roleAssignments'>List of relationship role assignments for the relationship.</param>
         /// <param name='propertyAssignments'>List of domain property id and value pairs to set at construction time.</param>
         public ConfigurationSectionModelHasPropertyValidators(global::Microsoft.VisualStudio.Modeling.Store store, global::Microsoft.VisualStudio.Modeling.RoleAssignment[] roleAssignments, global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)
-            : base((store != null) ? (global::Microsoft.VisualStudio.Modeling.Partition)store.DefaultPartitionForClass(DomainClassId) : (global::Microsoft.VisualStudio.Modeling.Partition)null, roleAssignments, propertyAssignments)
+            : base((store != null) ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, propertyAssignments)
         {
         }
 
@@ -311,7 +311,7 @@ namespace ConfigurationSectionDesigner
         /// <summary>
         /// PropertyValidatorsHasValidators domain relationship constructor.
         /// </summary>
-        public PropertyValidatorsHasValidators(PropertyValidators source, PropertyValidator target) : base(((source != null) ? (global::Microsoft.VisualStudio.Modeling.Partition)source.Partition : (global::Microsoft.VisualStudio.Modeling.Partition)null), new RoleAssignment[] {new RoleAssignment(PropertyValidatorsDomainRoleId, (global::Microsoft.VisualStudio.Modeling.ModelElement)source), new RoleAssignment(PropertyValidatorDomainRoleId, (global::Microsoft.VisualStudio.Modeling.ModelElement)target)}, null) {
+        public PropertyValidatorsHasValidators(PropertyValidators source, PropertyValidator target) : base(((source != null) ? source.Partition : null), new RoleAssignment[] {new RoleAssignment(PropertyValidatorsDomainRoleId, source), new RoleAssignment(PropertyValidatorDomainRoleId, target)}, null) {
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace ConfigurationSectionDesigner
         /// <param name='store'>Store where the relationship is to be created.</param>
         /// <param name='roleAssignments'>List of relationship role assignments for the relationship.</param>
         public PropertyValidatorsHasValidators(global::Microsoft.VisualStudio.Modeling.Store store, params RoleAssignment[] roleAssignments)
-            : base((store != null) ? (global::Microsoft.VisualStudio.Modeling.Partition)store.DefaultPartitionForClass(DomainClassId) : (global::Microsoft.VisualStudio.Modeling.Partition)null, roleAssignments)
+            : base((store != null) ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments)
         {
         }
 
@@ -331,7 +331,7 @@ namespace ConfigurationSectionDesigner
         /// <param name='roleAssignments'>List of relationship role assignments for the relationship.</param>
         /// <param name='propertyAssignments'>List of domain property id and value pairs to set at construction time.</param>
         public PropertyValidatorsHasValidators(global::Microsoft.VisualStudio.Modeling.Store store, global::Microsoft.VisualStudio.Modeling.RoleAssignment[] roleAssignments, global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)
-            : base((store != null) ? (global::Microsoft.VisualStudio.Modeling.Partition)store.DefaultPartitionForClass(DomainClassId) : (global::Microsoft.VisualStudio.Modeling.Partition)null, roleAssignments, propertyAssignments)
+            : base((store != null) ? store.DefaultPartitionForClass(DomainClassId) : null, roleAssignments, propertyAssignments)
         {
         }
 

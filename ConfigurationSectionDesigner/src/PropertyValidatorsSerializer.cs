@@ -164,8 +164,8 @@ namespace ConfigurationSectionDesigner
 						// link already points at this collection while its contents and target are
 						// read.
 						Microsoft.VisualStudio.Modeling.DomainRoleInfo.SetRolePlayer(newElement1, PropertyValidatorsHasValidators.PropertyValidatorsDomainRoleId, element);
-						serializer = serializationContext.Directory.GetSerializer(((Microsoft.VisualStudio.Modeling.ModelElement)newElement1).GetDomainClass().Id);
-						Debug.Assert(serializer != null, "Cannot find serializer for " + ((Microsoft.VisualStudio.Modeling.ModelElement)newElement1).GetDomainClass().Name + "!");
+						serializer = serializationContext.Directory.GetSerializer(newElement1.GetDomainClass().Id);
+						Debug.Assert(serializer != null, "Cannot find serializer for " + newElement1.GetDomainClass().Name + "!");
 						serializer.Read(serializationContext, newElement1, reader);
 					}
 				    else return;

@@ -245,7 +245,7 @@ namespace ConfigurationSectionDesigner
 			Debug.Assert(relSerializer != null, "Cannot find serializer for DomainRelationship with Id " + relDomainClassId + "!");
 			// The relationship serializer turns the name into a moniker that is resolved later
 			// against the store, so the target need not be loaded yet.
-			Moniker retVal = relSerializer.MonikerizeReference(serializationContext, sourceRolePlayer, RegexStringValidator.DomainClassId, (string)monikerName, partition.Store);
+			Moniker retVal = relSerializer.MonikerizeReference(serializationContext, sourceRolePlayer, RegexStringValidator.DomainClassId, monikerName, partition.Store);
 			// Recording file, line and column lets an unresolved reference be reported at its
 			// place in the source file.
 			retVal.Location = serializationContext.Location;
