@@ -205,9 +205,7 @@ namespace ConfigurationSectionDesigner
 					id = new Guid(idStr);
 				}
 
-				ModelElement element = new CommentBoxShape(partition, new PropertyAssignment(ElementFactory.IdPropertyAssignment, id));
-
-				return element;
+				return new CommentBoxShape(partition, new PropertyAssignment(ElementFactory.IdPropertyAssignment, id));
 			}
 			catch (System.ArgumentNullException) { ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, @"Id", typeof(Guid), idStr); }
 			catch (System.FormatException) { ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.InvalidPropertyValue(serializationContext, reader, @"Id", typeof(Guid), idStr); }
@@ -311,8 +309,7 @@ namespace ConfigurationSectionDesigner
         }
         protected override Moniker CreateMonikerInstance(SerializationContext serializationContext, XmlReader reader, ModelElement sourceRolePlayer, Guid relDomainClassId, Partition partition)
         {
-            ConfigurationSectionDesignerSerializationHelper serializationHelper = ConfigurationSectionDesignerSerializationHelper.Instance;
-            string attribute = serializationHelper.ReadAttribute(serializationContext, sourceRolePlayer, reader, MonikerAttributeName);
+            string attribute = ConfigurationSectionDesignerSerializationHelper.Instance.ReadAttribute(serializationContext, sourceRolePlayer, reader, MonikerAttributeName);
             // Without an Id the reference cannot be resolved, so this is reported and no moniker
             // is returned.
             if (string.IsNullOrEmpty(attribute))
@@ -415,8 +412,7 @@ namespace ConfigurationSectionDesigner
 			string qualifiedName = this.CalculateQualifiedName(serializationContext.Directory, element);
 			Debug.Assert(string.IsNullOrEmpty(qualifiedName) == false);
             writer.WriteStartElement(this.MonikerTagName);
-            ConfigurationSectionDesignerSerializationHelper serializationHelper = ConfigurationSectionDesignerSerializationHelper.Instance;
-            serializationHelper.WriteAttributeString(serializationContext, element, writer, MonikerAttributeName, qualifiedName);
+            ConfigurationSectionDesignerSerializationHelper.Instance.WriteAttributeString(serializationContext, element, writer, MonikerAttributeName, qualifiedName);
             writer.WriteEndElement();
 		}
 

@@ -408,15 +408,13 @@ namespace ConfigurationSectionDesigner
             // Both roles start as placeholders. The target is set from the moniker in
             // ReadTargetRolePlayer, and the source is set by the ConfigurationProperty being
             // loaded.
-            ConfigurationSectionDesigner.ConfigurationPropertyReferencesCustomTypeConverter simpleLink = new global::ConfigurationSectionDesigner.ConfigurationPropertyReferencesCustomTypeConverter(
+            // The link is created in the partition but is not yet connected to either role player.
+            return new global::ConfigurationSectionDesigner.ConfigurationPropertyReferencesCustomTypeConverter(
 				partition,
 				new RoleAssignment[] {
 	                RoleAssignment.CreatePlaceholderRoleAssignment(global::ConfigurationSectionDesigner.ConfigurationPropertyReferencesCustomTypeConverter.ConfigurationPropertyDomainRoleId),
 	                RoleAssignment.CreatePlaceholderRoleAssignment(global::ConfigurationSectionDesigner.ConfigurationPropertyReferencesCustomTypeConverter.CustomTypeConverterDomainRoleId)
 				});
-
-			// The link is created in the partition but is not yet connected to either role player.
-			return simpleLink;
 		}
 		#endregion
 
@@ -451,8 +449,7 @@ namespace ConfigurationSectionDesigner
 					Type infoType = info.ImplementationClass;
 					// Abstract descendants cannot be instantiated, so their tags are left out of
 					// this table.
-					bool isAbstract = infoType.IsAbstract;
-					if (!isAbstract) {
+					if (!infoType.IsAbstract) {
 						// Find serializer for this class
 						DomainClassXmlSerializer derivedClassSerializer = serializationContext.Directory.GetSerializer(info.Id);
 						if (null != derivedClassSerializer) {

@@ -207,10 +207,9 @@ namespace ConfigurationSectionDesigner
                 Microsoft.VisualStudio.Modeling.Moniker moniker = domainSerializer.TryCreateMonikerInstance(serializationContext, reader, element, ConfigurationSectionGroupPropertyHasConfigurationSectionGroup.DomainClassId, element.Partition);
 				if (moniker != null)
 				{	
-					// Constructing the link with both role assignments adds it to the partition.
-					// The local variable is not needed after that, so the method only skips past
-					// the moniker element and returns.
-					ConfigurationSectionGroupPropertyHasConfigurationSectionGroup configurationSectionGroupPropertyHasConfigurationSectionGroupInstance = new ConfigurationSectionGroupPropertyHasConfigurationSectionGroup(element.Partition, 
+					// Constructing the link with both role assignments adds it to the partition,
+					// so the method only skips past the moniker element and returns.
+					new ConfigurationSectionGroupPropertyHasConfigurationSectionGroup(element.Partition, 
 						new Microsoft.VisualStudio.Modeling.RoleAssignment(ConfigurationSectionGroupPropertyHasConfigurationSectionGroup.ConfigurationSectionGroupPropertyDomainRoleId, element), 
 						new Microsoft.VisualStudio.Modeling.RoleAssignment(ConfigurationSectionGroupPropertyHasConfigurationSectionGroup.ConfigurationSectionGroupDomainRoleId, moniker));
 

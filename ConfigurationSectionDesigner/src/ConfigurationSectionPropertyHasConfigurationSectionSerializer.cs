@@ -405,15 +405,13 @@ namespace ConfigurationSectionDesigner
 			// Both roles start as placeholders. The target is set from the moniker in
 			// ReadTargetRolePlayer, and the source is set by the ConfigurationSectionProperty being
 			// loaded.
-			ConfigurationSectionDesigner.ConfigurationSectionPropertyHasConfigurationSection simpleLink = new global::ConfigurationSectionDesigner.ConfigurationSectionPropertyHasConfigurationSection(
+			// The link is created in the partition but is not yet connected to either role player.
+			return new global::ConfigurationSectionDesigner.ConfigurationSectionPropertyHasConfigurationSection(
 				partition,
 				new RoleAssignment[] {
 					RoleAssignment.CreatePlaceholderRoleAssignment(global::ConfigurationSectionDesigner.ConfigurationSectionPropertyHasConfigurationSection.ConfigurationSectionPropertyDomainRoleId),
 					RoleAssignment.CreatePlaceholderRoleAssignment(global::ConfigurationSectionDesigner.ConfigurationSectionPropertyHasConfigurationSection.ConfigurationSectionDomainRoleId)
 				});
-
-			// The link is created in the partition but is not yet connected to either role player.
-			return simpleLink;
 		}
 		#endregion
 
@@ -448,8 +446,7 @@ namespace ConfigurationSectionDesigner
 					Type infoType = info.ImplementationClass;
 					// Abstract descendants cannot be instantiated, so their tags are left out of
 					// this table.
-					bool isAbstract = infoType.IsAbstract;
-					if (!isAbstract) {
+					if (!infoType.IsAbstract) {
 						// Find serializer for this class
 						DomainClassXmlSerializer derivedClassSerializer = serializationContext.Directory.GetSerializer(info.Id);
 						if (null != derivedClassSerializer) {

@@ -298,9 +298,8 @@ namespace ConfigurationSectionDesigner
 			if (partition == null)
 				throw new ArgumentNullException("partition");
 
-			ModelElement element = InternalTryCreateInstance(serializationContext, reader,
-				partition, true);
-			return element as ElementLink;
+			return InternalTryCreateInstance(serializationContext, reader,
+				partition, true) as ElementLink;
 		}
 		
 		/// <summary>

@@ -146,8 +146,7 @@ namespace Microsoft.VisualStudio.Modeling
 			undo.Clear();
 			events.Clear();
 			localCommitRules.Clear();
-			Transaction top = TopLevelTransaction;
-			top.topLevelCommitRules.RemoveAll(rule => rule.IsFrom(this));
+			TopLevelTransaction.topLevelCommitRules.RemoveAll(rule => rule.IsFrom(this));
 			store.TransactionManager.open.Remove(this);
 			IsActive = false;
 		}
