@@ -369,20 +369,20 @@ namespace ConfigurationSectionDesigner
 					}
 					Debug.Assert(null != derivedClasses);
 
-					// see if we can find and instantiate a derived direct switch indexer type
+					// see if we can find and instantiate a derived type
 					DomainClassInfo derivedClass = null;
 					// Unknown tags fall through and leave element null rather than raising an
 					// error.
 					if (derivedClasses.TryGetValue(name, out derivedClass) && derivedClass != null) {
 						// get serializer for this derived class
-						ConfigurationSectionPropertyHasConfigurationSectionSerializer derivedDSISerializer =
+						ConfigurationSectionPropertyHasConfigurationSectionSerializer derivedSerializer =
 							serializationContext.Directory.GetSerializer(derivedClass.Id) as ConfigurationSectionPropertyHasConfigurationSectionSerializer;
 						// The cast requires each derived link's serializer to derive from this
 						// one. Any other serializer gives null and fails on the next call.
-						Debug.Assert(null != derivedDSISerializer, "Cannot find serializer for " + derivedClass.Name + "!");
+						Debug.Assert(null != derivedSerializer, "Cannot find serializer for " + derivedClass.Name + "!");
 
 						// use this serializer
-						element = derivedDSISerializer.CreateInstance(serializationContext, reader, partition);
+						element = derivedSerializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
 			}
@@ -531,20 +531,20 @@ namespace ConfigurationSectionDesigner
 					}
 					Debug.Assert(null != derivedClassMonikers);
 
-					// see if we can find and instantiate a derived direct switch indexer type
+					// see if we can find and instantiate a derived type
 					DomainClassInfo derivedClass = null;
 					// Descendants are included here without the abstract check used for the class
 					// table. Only those whose serializer declares a moniker tag are added.
 					if (derivedClassMonikers.TryGetValue(name, out derivedClass) && derivedClass != null) {
 						// get serializer for this derived class
-						ConfigurationSectionPropertyHasConfigurationSectionSerializer derivedDSISerializer =
+						ConfigurationSectionPropertyHasConfigurationSectionSerializer derivedSerializer =
 							serializationContext.Directory.GetSerializer(derivedClass.Id) as ConfigurationSectionPropertyHasConfigurationSectionSerializer;
 						// As with instance creation, derived serializers must derive from this
 						// class, or the cast yields null.
-						Debug.Assert(null != derivedDSISerializer, "Cannot find serializer for " + derivedClass.Name + "!");
+						Debug.Assert(null != derivedSerializer, "Cannot find serializer for " + derivedClass.Name + "!");
 
 						// use this serializer
-						result = derivedDSISerializer.CreateMonikerInstance(serializationContext, reader,
+						result = derivedSerializer.CreateMonikerInstance(serializationContext, reader,
 							sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
@@ -658,11 +658,11 @@ namespace ConfigurationSectionDesigner
 			// yields an empty string.
 			ModelElement source = link.ConfigurationSectionProperty;
 			if (null != source) {
-				DomainClassXmlSerializer rolePlayer = directory.GetSerializer(source.GetDomainClass().Id);
-				Debug.Assert(null != rolePlayer, "Cannot find serializer for " + source.GetDomainClass().Name + "!");
+				DomainClassXmlSerializer sourceSerializer = directory.GetSerializer(source.GetDomainClass().Id);
+				Debug.Assert(null != sourceSerializer, "Cannot find serializer for " + source.GetDomainClass().Name + "!");
 				// The source serializer decides the format. For example, a property named "P" with
 				// qualifier "Q" might give "Q/P", and that is returned unchanged.
-				linkMoniker = rolePlayer.CalculateQualifiedName(directory, source);
+				linkMoniker = sourceSerializer.CalculateQualifiedName(directory, source);
 			} else {
 				linkMoniker = String.Empty;
 			}
@@ -819,11 +819,11 @@ namespace ConfigurationSectionDesigner
 					// Substring assumes the full name begins with the qualifier and "/". For
 					// example, qualifier "A" and name "A/B" give "B".
 					Debug.Assert(monikerString.StartsWith(targetQualifier + "/", StringComparison.CurrentCulture));
-					string qualifiedName = monikerString.Substring(targetQualifier.Length + 1);
+					string relativeName = monikerString.Substring(targetQualifier.Length + 1);
 					// If the remainder still looks fully qualified, reading it back would skip the
 					// prefix, so the full name is kept. This keeps save and load symmetric.
-					if (!SimpleMonikerResolver.IsFullyQualified(qualifiedName)) {
-						monikerString = qualifiedName;
+					if (!SimpleMonikerResolver.IsFullyQualified(relativeName)) {
+						monikerString = relativeName;
 					}
 				}
 			}
