@@ -588,17 +588,17 @@ namespace Microsoft.VisualStudio.Modeling
 
 	public partial class Store
 	{
-		/// <summary>
-		/// End of a serializing transaction: resolves the pending monikers (an unresolved one is reported in the
-		/// transaction's SerializationContext result and its link deleted), then deletes the links that still
-		/// have an empty end.
-		/// </summary>
 		private void RemovePendingMoniker(PendingMoniker pending)
 		{
 			pendingMonikers.Remove(pending);
 			TransactionManager.RecordUndo(delegate { pendingMonikers.Add(pending); });
 		}
 
+		/// <summary>
+		/// End of a serializing transaction: resolves the pending monikers (an unresolved one is reported in the
+		/// transaction's SerializationContext result and its link deleted), then deletes the links that still
+		/// have an empty end.
+		/// </summary>
 		internal void CompleteSerialization(Transaction transaction)
 		{
 			SerializationContext context = null;
