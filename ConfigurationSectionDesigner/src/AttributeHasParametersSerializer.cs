@@ -407,10 +407,10 @@ namespace ConfigurationSectionDesigner
 			{
 				foreach (DomainClassInfo domainClass in allDerivedClasses)
 				{
-					Type derivedClass = domainClass.ImplementationClass;
+					Type derivedType = domainClass.ImplementationClass;
 					// Abstract classes get no entry because no instance of them can be created
 					// from a tag.
-					if (!derivedClass.IsAbstract)
+					if (!derivedType.IsAbstract)
 					{
 						DomainClassXmlSerializer derivedSerializer = serializationContext.Directory.GetSerializer(domainClass.Id);
 						if (derivedSerializer != null)

@@ -426,11 +426,11 @@ namespace ConfigurationSectionDesigner
 			DomainClassInfo parentDomainClass = domainDataDirectory.GetDomainClass(AttributeProperty.DomainClassId);
 			Debug.Assert(parentDomainClass != null, @"Cannot find DomainClassInfo for ModelRoot!");
 
-			ReadOnlyCollection<DomainClassInfo> derivedClasses = parentDomainClass.AllDescendants;
+			ReadOnlyCollection<DomainClassInfo> descendants = parentDomainClass.AllDescendants;
 
-			if (derivedClasses != null)
+			if (descendants != null)
 			{
-				foreach (DomainClassInfo derivedClass in derivedClasses)
+				foreach (DomainClassInfo derivedClass in descendants)
 				{
 					Type derivedType = derivedClass.ImplementationClass;
 					// Abstract descendants are left out because no instance of them can be created
@@ -575,22 +575,22 @@ namespace ConfigurationSectionDesigner
 			DomainClassInfo parentDomainClass = domainDataDirectory.GetDomainClass(AttributeProperty.DomainClassId);
 			Debug.Assert(parentDomainClass != null, @"Cannot find DomainClassInfo for ModelRoot!");
 
-			ReadOnlyCollection<DomainClassInfo> derivedClasses = parentDomainClass.AllDescendants;
+			ReadOnlyCollection<DomainClassInfo> descendants = parentDomainClass.AllDescendants;
 
-			if (derivedClasses != null)
+			if (descendants != null)
 			{
-				foreach (DomainClassInfo derivedClass in derivedClasses)
+				foreach (DomainClassInfo derivedClass in descendants)
 				{
 					// Unlike the element table, abstract classes are kept here. A reference may
 					// name an abstract type, and resolving it does not create an instance.
 					DomainClassXmlSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
 					if (derivedSerializer != null)
 					{
-						string derivedXmlTagName = derivedSerializer.MonikerTagName;
-						if (!string.IsNullOrEmpty(derivedXmlTagName))
+						string derivedMonikerTagName = derivedSerializer.MonikerTagName;
+						if (!string.IsNullOrEmpty(derivedMonikerTagName))
 						{
-							Debug.Assert(!this.derivedClassMonikers.ContainsKey(derivedXmlTagName));
-							this.derivedClassMonikers.Add(derivedXmlTagName, derivedClass);
+							Debug.Assert(!this.derivedClassMonikers.ContainsKey(derivedMonikerTagName));
+							this.derivedClassMonikers.Add(derivedMonikerTagName, derivedClass);
 						}
 					}
 				}

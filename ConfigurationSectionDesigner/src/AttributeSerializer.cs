@@ -259,9 +259,9 @@ namespace ConfigurationSectionDesigner
 							new RoleAssignment(AttributeHasParameters.AttributeDomainRoleId, element),
 							new RoleAssignment(AttributeHasParameters.AttributeParameterDomainRoleId, parameterInstance));
 
-					DomainClassXmlSerializer serializer2 = serializationContext.Directory.GetSerializer(parameterInstance.GetDomainClass().Id);
-					Debug.Assert(serializer2 != null, "Cannot find serializer for " + parameterInstance.GetDomainClass().Name + "!");
-					serializer2.Read(serializationContext, parameterInstance, reader);
+					DomainClassXmlSerializer parameterSerializer = serializationContext.Directory.GetSerializer(parameterInstance.GetDomainClass().Id);
+					Debug.Assert(parameterSerializer != null, "Cannot find serializer for " + parameterInstance.GetDomainClass().Name + "!");
+					parameterSerializer.Read(serializationContext, parameterInstance, reader);
 				}
 				else
 				{
@@ -286,9 +286,9 @@ namespace ConfigurationSectionDesigner
 						// assign the target element for the relationship
 						DomainRoleInfo.SetRolePlayer(relationshipInstance, AttributeHasParameters.AttributeDomainRoleId, element);
 
-						DomainClassXmlSerializer serializer2 = serializationContext.Directory.GetSerializer(relationshipInstance.GetDomainClass().Id);
-						Debug.Assert(serializer2 != null, "Cannot find serializer for " + relationshipInstance.GetDomainClass().Name + "!");
-						serializer2.Read(serializationContext, relationshipInstance, reader);
+						DomainClassXmlSerializer linkSerializer = serializationContext.Directory.GetSerializer(relationshipInstance.GetDomainClass().Id);
+						Debug.Assert(linkSerializer != null, "Cannot find serializer for " + relationshipInstance.GetDomainClass().Name + "!");
+						linkSerializer.Read(serializationContext, relationshipInstance, reader);
 					}
 					else
 					{
@@ -542,11 +542,11 @@ namespace ConfigurationSectionDesigner
 					{
 						// Only descendants whose serializer has a non-empty moniker tag are
 						// entered, so classes without monikers never match.
-						String xmlTagName = serializer.MonikerTagName;
-						if (!String.IsNullOrEmpty(xmlTagName))
+						String monikerTagName = serializer.MonikerTagName;
+						if (!String.IsNullOrEmpty(monikerTagName))
 						{
-							Debug.Assert(!derivedClassMonikers.ContainsKey(xmlTagName));
-							derivedClassMonikers.Add(xmlTagName, descendant);
+							Debug.Assert(!derivedClassMonikers.ContainsKey(monikerTagName));
+							derivedClassMonikers.Add(monikerTagName, descendant);
 						}
 					}
 				}
@@ -723,10 +723,10 @@ namespace ConfigurationSectionDesigner
 					}
 					else
 					{
-						AttributeParameter attributeInstance = attributeHasParametersInstance.AttributeParameter;
-						DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(attributeInstance.GetDomainClass().Id);
-						Debug.Assert(serializer != null, "Cannot find serializer for " + attributeInstance.GetDomainClass().Name + "!");
-						serializer.Write(serializationContext, attributeInstance, writer);
+						AttributeParameter parameterInstance = attributeHasParametersInstance.AttributeParameter;
+						DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(parameterInstance.GetDomainClass().Id);
+						Debug.Assert(serializer != null, "Cannot find serializer for " + parameterInstance.GetDomainClass().Name + "!");
+						serializer.Write(serializationContext, parameterInstance, writer);
 					}
 				}
 				writer.WriteEndElement();

@@ -787,11 +787,11 @@ namespace ConfigurationSectionDesigner
 			// comparison used elsewhere in these serializers. Add throws if two concrete
 			// descendants report the same tag name.
 			derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
-			DomainClassInfo derivedClassInfo = domainDataDirectory.GetDomainClass(NumberValidator.DomainClassId);
+			DomainClassInfo numberValidatorClassInfo = domainDataDirectory.GetDomainClass(NumberValidator.DomainClassId);
 
-			if (derivedClassInfo.AllDescendants != null)
+			if (numberValidatorClassInfo.AllDescendants != null)
 			{
-				foreach (DomainClassInfo subClassInfo in derivedClassInfo.AllDescendants)
+				foreach (DomainClassInfo subClassInfo in numberValidatorClassInfo.AllDescendants)
 				{
 					Type subClassType = subClassInfo.ImplementationClass;
 					// Abstract descendants are left out because their CreateInstance throws
@@ -905,14 +905,14 @@ namespace ConfigurationSectionDesigner
 		private void ConstructDerivedClassMonikersLookupTable(SerializationContext serializationContext, DomainDataDirectory domainDataDirectory)
 		{
 			derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
-			DomainClassInfo derivedClassInfo = domainDataDirectory.GetDomainClass(NumberValidator.DomainClassId);
+			DomainClassInfo numberValidatorClassInfo = domainDataDirectory.GetDomainClass(NumberValidator.DomainClassId);
 
-			if (derivedClassInfo.AllDescendants != null)
+			if (numberValidatorClassInfo.AllDescendants != null)
 			{
 				// Unlike the element table, abstract descendants are kept here, because a
 				// reference may name any class that has a moniker tag. The only filter is a
 				// non-empty moniker tag name.
-				foreach (DomainClassInfo subClassInfo in derivedClassInfo.AllDescendants)
+				foreach (DomainClassInfo subClassInfo in numberValidatorClassInfo.AllDescendants)
 				{
 					DomainClassXmlSerializer subClassSerializer = serializationContext.Directory.GetSerializer(subClassInfo.Id);
 					if (subClassSerializer != null)

@@ -176,18 +176,18 @@ namespace ConfigurationSectionDesigner
 						ConstructDerivedClassesLookupTable(serializationContext, partition.DomainDataDirectory);
 					System.Diagnostics.Debug.Assert(derivedClasses != null);
 
-					DomainClassInfo eClassInfo = null;
+					DomainClassInfo derivedClassInfo = null;
 					// A tag that names no known concrete descendant leaves element null; the
 					// caller treats null as "this serializer cannot read this tag".
-					if (derivedClasses.TryGetValue(localName, out eClassInfo) && eClassInfo != null)
+					if (derivedClasses.TryGetValue(localName, out derivedClassInfo) && derivedClassInfo != null)
 					{
 						// Creation is delegated to the descendant's own serializer so that its
 						// CreateInstance override picks the concrete type. The cast assumes every
 						// descendant serializer derives from this one.
-						ConfigurationElementCollectionHasItemTypeConnectorSerializer eDerived = serializationContext.Directory.GetSerializer(eClassInfo.Id) as
+						ConfigurationElementCollectionHasItemTypeConnectorSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClassInfo.Id) as
 							 ConfigurationElementCollectionHasItemTypeConnectorSerializer;
-						System.Diagnostics.Debug.Assert(eDerived != null, "Cannot find serializer for " + eClassInfo.Name + "!");
-						element = eDerived.CreateInstance(serializationContext, reader, partition);
+						System.Diagnostics.Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClassInfo.Name + "!");
+						element = derivedSerializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
 			}
@@ -238,15 +238,15 @@ namespace ConfigurationSectionDesigner
 						DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(curClassInfo.Id);
 						if (serializer != null)
 						{
-							string localName = serializer.XmlTagName;
+							string tagName = serializer.XmlTagName;
 							// Serializers with no tag name cannot be matched by a reader tag, so
 							// they are not added.
-							if (!string.IsNullOrEmpty(localName))
+							if (!string.IsNullOrEmpty(tagName))
 							{
 								// Two descendants with the same tag would be ambiguous. Add would
 								// throw on the duplicate in release builds as well.
-								System.Diagnostics.Debug.Assert(!derivedClasses.ContainsKey(localName));
-								derivedClasses.Add(localName, curClassInfo);
+								System.Diagnostics.Debug.Assert(!derivedClasses.ContainsKey(tagName));
+								derivedClasses.Add(tagName, curClassInfo);
 							}
 						}
 					}
@@ -311,13 +311,13 @@ namespace ConfigurationSectionDesigner
 						ConstructDerivedClassMonikersLookupTable(serializationContext, partition.DomainDataDirectory);
 					System.Diagnostics.Debug.Assert(derivedClassMonikers != null);
 
-					DomainClassInfo eClassInfo = null;
-					if (derivedClassMonikers.TryGetValue(localName, out eClassInfo) && eClassInfo != null)
+					DomainClassInfo derivedClassInfo = null;
+					if (derivedClassMonikers.TryGetValue(localName, out derivedClassInfo) && derivedClassInfo != null)
 					{
-						ConfigurationElementCollectionHasItemTypeConnectorSerializer eDerived = serializationContext.Directory.GetSerializer(eClassInfo.Id) as
+						ConfigurationElementCollectionHasItemTypeConnectorSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClassInfo.Id) as
 							 ConfigurationElementCollectionHasItemTypeConnectorSerializer;
-						System.Diagnostics.Debug.Assert(eDerived != null, "Cannot find serializer for " + eClassInfo.Name + "!");
-						moniker = eDerived.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+						System.Diagnostics.Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClassInfo.Name + "!");
+						moniker = derivedSerializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
 			}
@@ -366,13 +366,13 @@ namespace ConfigurationSectionDesigner
 					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(curClassInfo.Id);
 					if (serializer != null)
 					{
-						string localName = serializer.MonikerTagName;
+						string monikerTagName = serializer.MonikerTagName;
 						// Unlike the element table, abstract descendants are not filtered out
 						// here; only an empty moniker tag excludes an entry.
-						if (!string.IsNullOrEmpty(localName))
+						if (!string.IsNullOrEmpty(monikerTagName))
 						{
-							System.Diagnostics.Debug.Assert(!derivedClassMonikers.ContainsKey(localName));
-							derivedClassMonikers.Add(localName, curClassInfo);
+							System.Diagnostics.Debug.Assert(!derivedClassMonikers.ContainsKey(monikerTagName));
+							derivedClassMonikers.Add(monikerTagName, curClassInfo);
 						}
 					}
 				}
@@ -481,12 +481,12 @@ namespace ConfigurationSectionDesigner
 				throw new System.ArgumentNullException("element");
 			}
 
-			ConfigurationElementCollectionHasItemTypeConnector impl = element as ConfigurationElementCollectionHasItemTypeConnector;
-			System.Diagnostics.Debug.Assert(impl != null, "Expecting an instance of ConfigurationElementCollectionHasItemTypeConnector!");
+			ConfigurationElementCollectionHasItemTypeConnector connector = element as ConfigurationElementCollectionHasItemTypeConnector;
+			System.Diagnostics.Debug.Assert(connector != null, "Expecting an instance of ConfigurationElementCollectionHasItemTypeConnector!");
 
 			// The qualified name is borrowed from the embedding parent. An unembedded connector
 			// gets an empty name.
-			ModelElement parentInstance = DomainClassInfo.FindEmbeddingElement(impl);
+			ModelElement parentInstance = DomainClassInfo.FindEmbeddingElement(connector);
 			if (parentInstance != null)
 			{
 				DomainClassXmlSerializer parentSerializer = directory.GetSerializer(parentInstance.GetDomainClass().Id);
@@ -519,12 +519,12 @@ namespace ConfigurationSectionDesigner
 				throw new System.ArgumentNullException("element");
 			}
 
-			ConfigurationElementCollectionHasItemTypeConnector impl = element as ConfigurationElementCollectionHasItemTypeConnector;
-			System.Diagnostics.Debug.Assert(impl != null, "Expecting an instance of ConfigurationElementCollectionHasItemTypeConnector!");
+			ConfigurationElementCollectionHasItemTypeConnector connector = element as ConfigurationElementCollectionHasItemTypeConnector;
+			System.Diagnostics.Debug.Assert(connector != null, "Expecting an instance of ConfigurationElementCollectionHasItemTypeConnector!");
 
 			// The qualifier comes from the embedding parent as well, and is empty when there is no
 			// parent.
-			ModelElement parentInstance = DomainClassInfo.FindEmbeddingElement(impl);
+			ModelElement parentInstance = DomainClassInfo.FindEmbeddingElement(connector);
 			if (parentInstance != null)
 			{
 				DomainClassXmlSerializer parentSerializer = directory.GetSerializer(parentInstance.GetDomainClass().Id);

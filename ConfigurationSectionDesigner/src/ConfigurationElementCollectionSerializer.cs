@@ -472,11 +472,11 @@ namespace ConfigurationSectionDesigner
 					DomainClassXmlSerializer dcSerializer = serializationContext.Directory.GetSerializer(descendant.Id);
 					if (dcSerializer != null)
 					{
-						string xmlTagName = dcSerializer.MonikerTagName;
-						if (!string.IsNullOrEmpty(xmlTagName))
+						string monikerTagName = dcSerializer.MonikerTagName;
+						if (!string.IsNullOrEmpty(monikerTagName))
 						{
-							Debug.Assert(!this.derivedClassMonikers.ContainsKey(xmlTagName));
-							this.derivedClassMonikers.Add(xmlTagName, descendant);
+							Debug.Assert(!this.derivedClassMonikers.ContainsKey(monikerTagName));
+							this.derivedClassMonikers.Add(monikerTagName, descendant);
 						}
 					}
 				}

@@ -442,13 +442,13 @@ namespace ConfigurationSectionDesigner
 						if (null != derivedSerializer)
 						{
 							// An empty tag keeps the class out of the table.
-							string derivedXmlTagName = derivedSerializer.MonikerTagName;
-							if (!String.IsNullOrEmpty(derivedXmlTagName))
+							string derivedMonikerTagName = derivedSerializer.MonikerTagName;
+							if (!String.IsNullOrEmpty(derivedMonikerTagName))
 							{
 								// Moniker tags must be unique across descendants. In a release
 								// build, Add throws ArgumentException on a duplicate.
-								Debug.Assert(! derivedClassMonikers.ContainsKey(derivedXmlTagName));
-								derivedClassMonikers.Add(derivedXmlTagName, derivedDomainClass);
+								Debug.Assert(! derivedClassMonikers.ContainsKey(derivedMonikerTagName));
+								derivedClassMonikers.Add(derivedMonikerTagName, derivedDomainClass);
 							}
 						}
 					

@@ -497,12 +497,12 @@ using System; using System.Diagnostics; using System.Globalization; using System
 				foreach(DomainClassInfo descendant in descendants) {
 					DomainClassXmlSerializer dcSerializer = serializationContext.Directory.GetSerializer(descendant.Id);
 					if(dcSerializer != null) {
-						string xmlTagName = dcSerializer.MonikerTagName;
-						if(!string.IsNullOrEmpty(xmlTagName)) {
+						string monikerTagName = dcSerializer.MonikerTagName;
+						if(!string.IsNullOrEmpty(monikerTagName)) {
 							// A repeated moniker tag trips the assert in debug builds and makes
 							// Dictionary.Add throw.
-							Debug.Assert(!this.derivedClassMonikers.ContainsKey(xmlTagName));
-							this.derivedClassMonikers.Add(xmlTagName, descendant);
+							Debug.Assert(!this.derivedClassMonikers.ContainsKey(monikerTagName));
+							this.derivedClassMonikers.Add(monikerTagName, descendant);
 						}
 					}
 				}

@@ -227,11 +227,11 @@ namespace ConfigurationSectionDesigner
 			DomainClassInfo thisClassInfo = domainDataDirectory.GetDomainClass(ConfigurationElementShapeBase.DomainClassId);
 			// Derived classes are looked up through this domain class's descendants, so a
 			// subclass's tag resolves here even when this serializer was chosen for a base tag.
-			ReadOnlyCollection<DomainClassInfo> derivedClasses = thisClassInfo.AllDescendants;
-			if (derivedClasses != null)
+			ReadOnlyCollection<DomainClassInfo> descendants = thisClassInfo.AllDescendants;
+			if (descendants != null)
 			{
 				// Walk them and cache their tags, for fast lookups during Read.
-				foreach (DomainClassInfo domainClass in derivedClasses)
+				foreach (DomainClassInfo domainClass in descendants)
 				{
 					Type type = domainClass.ImplementationClass;
 					// Abstract descendants are skipped because they cannot be instantiated from
@@ -373,11 +373,11 @@ namespace ConfigurationSectionDesigner
 
 			// Find all classes derived from this one.
 			DomainClassInfo thisClassInfo = domainDataDirectory.GetDomainClass(ConfigurationElementShapeBase.DomainClassId);
-			ReadOnlyCollection<DomainClassInfo> derivedClasses = thisClassInfo.AllDescendants;
-			if (derivedClasses != null)
+			ReadOnlyCollection<DomainClassInfo> descendants = thisClassInfo.AllDescendants;
+			if (descendants != null)
 			{
 				// Walk them and cache their tags, for fast lookups during Read.
-				foreach (DomainClassInfo domainClass in derivedClasses)
+				foreach (DomainClassInfo domainClass in descendants)
 				{
 					// Unlike the element table, abstract descendants are kept here, because a
 					// reference may name any class in the hierarchy by its moniker tag.

@@ -333,11 +333,11 @@ namespace ConfigurationSectionDesigner
             // Scan this domain model for inherited classes
             DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(ConfigurationSectionGroupHasConfigurationSectionProperties.DomainClassId);
             Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
-            // AllDescendants covers indirect descendants too, despite the variable name.
-            ReadOnlyCollection<DomainClassInfo> allDirectDescendants = domainClass.AllDescendants;
-            if (allDirectDescendants != null)
+            // AllDescendants covers indirect descendants too, not only direct ones.
+            ReadOnlyCollection<DomainClassInfo> allDescendants = domainClass.AllDescendants;
+            if (allDescendants != null)
             {
-                foreach (DomainClassInfo derivedClass in allDirectDescendants)
+                foreach (DomainClassInfo derivedClass in allDescendants)
                 {
                     // Only concrete derived classes are of interest to us
                     Type implementationClass = derivedClass.ImplementationClass;
@@ -408,12 +408,12 @@ namespace ConfigurationSectionDesigner
                     if (this.derivedClassMonikers == null) ConstructDerivedClassMonikersLookupTable(serializationContext, partition.DomainDataDirectory);
                     Debug.Assert(this.derivedClassMonikers != null);
 
-                    DomainClassInfo momentDomainClass = null;
-                    if (this.derivedClassMonikers.TryGetValue(tag, out momentDomainClass) &&
-                        momentDomainClass != null)
+                    DomainClassInfo derivedClass = null;
+                    if (this.derivedClassMonikers.TryGetValue(tag, out derivedClass) &&
+                        derivedClass != null)
                     {
-                        ConfigurationSectionGroupHasConfigurationSectionPropertiesSerializer serializer = serializationContext.Directory.GetSerializer(momentDomainClass.Id) as ConfigurationSectionGroupHasConfigurationSectionPropertiesSerializer;
-                        Debug.Assert(serializer != null, "Cannot find serializer for " + momentDomainClass.Name + "!");
+                        ConfigurationSectionGroupHasConfigurationSectionPropertiesSerializer serializer = serializationContext.Directory.GetSerializer(derivedClass.Id) as ConfigurationSectionGroupHasConfigurationSectionPropertiesSerializer;
+                        Debug.Assert(serializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
                         // This reaches CreateMonikerInstance on the derived serializer; on this
                         // class itself that method throws NotSupportedException.
                         moniker = serializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
@@ -455,23 +455,23 @@ namespace ConfigurationSectionDesigner
             // Scan this domain model for inherited classes
             DomainClassInfo domainClass = domainDataDirectory.GetDomainClass(ConfigurationSectionGroupHasConfigurationSectionProperties.DomainClassId);
             Debug.Assert(domainClass != null, "Cannot find DomainClassInfo for ModelRoot!");
-            ReadOnlyCollection<DomainClassInfo> allDirectDescendants = domainClass.AllDescendants;
-            if (allDirectDescendants != null)
+            ReadOnlyCollection<DomainClassInfo> allDescendants = domainClass.AllDescendants;
+            if (allDescendants != null)
             {
-                foreach (DomainClassInfo derivedClass in allDirectDescendants)
+                foreach (DomainClassInfo derivedClass in allDescendants)
                 {
                     // Unlike the element table, abstract classes are not excluded here; only an
                     // empty moniker tag keeps a class out.
                     DomainClassXmlSerializer derivedElementSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
                     if (derivedElementSerializer != null)
                     {
-                        string momentTag = derivedElementSerializer.MonikerTagName;
-                        if (!string.IsNullOrEmpty(momentTag))
+                        string monikerTagName = derivedElementSerializer.MonikerTagName;
+                        if (!string.IsNullOrEmpty(monikerTagName))
                         {
-                            Debug.Assert(!this.derivedClassMonikers.ContainsKey(momentTag));
+                            Debug.Assert(!this.derivedClassMonikers.ContainsKey(monikerTagName));
                             // Add throws on a duplicate moniker tag; the assert reports it first
                             // in debug builds.
-                            this.derivedClassMonikers.Add(momentTag, derivedClass);
+                            this.derivedClassMonikers.Add(monikerTagName, derivedClass);
                         }
                     }
                 }
@@ -547,12 +547,12 @@ namespace ConfigurationSectionDesigner
             Debug.Assert(domainRel != null, "Expecting an instance of ConfigurationSectionGroupHasConfigurationSectionProperties!");
             // The qualified name is taken from the group side of the link; a link without a group
             // gets an empty name.
-            ModelElement child = domainRel.ConfigurationSectionGroup;
-            if (child != null)
+            ModelElement group = domainRel.ConfigurationSectionGroup;
+            if (group != null)
             {
-                DomainClassXmlSerializer serializer = directory.GetSerializer(child.GetDomainClass().Id);
-                Debug.Assert(serializer != null, "Cannot find serializer for " + child.GetDomainClass().Name + "!");
-                return serializer.CalculateQualifiedName(directory, child);
+                DomainClassXmlSerializer serializer = directory.GetSerializer(group.GetDomainClass().Id);
+                Debug.Assert(serializer != null, "Cannot find serializer for " + group.GetDomainClass().Name + "!");
+                return serializer.CalculateQualifiedName(directory, group);
             }
             else
             {
@@ -577,12 +577,12 @@ namespace ConfigurationSectionDesigner
             Debug.Assert(domainRel != null, "Expecting an instance of ConfigurationSectionGroupHasConfigurationSectionProperties!");
             // The namespace prefix, like the qualified name, comes from the group role player; a
             // link without a group gets an empty qualifier.
-            ModelElement child = domainRel.ConfigurationSectionGroup;
-            if (child != null)
+            ModelElement group = domainRel.ConfigurationSectionGroup;
+            if (group != null)
             {
-                DomainClassXmlSerializer serializer = directory.GetSerializer(child.GetDomainClass().Id);
-                Debug.Assert(serializer != null, "Cannot find serializer for " + child.GetDomainClass().Name + "!");
-                return serializer.GetMonikerQualifier(directory, child);
+                DomainClassXmlSerializer serializer = directory.GetSerializer(group.GetDomainClass().Id);
+                Debug.Assert(serializer != null, "Cannot find serializer for " + group.GetDomainClass().Name + "!");
+                return serializer.GetMonikerQualifier(directory, group);
             }
             else
             {

@@ -217,7 +217,7 @@ namespace ConfigurationSectionDesigner
 					return;
 				}
 				
-				System.Type domainClassInfo = typeof(ConfigurationSectionGroupPropertyHasConfigurationSectionGroup);
+				System.Type expectedRelationshipType = typeof(ConfigurationSectionGroupPropertyHasConfigurationSectionGroup);
 
 				Microsoft.VisualStudio.Modeling.DomainRelationshipXmlSerializer domainRelSerializer = serializationContext.Directory.GetSerializer(ConfigurationSectionGroupPropertyHasConfigurationSectionGroup.DomainClassId) as Microsoft.VisualStudio.Modeling.DomainRelationshipXmlSerializer;
 				System.Diagnostics.Debug.Assert(domainRelSerializer != null, "Cannot find serializer for ConfigurationSectionGroupPropertyHasConfigurationSectionGroup!");
@@ -225,25 +225,25 @@ namespace ConfigurationSectionDesigner
                 // If no moniker matched, the long form is tried next. That form writes the
                 // relationship element in full, optionally as a derived relationship type, with
                 // the target nested inside it.
-                ConfigurationSectionGroupPropertyHasConfigurationSectionGroup element2 = domainRelSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as ConfigurationSectionGroupPropertyHasConfigurationSectionGroup;
-				if (element2 != null)
+                ConfigurationSectionGroupPropertyHasConfigurationSectionGroup link = domainRelSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as ConfigurationSectionGroupPropertyHasConfigurationSectionGroup;
+				if (link != null)
 				{
 					// A link of exactly the base relationship type should have been written in
 					// short form, because the writer uses the full form only for derived link
 					// types. The file is still accepted, but a message is recorded.
-					if (element2.GetType() == domainClassInfo)
+					if (link.GetType() == expectedRelationshipType)
 					{
 						// Serialized explicitly, expected to match short form
-						ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.ExpectingShortFormRelationship(serializationContext, reader, domainClassInfo);
+						ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.ExpectingShortFormRelationship(serializationContext, reader, expectedRelationshipType);
 					}
 					// The source role is set before the link is read, so the link's own serializer
 					// sees a complete source when it reads the target.
-					Microsoft.VisualStudio.Modeling.DomainRoleInfo.SetRolePlayer(element2, ConfigurationSectionGroupPropertyHasConfigurationSectionGroup.ConfigurationSectionGroupPropertyDomainRoleId, element);
+					Microsoft.VisualStudio.Modeling.DomainRoleInfo.SetRolePlayer(link, ConfigurationSectionGroupPropertyHasConfigurationSectionGroup.ConfigurationSectionGroupPropertyDomainRoleId, element);
 
 					// Deserialize the target
-					Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer xmlSerializer = serializationContext.Directory.GetSerializer(element2.GetDomainClass().Id);
-					System.Diagnostics.Debug.Assert(xmlSerializer != null, "Cannot find serializer for " + element2.GetDomainClass().Name + "!");
-					xmlSerializer.Read(serializationContext, element2, reader);
+					Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer xmlSerializer = serializationContext.Directory.GetSerializer(link.GetDomainClass().Id);
+					System.Diagnostics.Debug.Assert(xmlSerializer != null, "Cannot find serializer for " + link.GetDomainClass().Name + "!");
+					xmlSerializer.Read(serializationContext, link, reader);
 					return;
 				}
 
@@ -335,11 +335,11 @@ namespace ConfigurationSectionDesigner
 			this.derivedClasses = new System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Modeling.DomainClassInfo>(System.StringComparer.CurrentCulture);
 			Microsoft.VisualStudio.Modeling.DomainClassInfo info = domainDataDirectory.GetDomainClass(ConfigurationSectionGroupProperty.DomainClassId);
 			System.Diagnostics.Debug.Assert(info != null, "Cannot find DomainClassInfo for ModelRoot!");
-			System.Collections.ObjectModel.ReadOnlyCollection<Microsoft.VisualStudio.Modeling.DomainClassInfo> derivedClasses = info.AllDescendants;
+			System.Collections.ObjectModel.ReadOnlyCollection<Microsoft.VisualStudio.Modeling.DomainClassInfo> descendants = info.AllDescendants;
 			
-            if (derivedClasses != null)
+            if (descendants != null)
 			{
-				foreach (Microsoft.VisualStudio.Modeling.DomainClassInfo derivedClass in derivedClasses)
+				foreach (Microsoft.VisualStudio.Modeling.DomainClassInfo derivedClass in descendants)
 				{
 					System.Type type = derivedClass.ImplementationClass;
 					// Abstract descendants are left out because an instance could not be created
@@ -353,13 +353,13 @@ namespace ConfigurationSectionDesigner
 					Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
 					if (serializer != null)
 					{
-						string className = serializer.XmlTagName;
-						if (!string.IsNullOrEmpty(className))
+						string tagName = serializer.XmlTagName;
+						if (!string.IsNullOrEmpty(tagName))
 						{
 							// Two descendants sharing a tag would make Add throw. The assert
 							// surfaces the clash earlier in debug builds.
-							System.Diagnostics.Debug.Assert(!this.derivedClasses.ContainsKey(className));
-							this.derivedClasses.Add(className, derivedClass);
+							System.Diagnostics.Debug.Assert(!this.derivedClasses.ContainsKey(tagName));
+							this.derivedClasses.Add(tagName, derivedClass);
 						}
 					}
 				}
@@ -445,20 +445,20 @@ namespace ConfigurationSectionDesigner
 			this.derivedClassMonikers = new System.Collections.Generic.Dictionary<string, Microsoft.VisualStudio.Modeling.DomainClassInfo>(System.StringComparer.CurrentCulture);
 			Microsoft.VisualStudio.Modeling.DomainClassInfo info = domainDataDirectory.GetDomainClass(ConfigurationSectionGroupProperty.DomainClassId);
 			System.Diagnostics.Debug.Assert(info != null, "Cannot find DomainClassInfo for ModelRoot!");
-			System.Collections.ObjectModel.ReadOnlyCollection<Microsoft.VisualStudio.Modeling.DomainClassInfo> derivedClasses = info.AllDescendants;
+			System.Collections.ObjectModel.ReadOnlyCollection<Microsoft.VisualStudio.Modeling.DomainClassInfo> descendants = info.AllDescendants;
 			
-            if (derivedClasses != null)
+            if (descendants != null)
 			{
-				foreach (Microsoft.VisualStudio.Modeling.DomainClassInfo derivedClass in derivedClasses)
+				foreach (Microsoft.VisualStudio.Modeling.DomainClassInfo derivedClass in descendants)
 				{
 					Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
 					if (serializer != null)
 					{
-						string className = serializer.MonikerTagName;
-						if (!string.IsNullOrEmpty(className))
+						string monikerTagName = serializer.MonikerTagName;
+						if (!string.IsNullOrEmpty(monikerTagName))
 						{
-							System.Diagnostics.Debug.Assert(!this.derivedClassMonikers.ContainsKey(className));
-							this.derivedClassMonikers.Add(className, derivedClass);
+							System.Diagnostics.Debug.Assert(!this.derivedClassMonikers.ContainsKey(monikerTagName));
+							this.derivedClassMonikers.Add(monikerTagName, derivedClass);
 						}
 					}
 				}
@@ -626,14 +626,14 @@ namespace ConfigurationSectionDesigner
 			ConfigurationSectionGroupProperty propertyInstance = element as ConfigurationSectionGroupProperty;
 			System.Diagnostics.Debug.Assert(propertyInstance != null, "Expecting an instance of ConfigurationSectionGroupProperty!");
 
-			// The qualified name is taken from the contained group, so this element is named after
-			// its target. With no target the name is empty.
-			Microsoft.VisualStudio.Modeling.ModelElement target = propertyInstance.ConfigurationSectionGroup;
-			if (target != null)
+			// The qualified name is taken from the owning group, so this element is named after
+			// its group. With no group the name is empty.
+			Microsoft.VisualStudio.Modeling.ModelElement parent = propertyInstance.ConfigurationSectionGroup;
+			if (parent != null)
 			{
-				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer xmlSerializer = directory.GetSerializer(target.GetDomainClass().Id);
-				System.Diagnostics.Debug.Assert(xmlSerializer != null, "Cannot find serializer for " + target.GetDomainClass().Name + "!");
-				return xmlSerializer.CalculateQualifiedName(directory, target);
+				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer xmlSerializer = directory.GetSerializer(parent.GetDomainClass().Id);
+				System.Diagnostics.Debug.Assert(xmlSerializer != null, "Cannot find serializer for " + parent.GetDomainClass().Name + "!");
+				return xmlSerializer.CalculateQualifiedName(directory, parent);
 			}
 			else
 			{
@@ -658,14 +658,14 @@ namespace ConfigurationSectionDesigner
 			ConfigurationSectionGroupProperty propertyInstance = element as ConfigurationSectionGroupProperty;
 			System.Diagnostics.Debug.Assert(propertyInstance != null, "Expecting an instance of ConfigurationSectionGroupProperty!");
 
-			// The moniker qualifier likewise comes from the contained group's serializer. It is
+			// The moniker qualifier likewise comes from the owning group's serializer. It is
 			// empty when no group is linked.
-			Microsoft.VisualStudio.Modeling.ModelElement target = propertyInstance.ConfigurationSectionGroup;
-			if (target != null)
+			Microsoft.VisualStudio.Modeling.ModelElement parent = propertyInstance.ConfigurationSectionGroup;
+			if (parent != null)
 			{
-				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer xmlSerializer = directory.GetSerializer(target.GetDomainClass().Id);
-				System.Diagnostics.Debug.Assert(xmlSerializer != null, "Cannot find serializer for " + target.GetDomainClass().Name + "!");
-				return xmlSerializer.GetMonikerQualifier(directory, target);
+				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer xmlSerializer = directory.GetSerializer(parent.GetDomainClass().Id);
+				System.Diagnostics.Debug.Assert(xmlSerializer != null, "Cannot find serializer for " + parent.GetDomainClass().Name + "!");
+				return xmlSerializer.GetMonikerQualifier(directory, parent);
 			}
 			else
 			{

@@ -643,13 +643,13 @@ namespace ConfigurationSectionDesigner
 				// Closed even when the loop broke on failure, keeping the output balanced.
 				writer.WriteEndElement();
 			}
-			ReadOnlyCollection<ConfigurationSectionGroupHasConfigurationSectionGroupProperties> linksToInstances1 = DomainRoleInfo.GetElementLinks<ConfigurationSectionGroupHasConfigurationSectionGroupProperties>(element, ConfigurationSectionGroupHasConfigurationSectionGroupProperties.ConfigurationSectionGroupDomainRoleId);
+			ReadOnlyCollection<ConfigurationSectionGroupHasConfigurationSectionGroupProperties> linksToSectionGroupProperties = DomainRoleInfo.GetElementLinks<ConfigurationSectionGroupHasConfigurationSectionGroupProperties>(element, ConfigurationSectionGroupHasConfigurationSectionGroupProperties.ConfigurationSectionGroupDomainRoleId);
 			// The group element is written only when there is at least one link.
-			if (!serializationContext.Result.Failed && linksToInstances1.Count > 0)
+			if (!serializationContext.Result.Failed && linksToSectionGroupProperties.Count > 0)
 			{
 				writer.WriteStartElement("configurationSectionGroupProperties");
 				Type type = typeof(ConfigurationSectionGroupHasConfigurationSectionGroupProperties);
-				foreach (ConfigurationSectionGroupHasConfigurationSectionGroupProperties link in linksToInstances1)
+				foreach (ConfigurationSectionGroupHasConfigurationSectionGroupProperties link in linksToSectionGroupProperties)
 				{
 					if (serializationContext.Result.Failed)
 						break;

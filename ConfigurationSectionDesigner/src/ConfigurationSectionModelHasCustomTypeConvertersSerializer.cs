@@ -561,14 +561,14 @@ namespace ConfigurationSectionDesigner
 
 			// The name comes from the owning ConfigurationSectionModel. A link without an owner
 			// gives an empty string.
-			ModelElement federation = relationship.ConfigurationSectionModel;
-			if (federation != null)
+			ModelElement model = relationship.ConfigurationSectionModel;
+			if (model != null)
 			{
-				DomainClassXmlSerializer federationSerializer = directory.GetSerializer(federation.GetDomainClass().Id);
+				DomainClassXmlSerializer modelSerializer = directory.GetSerializer(model.GetDomainClass().Id);
 
-				Debug.Assert(federationSerializer != null, "Cannot find serializer for " + federation.GetDomainClass().Name + "!");
+				Debug.Assert(modelSerializer != null, "Cannot find serializer for " + model.GetDomainClass().Name + "!");
 
-				return federationSerializer.CalculateQualifiedName(directory, federation);
+				return modelSerializer.CalculateQualifiedName(directory, model);
 			}
 			return String.Empty;
 		}
@@ -594,14 +594,14 @@ namespace ConfigurationSectionDesigner
 
 			// The qualifier comes from the owning model as well, so the link shares its owner's
 			// qualifier, or is empty when there is no owner.
-			ModelElement federation = relationship.ConfigurationSectionModel;
-			if (federation != null)
+			ModelElement model = relationship.ConfigurationSectionModel;
+			if (model != null)
 			{
-				DomainClassXmlSerializer federationSerializer = directory.GetSerializer(federation.GetDomainClass().Id);
+				DomainClassXmlSerializer modelSerializer = directory.GetSerializer(model.GetDomainClass().Id);
 
-				Debug.Assert(federationSerializer != null, "Cannot find serializer for " + federation.GetDomainClass().Name + "!");
+				Debug.Assert(modelSerializer != null, "Cannot find serializer for " + model.GetDomainClass().Name + "!");
 
-				return federationSerializer.GetMonikerQualifier(directory, federation);
+				return modelSerializer.GetMonikerQualifier(directory, model);
 			}
 			return String.Empty;
 		}

@@ -169,7 +169,7 @@ namespace ConfigurationSectionDesigner
 			{
 				throw new ArgumentNullException("reader");
 			}
-			ModelElement targetRole = null;
+			ModelElement targetRolePlayer = null;
 			DomainClassXmlSerializer childSerializer = serializationContext.Directory.GetSerializer(PropertyValidators.DomainClassId);
 			Debug.Assert(childSerializer != null, "Cannot find serializer for PropertyValidators!");
 			// Only the first child that PropertyValidators' serializer recognises becomes the
@@ -178,16 +178,16 @@ namespace ConfigurationSectionDesigner
 			while (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == System.Xml.XmlNodeType.Element)
 			{
 				// Try and deserialize a child element
-				targetRole = childSerializer.TryCreateInstance(serializationContext, reader, element.Partition);
-				if (targetRole != null)
+				targetRolePlayer = childSerializer.TryCreateInstance(serializationContext, reader, element.Partition);
+				if (targetRolePlayer != null)
 				{
 					// The link was created with placeholder role assignments, so the real target
 					// must be bound here before the target's own Read fills in its properties.
-					DomainRoleInfo.SetRolePlayer(element as ElementLink, ConfigurationSectionModelHasPropertyValidators.PropertyValidatorsDomainRoleId, targetRole);
+					DomainRoleInfo.SetRolePlayer(element as ElementLink, ConfigurationSectionModelHasPropertyValidators.PropertyValidatorsDomainRoleId, targetRolePlayer);
 					// Load the target role player.
-					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(targetRole.GetDomainClass().Id);
-					Debug.Assert(subSerializer != null, "Cannot find serializer for " + targetRole.GetDomainClass().Name + "!");
-					subSerializer.Read(serializationContext, targetRole, reader);
+					DomainClassXmlSerializer subSerializer = serializationContext.Directory.GetSerializer(targetRolePlayer.GetDomainClass().Id);
+					Debug.Assert(subSerializer != null, "Cannot find serializer for " + targetRolePlayer.GetDomainClass().Name + "!");
+					subSerializer.Read(serializationContext, targetRolePlayer, reader);
 
 					break;
 				}
@@ -202,7 +202,7 @@ namespace ConfigurationSectionDesigner
 			}
 
 			// Verify that a target role was encountered during loading.
-			if (targetRole == null)
+			if (targetRolePlayer == null)
 			{
 				// We encountered some other error before our target role was encountered.
 				// Report the error and skip this serializer.

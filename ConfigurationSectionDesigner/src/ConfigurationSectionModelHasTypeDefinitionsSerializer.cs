@@ -300,11 +300,11 @@ namespace ConfigurationSectionDesigner
 			ModelElement element = null;
 			if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
 			{                
-				string domainName = reader.LocalName;
+				string localName = reader.LocalName;
 				// With derivedTypesOnly set, this class's own tag is never matched, so
 				// TryCreateDerivedInstance can only produce subclasses. The comparison uses the
 				// current culture, as does the lookup table.
-				if (!derivedTypesOnly && String.Compare(domainName, this.XmlTagName, StringComparison.CurrentCulture) == 0)
+				if (!derivedTypesOnly && String.Compare(localName, this.XmlTagName, StringComparison.CurrentCulture) == 0)
 				{
 					element = this.CreateInstance(serializationContext, reader, partition);                    
 				}
@@ -318,12 +318,12 @@ namespace ConfigurationSectionDesigner
 					DomainClassInfo derivedClass = null;
 					// An unknown tag leaves the result null, and the caller decides how to report
 					// it.
-					if (derivedClasses.TryGetValue(domainName, out derivedClass) && (derivedClass != null))
+					if (derivedClasses.TryGetValue(localName, out derivedClass) && (derivedClass != null))
 					{
-						ConfigurationSectionModelHasTypeDefinitionsSerializer superSerializer =
+						ConfigurationSectionModelHasTypeDefinitionsSerializer derivedSerializer =
 							serializationContext.Directory.GetSerializer(derivedClass.Id) as ConfigurationSectionModelHasTypeDefinitionsSerializer;
-						Debug.Assert(superSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
-						element = superSerializer.CreateInstance(serializationContext, reader, partition);
+						Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
+						element = derivedSerializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
 			}
@@ -418,13 +418,13 @@ namespace ConfigurationSectionDesigner
 			Debug.Assert(partition != null);
 			if (partition == null)
 				throw new ArgumentNullException("partition");
-			Moniker element = null;
+			Moniker moniker = null;
 			if (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
 			{                
-				string domainName = reader.LocalName;
-				if (String.Compare(domainName, this.MonikerTagName, StringComparison.CurrentCulture) == 0)
+				string localName = reader.LocalName;
+				if (String.Compare(localName, this.MonikerTagName, StringComparison.CurrentCulture) == 0)
 				{
-					element = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+					moniker = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 				}
 				else
 				{
@@ -432,16 +432,16 @@ namespace ConfigurationSectionDesigner
 						ConstructDerivedClassMonikersLookupTable(serializationContext, partition.DomainDataDirectory);
 					Debug.Assert(derivedClassMonikers != null);
 					DomainClassInfo derivedClass = null;
-					if (derivedClassMonikers.TryGetValue(domainName, out derivedClass) && (derivedClass != null))
+					if (derivedClassMonikers.TryGetValue(localName, out derivedClass) && (derivedClass != null))
 					{
-						ConfigurationSectionModelHasTypeDefinitionsSerializer superSerializer =
+						ConfigurationSectionModelHasTypeDefinitionsSerializer derivedSerializer =
 							serializationContext.Directory.GetSerializer(derivedClass.Id) as ConfigurationSectionModelHasTypeDefinitionsSerializer;
-						Debug.Assert(superSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
-						element = superSerializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+						Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
+						moniker = derivedSerializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
 			}
-			return element;
+			return moniker;
 		}
 
 		/// <summary>
@@ -569,12 +569,12 @@ namespace ConfigurationSectionDesigner
 			Debug.Assert(instance != null, "Expecting an instance of ConfigurationSectionModelHasTypeDefinitions!");
 			// The name is taken from the source ConfigurationSectionModel. An empty string means
 			// there is no source, and the link should not be serialized.
-			ModelElement target = instance.ConfigurationSectionModel;
-			if (target != null)
+			ModelElement source = instance.ConfigurationSectionModel;
+			if (source != null)
 			{
-				DomainClassXmlSerializer serializer = directory.GetSerializer(target.GetDomainClass().Id);
-				Debug.Assert(serializer != null, "Cannot find serializer for " + target.GetDomainClass().Name + "!");
-				return serializer.CalculateQualifiedName(directory, target);
+				DomainClassXmlSerializer serializer = directory.GetSerializer(source.GetDomainClass().Id);
+				Debug.Assert(serializer != null, "Cannot find serializer for " + source.GetDomainClass().Name + "!");
+				return serializer.CalculateQualifiedName(directory, source);
 			}
 			return string.Empty;
 		}
@@ -599,12 +599,12 @@ namespace ConfigurationSectionDesigner
 			Debug.Assert(instance != null, "Expecting an instance of ConfigurationSectionModelHasTypeDefinitions!");
 			// As with the qualified name, the qualifier comes from the source model, or is empty
 			// when there is none.
-			ModelElement target = instance.ConfigurationSectionModel;
-			if (target != null)
+			ModelElement source = instance.ConfigurationSectionModel;
+			if (source != null)
 			{
-				DomainClassXmlSerializer serializer = directory.GetSerializer(target.GetDomainClass().Id);
-				Debug.Assert(serializer != null, "Cannot find serializer for " + target.GetDomainClass().Name + "!");
-				return serializer.GetMonikerQualifier(directory, target);
+				DomainClassXmlSerializer serializer = directory.GetSerializer(source.GetDomainClass().Id);
+				Debug.Assert(serializer != null, "Cannot find serializer for " + source.GetDomainClass().Name + "!");
+				return serializer.GetMonikerQualifier(directory, source);
 			}
 			return String.Empty;
 		}

@@ -942,13 +942,13 @@ namespace ConfigurationSectionDesigner
 				// Closed even when the loop broke on failure, keeping the output balanced.
 				writer.WriteEndElement();
 			}
-			ReadOnlyCollection<ConfigurationSectionModelHasConfigurationElements> linksToInstances1 = DomainRoleInfo.GetElementLinks<ConfigurationSectionModelHasConfigurationElements>(element, ConfigurationSectionModelHasConfigurationElements.ConfigurationSectionModelDomainRoleId);
+			ReadOnlyCollection<ConfigurationSectionModelHasConfigurationElements> linksToConfigurationElements = DomainRoleInfo.GetElementLinks<ConfigurationSectionModelHasConfigurationElements>(element, ConfigurationSectionModelHasConfigurationElements.ConfigurationSectionModelDomainRoleId);
 			// The group element is written only when there is at least one link.
-			if (!serializationContext.Result.Failed && linksToInstances1.Count > 0)
+			if (!serializationContext.Result.Failed && linksToConfigurationElements.Count > 0)
 			{
 				writer.WriteStartElement("configurationElements");
 				Type type = typeof(ConfigurationSectionModelHasConfigurationElements);
-				foreach (ConfigurationSectionModelHasConfigurationElements link in linksToInstances1)
+				foreach (ConfigurationSectionModelHasConfigurationElements link in linksToConfigurationElements)
 				{
 					if (serializationContext.Result.Failed)
 						break;
@@ -970,13 +970,13 @@ namespace ConfigurationSectionDesigner
 				// Closed even when the loop broke on failure, keeping the output balanced.
 				writer.WriteEndElement();
 			}
-			ReadOnlyCollection<ConfigurationSectionModelHasPropertyValidators> linksToInstances2 = DomainRoleInfo.GetElementLinks<ConfigurationSectionModelHasPropertyValidators>(element, ConfigurationSectionModelHasPropertyValidators.ConfigurationSectionModelDomainRoleId);
+			ReadOnlyCollection<ConfigurationSectionModelHasPropertyValidators> linksToPropertyValidators = DomainRoleInfo.GetElementLinks<ConfigurationSectionModelHasPropertyValidators>(element, ConfigurationSectionModelHasPropertyValidators.ConfigurationSectionModelDomainRoleId);
 			// The group element is written only when there is at least one link.
-			if (!serializationContext.Result.Failed && linksToInstances2.Count > 0)
+			if (!serializationContext.Result.Failed && linksToPropertyValidators.Count > 0)
 			{
 				writer.WriteStartElement("propertyValidators");
 				Type type = typeof(ConfigurationSectionModelHasPropertyValidators);
-				foreach (ConfigurationSectionModelHasPropertyValidators link in linksToInstances2)
+				foreach (ConfigurationSectionModelHasPropertyValidators link in linksToPropertyValidators)
 				{
 					if (serializationContext.Result.Failed)
 						break;
@@ -998,13 +998,13 @@ namespace ConfigurationSectionDesigner
 				// Closed even when the loop broke on failure, keeping the output balanced.
 				writer.WriteEndElement();
 			}
-			ReadOnlyCollection<ConfigurationSectionModelHasCustomTypeConverters> linksToInstances3 = DomainRoleInfo.GetElementLinks<ConfigurationSectionModelHasCustomTypeConverters>(element, ConfigurationSectionModelHasCustomTypeConverters.ConfigurationSectionModelDomainRoleId);
+			ReadOnlyCollection<ConfigurationSectionModelHasCustomTypeConverters> linksToCustomTypeConverters = DomainRoleInfo.GetElementLinks<ConfigurationSectionModelHasCustomTypeConverters>(element, ConfigurationSectionModelHasCustomTypeConverters.ConfigurationSectionModelDomainRoleId);
 			// The group element is written only when there is at least one link.
-			if (!serializationContext.Result.Failed && linksToInstances3.Count > 0)
+			if (!serializationContext.Result.Failed && linksToCustomTypeConverters.Count > 0)
 			{
 				writer.WriteStartElement("customTypeConverters");
 				Type type = typeof(ConfigurationSectionModelHasCustomTypeConverters);
-				foreach (ConfigurationSectionModelHasCustomTypeConverters link in linksToInstances3)
+				foreach (ConfigurationSectionModelHasCustomTypeConverters link in linksToCustomTypeConverters)
 				{
 					if (serializationContext.Result.Failed)
 						break;
@@ -1026,13 +1026,13 @@ namespace ConfigurationSectionDesigner
 				// Closed even when the loop broke on failure, keeping the output balanced.
 				writer.WriteEndElement();
 			}
-			ReadOnlyCollection<ConfigurationSectionModelHasComments> linksToInstances4 = DomainRoleInfo.GetElementLinks<ConfigurationSectionModelHasComments>(element, ConfigurationSectionModelHasComments.ConfigurationSectionModelDomainRoleId);
+			ReadOnlyCollection<ConfigurationSectionModelHasComments> linksToComments = DomainRoleInfo.GetElementLinks<ConfigurationSectionModelHasComments>(element, ConfigurationSectionModelHasComments.ConfigurationSectionModelDomainRoleId);
 			// The group element is written only when there is at least one link.
-			if (!serializationContext.Result.Failed && linksToInstances4.Count > 0)
+			if (!serializationContext.Result.Failed && linksToComments.Count > 0)
 			{
 				writer.WriteStartElement("comments");
 				Type type = typeof(ConfigurationSectionModelHasComments);
-				foreach (ConfigurationSectionModelHasComments link in linksToInstances4)
+				foreach (ConfigurationSectionModelHasComments link in linksToComments)
 				{
 					if (serializationContext.Result.Failed)
 						break;

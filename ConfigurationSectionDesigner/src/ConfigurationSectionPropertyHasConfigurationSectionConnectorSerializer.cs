@@ -544,11 +544,11 @@ namespace ConfigurationSectionDesigner
 			global::Microsoft.VisualStudio.Modeling.ModelElement embeddingElement = global::Microsoft.VisualStudio.Modeling.DomainClassInfo.FindEmbeddingElement(configurationSectionPropertyHasConfigurationSectionConnector);		
 			if (embeddingElement != null)
 			{
-				global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer derivedSerializer = directory.GetSerializer(embeddingElement.GetDomainClass().Id);
-				global::System.Diagnostics.Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + embeddingElement.GetDomainClass().Name + "!");
+				global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer embeddingSerializer = directory.GetSerializer(embeddingElement.GetDomainClass().Id);
+				global::System.Diagnostics.Debug.Assert(embeddingSerializer != null, "Cannot find serializer for " + embeddingElement.GetDomainClass().Name + "!");
 
 				// This delegates up the embedding chain until some serializer produces a name.
-				return derivedSerializer.CalculateQualifiedName(directory, embeddingElement);
+				return embeddingSerializer.CalculateQualifiedName(directory, embeddingElement);
 			}
 			return string.Empty;
 		}
@@ -578,10 +578,10 @@ namespace ConfigurationSectionDesigner
 			global::Microsoft.VisualStudio.Modeling.ModelElement embeddingElement = global::Microsoft.VisualStudio.Modeling.DomainClassInfo.FindEmbeddingElement(configurationSectionPropertyHasConfigurationSectionConnector);		
 			if (embeddingElement != null)
 			{
-				global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer derivedSerializer = directory.GetSerializer(embeddingElement.GetDomainClass().Id);
-				global::System.Diagnostics.Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + embeddingElement.GetDomainClass().Name + "!");
+				global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer embeddingSerializer = directory.GetSerializer(embeddingElement.GetDomainClass().Id);
+				global::System.Diagnostics.Debug.Assert(embeddingSerializer != null, "Cannot find serializer for " + embeddingElement.GetDomainClass().Name + "!");
 
-				return derivedSerializer.GetMonikerQualifier(directory, embeddingElement);
+				return embeddingSerializer.GetMonikerQualifier(directory, embeddingElement);
 			}
 			return string.Empty;
 		}

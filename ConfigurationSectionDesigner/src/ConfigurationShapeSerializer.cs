@@ -292,26 +292,26 @@ namespace ConfigurationSectionDesigner
 			// resolve.
 			String elementId = reader.GetAttribute("Id");
 
-			Guid classId;
+			Guid id;
 
 			try
 			{
 				if (String.IsNullOrEmpty(elementId))
 				{
-					classId = Guid.NewGuid();
-					ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.MissingId(serializationContext, reader, classId);
+					id = Guid.NewGuid();
+					ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.MissingId(serializationContext, reader, id);
 				}
 				else
 				{
 					// Only a malformed Id reaches the catch blocks below; each records an
 					// invalid-value message and the method returns null instead of throwing.
-					classId = new Guid(elementId);
+					id = new Guid(elementId);
 				}
 
 				// The Id is assigned at construction through a property assignment so the element
 				// keeps the identity read from the file, which monikers elsewhere in the document
 				// refer to.
-				return new ConfigurationShape(partition, new PropertyAssignment(ElementFactory.IdPropertyAssignment, classId));
+				return new ConfigurationShape(partition, new PropertyAssignment(ElementFactory.IdPropertyAssignment, id));
 			}
 			catch (System.ArgumentNullException)
 			{

@@ -122,12 +122,12 @@ namespace ConfigurationSectionDesigner
 			
 			// Validators are the only elements this class links on its own; the cast decides which
 			// merge path applies.
-			global::ConfigurationSectionDesigner.PropertyValidator element0 = sourceElement as global::ConfigurationSectionDesigner.PropertyValidator;
-			if (element0 != null)
+			global::ConfigurationSectionDesigner.PropertyValidator validator = sourceElement as global::ConfigurationSectionDesigner.PropertyValidator;
+			if (validator != null)
 			{
 				// Adding to Validators creates the PropertyValidatorsHasValidators link, which is
 				// the whole relate step for a validator.
-				this.Validators.Add(element0);
+				this.Validators.Add(validator);
 				// Returning here keeps the base class from relating the same validator a second
 				// time.
 				return;
@@ -160,12 +160,12 @@ namespace ConfigurationSectionDesigner
 				throw new global::System.ArgumentNullException("sourceElement");
 			
 			// Only validators are disconnected here; other types fall through to the base class.
-			global::ConfigurationSectionDesigner.PropertyValidator element0 = sourceElement as global::ConfigurationSectionDesigner.PropertyValidator;
-			if (element0 != null)
+			global::ConfigurationSectionDesigner.PropertyValidator validator = sourceElement as global::ConfigurationSectionDesigner.PropertyValidator;
+			if (validator != null)
 			{
 				// GetLinks may return more than one link between the same pair, so every one is
 				// removed rather than only the first.
-				foreach (global::Microsoft.VisualStudio.Modeling.ElementLink link in global::ConfigurationSectionDesigner.PropertyValidatorsHasValidators.GetLinks(this, element0))
+				foreach (global::Microsoft.VisualStudio.Modeling.ElementLink link in global::ConfigurationSectionDesigner.PropertyValidatorsHasValidators.GetLinks(this, validator))
 				{
 					// Both role ids are passed so that the deletion does not propagate to either
 					// end; the validator survives and is only detached from this container.

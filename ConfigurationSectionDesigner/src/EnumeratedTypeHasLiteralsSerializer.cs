@@ -629,17 +629,17 @@ namespace ConfigurationSectionDesigner
 			Debug.Assert(instance != null, "Expecting an instance of EnumeratedTypeHasLiterals!");
 
 			// Serialize pointee instead.
-			ModelElement targetRolePlayer = instance.EnumeratedType;
+			ModelElement sourceRolePlayer = instance.EnumeratedType;
 			// When the link has no enumerated type yet, the result is an empty string rather than
 			// an exception.
-			if (targetRolePlayer != null)
+			if (sourceRolePlayer != null)
 			{
 				// Using serializer that knows about custom code.
-				DomainClassXmlSerializer targetRolePlayerSerializer =
-					directory.GetSerializer(targetRolePlayer.GetDomainClass().Id);
-				Debug.Assert(targetRolePlayerSerializer != null, "Cannot find serializer for " + 
-					targetRolePlayer.GetDomainClass().Name + "!");
-				return targetRolePlayerSerializer.CalculateQualifiedName(directory, targetRolePlayer);
+				DomainClassXmlSerializer sourceRolePlayerSerializer =
+					directory.GetSerializer(sourceRolePlayer.GetDomainClass().Id);
+				Debug.Assert(sourceRolePlayerSerializer != null, "Cannot find serializer for " + 
+					sourceRolePlayer.GetDomainClass().Name + "!");
+				return sourceRolePlayerSerializer.CalculateQualifiedName(directory, sourceRolePlayer);
 			}
 
 			// Nothing to moniker
@@ -664,15 +664,15 @@ namespace ConfigurationSectionDesigner
 			Debug.Assert(instance != null, "Expecting an instance of EnumeratedTypeHasLiterals!");
 
 			// Serialize pointee instead.
-			ModelElement targetRolePlayer = instance.EnumeratedType;
-			if (targetRolePlayer != null)
+			ModelElement sourceRolePlayer = instance.EnumeratedType;
+			if (sourceRolePlayer != null)
 			{
 				// Using serializer that knows about custom code.
-				DomainClassXmlSerializer targetRolePlayerSerializer =
-					directory.GetSerializer(targetRolePlayer.GetDomainClass().Id);
-				Debug.Assert(targetRolePlayerSerializer != null, "Cannot find serializer for " + 
-					targetRolePlayer.GetDomainClass().Name + "!");
-				return targetRolePlayerSerializer.GetMonikerQualifier(directory, targetRolePlayer);
+				DomainClassXmlSerializer sourceRolePlayerSerializer =
+					directory.GetSerializer(sourceRolePlayer.GetDomainClass().Id);
+				Debug.Assert(sourceRolePlayerSerializer != null, "Cannot find serializer for " + 
+					sourceRolePlayer.GetDomainClass().Name + "!");
+				return sourceRolePlayerSerializer.GetMonikerQualifier(directory, sourceRolePlayer);
 			}
 
 			// Nothing to moniker

@@ -316,23 +316,23 @@ namespace ConfigurationSectionDesigner
 				// Create an instance of the class that will be used to represent
 				// the element in the model.  TryCreateInstance will create an instance
 				// of the appropriate subclass (or will return null if one cannot be found)
-				EnumerationLiteral validateChildInstance = domainClassSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as EnumerationLiteral;
+				EnumerationLiteral newLiteral = domainClassSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as EnumerationLiteral;
 				
-				if (validateChildInstance != null)
+				if (newLiteral != null)
 				{
-					// validateChildInstance is expected to have been added to the model
+					// newLiteral is expected to have been added to the model
 					// fragment, this forces the correct (empty) state of the model
 					// fragment should there be an XML error that aborts serialization
 					// otherwise subsequent model errors get thrown off
-					element.Literals.Add(validateChildInstance);
+					element.Literals.Add(newLiteral);
 
 					// Long-form element.
-					domainClassSerializer = serializationContext.Directory.GetSerializer(validateChildInstance.GetDomainClass().Id);
+					domainClassSerializer = serializationContext.Directory.GetSerializer(newLiteral.GetDomainClass().Id);
 		            Debug.Assert(
 		                domainClassSerializer != null,
-		                "Cannot find serializer for " + validateChildInstance.GetDomainClass().Name + "!");
+		                "Cannot find serializer for " + newLiteral.GetDomainClass().Name + "!");
 					
-					domainClassSerializer.Read(serializationContext, validateChildInstance, reader);
+					domainClassSerializer.Read(serializationContext, newLiteral, reader);
 				}
 				else
 				{
@@ -343,31 +343,31 @@ namespace ConfigurationSectionDesigner
 					Type shortFormTypeToMatch = (typeof(EnumeratedTypeHasLiterals));
                     DomainRelationshipXmlSerializer domainRelationshipSerializer = serializationContext.Directory.GetSerializer(EnumeratedTypeHasLiterals.DomainClassId) as DomainRelationshipXmlSerializer;
 					Debug.Assert(domainRelationshipSerializer != null, "Cannot find serializer for EnumeratedTypeHasLiterals!");
-					EnumeratedTypeHasLiterals validateRootInstance =
+					EnumeratedTypeHasLiterals newLink =
 						(domainRelationshipSerializer).TryCreateInstance(
 							serializationContext, reader, element.Partition) as EnumeratedTypeHasLiterals;
 
 					// Relationship element
-					if (validateRootInstance != null)
+					if (newLink != null)
 					{
 						// A plain EnumeratedTypeHasLiterals written as a relationship element is
 						// still read, but a message is logged because the writer would have
 						// produced the short form for it.
-						if (validateRootInstance.GetType() == shortFormTypeToMatch)
+						if (newLink.GetType() == shortFormTypeToMatch)
 						{
 							ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.ExpectingShortFormRelationship(serializationContext, reader, typeof(EnumeratedTypeHasLiterals));
 						}
 						// The enumerated type role is set here from the containing element. The
 						// relationship's own Read then fills in the literal side from the nested
 						// XML.
-						DomainRoleInfo.SetRolePlayer(validateRootInstance, EnumeratedTypeHasLiterals.EnumeratedTypeDomainRoleId, element);
+						DomainRoleInfo.SetRolePlayer(newLink, EnumeratedTypeHasLiterals.EnumeratedTypeDomainRoleId, element);
 						
-						domainClassSerializer = serializationContext.Directory.GetSerializer(validateRootInstance.GetDomainClass().Id);
+						domainClassSerializer = serializationContext.Directory.GetSerializer(newLink.GetDomainClass().Id);
 		                Debug.Assert(
 		                    domainClassSerializer != null,
-		                    "Cannot find serializer for " + validateRootInstance.GetDomainClass().Name + "!");
+		                    "Cannot find serializer for " + newLink.GetDomainClass().Name + "!");
 						
-						domainClassSerializer.Read(serializationContext, validateRootInstance, reader);
+						domainClassSerializer.Read(serializationContext, newLink, reader);
 					}
 					else
 					{
@@ -420,12 +420,12 @@ namespace ConfigurationSectionDesigner
 					{
 						// If we found a matching derived class then get the associated serializer
 						// for that derived class and delegate calls to it.
-						EnumeratedTypeSerializer monikerSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id) as EnumeratedTypeSerializer;
-						Debug.Assert(monikerSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
+						EnumeratedTypeSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClass.Id) as EnumeratedTypeSerializer;
+						Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClass.Name + "!");
 						// CreateInstance is called directly on the derived serializer, not
 						// TryCreateInstance, so the tag is not checked again and the lookup cannot
 						// recurse.
-						instance = monikerSerializer.CreateInstance(serializationContext, reader, partition);
+						instance = derivedSerializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
 			}

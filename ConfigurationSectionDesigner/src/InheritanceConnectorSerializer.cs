@@ -176,18 +176,18 @@ namespace ConfigurationSectionDesigner
 						ConstructDerivedClassesLookupTable(serializationContext, partition.DomainDataDirectory);
 					System.Diagnostics.Debug.Assert(derivedClasses != null);
 
-					DomainClassInfo eClassInfo = null;
+					DomainClassInfo derivedClassInfo = null;
 					// A tag that names no known concrete descendant leaves element null; the
 					// caller treats null as "this serializer cannot read this tag".
-					if (derivedClasses.TryGetValue(localName, out eClassInfo) && eClassInfo != null)
+					if (derivedClasses.TryGetValue(localName, out derivedClassInfo) && derivedClassInfo != null)
 					{
 						// Creation is delegated to the descendant's own serializer so that its
 						// CreateInstance override picks the concrete type. The cast assumes every
 						// descendant serializer derives from this one.
-						InheritanceConnectorSerializer eDerived = serializationContext.Directory.GetSerializer(eClassInfo.Id) as
+						InheritanceConnectorSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClassInfo.Id) as
 							 InheritanceConnectorSerializer;
-						System.Diagnostics.Debug.Assert(eDerived != null, "Cannot find serializer for " + eClassInfo.Name + "!");
-						element = eDerived.CreateInstance(serializationContext, reader, partition);
+						System.Diagnostics.Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClassInfo.Name + "!");
+						element = derivedSerializer.CreateInstance(serializationContext, reader, partition);
 					}
 				}
 			}
@@ -311,13 +311,13 @@ namespace ConfigurationSectionDesigner
 						ConstructDerivedClassMonikersLookupTable(serializationContext, partition.DomainDataDirectory);
 					System.Diagnostics.Debug.Assert(derivedClassMonikers != null);
 
-					DomainClassInfo eClassInfo = null;
-					if (derivedClassMonikers.TryGetValue(localName, out eClassInfo) && eClassInfo != null)
+					DomainClassInfo derivedClassInfo = null;
+					if (derivedClassMonikers.TryGetValue(localName, out derivedClassInfo) && derivedClassInfo != null)
 					{
-						InheritanceConnectorSerializer eDerived = serializationContext.Directory.GetSerializer(eClassInfo.Id) as
+						InheritanceConnectorSerializer derivedSerializer = serializationContext.Directory.GetSerializer(derivedClassInfo.Id) as
 							 InheritanceConnectorSerializer;
-						System.Diagnostics.Debug.Assert(eDerived != null, "Cannot find serializer for " + eClassInfo.Name + "!");
-						moniker = eDerived.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
+						System.Diagnostics.Debug.Assert(derivedSerializer != null, "Cannot find serializer for " + derivedClassInfo.Name + "!");
+						moniker = derivedSerializer.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 					}
 				}
 			}

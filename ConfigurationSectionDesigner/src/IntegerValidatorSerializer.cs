@@ -447,7 +447,7 @@ namespace ConfigurationSectionDesigner
 			Debug.Assert(integerValidator != null, "Expecting an instance of IntegerValidator!");
 			
 			// Get the moniker for the current instance
-			string idString = integerValidator.Name;
+			string name = integerValidator.Name;
 
 			// Qualify the moniker based on the optional containing element
 			string containingString = null;
@@ -469,17 +469,17 @@ namespace ConfigurationSectionDesigner
 			if (string.IsNullOrEmpty(containingString))
 			{
 				// There is no containing element
-				return String.Format(CultureInfo.CurrentCulture, "/{0}", idString);
+				return String.Format(CultureInfo.CurrentCulture, "/{0}", name);
 			}
 			else if (SimpleMonikerResolver.IsFullyQualified(containingString))
 			{
 				// The containing element has been resolved and is fully qualified
-				return String.Format(CultureInfo.CurrentCulture, "{0}/{1}", containingString, idString);
+				return String.Format(CultureInfo.CurrentCulture, "{0}/{1}", containingString, name);
 			}
 			else
 			{
 				// The containing element has not been resolved yet
-				return String.Format(CultureInfo.CurrentCulture, "/{0}/{1}", containingString, idString);
+				return String.Format(CultureInfo.CurrentCulture, "/{0}/{1}", containingString, name);
 			}
 		}
 

@@ -145,7 +145,7 @@ namespace ConfigurationSectionDesigner
 
 			// The "as" cast gives null for elements of another type, and the property sets would
 			// then throw.
-			LongValidator isdElement = element as LongValidator;
+			LongValidator longValidator = element as LongValidator;
 
             #region Read in maxValue property value
             if (!serializationContext.Result.Failed)
@@ -160,7 +160,7 @@ namespace ConfigurationSectionDesigner
                     // as ignored and the property keeps its current value.
                     if (SerializationUtilities.TryGetValue<long>(SerializationUtilities.UnescapeXmlString(maxValueValue), out maxValue))
                     {
-                        isdElement.MaxValue = maxValue;
+                        longValidator.MaxValue = maxValue;
                     }
 					else
 					{
@@ -178,7 +178,7 @@ namespace ConfigurationSectionDesigner
                     long minValue;
                     if (SerializationUtilities.TryGetValue<long>(SerializationUtilities.UnescapeXmlString(minValueValue), out minValue))
                     {
-                        isdElement.MinValue = minValue;
+                        longValidator.MinValue = minValue;
                     }
 					else
 					{
@@ -228,10 +228,10 @@ namespace ConfigurationSectionDesigner
                 && !reader.EOF
                 && (reader.NodeType == XmlNodeType.Element))
             {
-                string lo = reader.LocalName;
+                string localName = reader.LocalName;
                 // The name comparison is case-sensitive; no match returns null and leaves the
                 // reader on the node.
-                if (String.Compare(lo, this.XmlTagName, StringComparison.CurrentCulture) == 0)
+                if (String.Compare(localName, this.XmlTagName, StringComparison.CurrentCulture) == 0)
                 {
                     elem = CreateInstance(serializationContext, reader, partition);
                 }
@@ -305,9 +305,9 @@ namespace ConfigurationSectionDesigner
                 && !reader.EOF
                 && (reader.NodeType == XmlNodeType.Element))
             {
-                string lo = reader.LocalName;
+                string localName = reader.LocalName;
                 // Only "longValidatorMoniker" is accepted as a reference to a LongValidator.
-                if (String.Compare(lo, MonikerTagName, StringComparison.CurrentCulture) == 0)
+                if (String.Compare(localName, MonikerTagName, StringComparison.CurrentCulture) == 0)
                 {
                     moniker = CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
                 }
@@ -468,12 +468,12 @@ namespace ConfigurationSectionDesigner
             // Write in base class's properties.
             base.WritePropertiesAsAttributes(serializationContext, element, writer);
 
-			LongValidator isdElement = element as LongValidator;
+			LongValidator longValidator = element as LongValidator;
 
             #region Write out maxValue property value
             if (!serializationContext.Result.Failed)
             {
-                long maxValue = isdElement.MaxValue;
+                long maxValue = longValidator.MaxValue;
                 string maxValueValue = SerializationUtilities.GetString<long>(serializationContext, maxValue);
                 if (!serializationContext.Result.Failed)
                 {
@@ -490,7 +490,7 @@ namespace ConfigurationSectionDesigner
             #region Write out minValue property value
             if (!serializationContext.Result.Failed)
             {
-                long minValue = isdElement.MinValue;
+                long minValue = longValidator.MinValue;
                 string minValueValue = SerializationUtilities.GetString<long>(serializationContext, minValue);
                 if (!serializationContext.Result.Failed)
                 {

@@ -595,17 +595,17 @@ namespace ConfigurationSectionDesigner
 			PropertyValidatorsHasValidators link = element as PropertyValidatorsHasValidators;
 			Debug.Assert(link != null, "Expecting an instance of PropertyValidatorsHasValidators!");
 			DomainClassXmlSerializer xmlSerializer;
-			ModelElement target;
+			ModelElement source;
 
 			// The qualified name and the moniker qualifier both come from the PropertyValidators
 			// source role player. When that role is unset, the empty string is returned rather
 			// than throwing.
-			target = link.PropertyValidators;
-			if (target != null)
+			source = link.PropertyValidators;
+			if (source != null)
 			{
-				xmlSerializer = directory.GetSerializer(target.GetDomainClass().Id);
-				Debug.Assert(xmlSerializer != null, "Cannot find serializer for " + target.GetDomainClass().Name + "!");
-				return xmlSerializer.CalculateQualifiedName(directory, target);
+				xmlSerializer = directory.GetSerializer(source.GetDomainClass().Id);
+				Debug.Assert(xmlSerializer != null, "Cannot find serializer for " + source.GetDomainClass().Name + "!");
+				return xmlSerializer.CalculateQualifiedName(directory, source);
 			}
 			return string.Empty;
 		}
@@ -632,14 +632,14 @@ namespace ConfigurationSectionDesigner
 			PropertyValidatorsHasValidators link = element as PropertyValidatorsHasValidators;
 			Debug.Assert(link != null, "Expecting an instance of PropertyValidatorsHasValidators!");
 			DomainClassXmlSerializer xmlSerializer;
-			ModelElement target;
+			ModelElement source;
 
-			target = link.PropertyValidators;
-			if (target != null)
+			source = link.PropertyValidators;
+			if (source != null)
 			{
-				xmlSerializer = directory.GetSerializer(target.GetDomainClass().Id);
-				Debug.Assert(xmlSerializer != null, "Cannot find serializer for " + target.GetDomainClass().Name + "!");
-				return xmlSerializer.GetMonikerQualifier(directory, target);
+				xmlSerializer = directory.GetSerializer(source.GetDomainClass().Id);
+				Debug.Assert(xmlSerializer != null, "Cannot find serializer for " + source.GetDomainClass().Name + "!");
+				return xmlSerializer.GetMonikerQualifier(directory, source);
 			}
 			return string.Empty;
 		}

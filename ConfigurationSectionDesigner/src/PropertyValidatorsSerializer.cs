@@ -131,11 +131,11 @@ namespace ConfigurationSectionDesigner
 			while (!serializationContext.Result.Failed && !(reader.EOF) && reader.NodeType == XmlNodeType.Element)
 			{
 				// Create an element
-				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer2 = serializationContext.Directory.GetSerializer(PropertyValidator.DomainClassId);
-				Debug.Assert(serializer2 != null, "Cannot find serializer for PropertyValidator!");
+				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer validatorSerializer = serializationContext.Directory.GetSerializer(PropertyValidator.DomainClassId);
+				Debug.Assert(validatorSerializer != null, "Cannot find serializer for PropertyValidator!");
 				
 				//NOTE: This is a custom code.
-				PropertyValidator newElement = serializer2.TryCreateInstance(serializationContext, reader, element.Partition) as PropertyValidator;
+				PropertyValidator newElement = validatorSerializer.TryCreateInstance(serializationContext, reader, element.Partition) as PropertyValidator;
 				Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = null;
 				// Validators.Add creates the plain link. The new validator is then filled in by
 				// the serializer of its actual domain class, which may be a subclass of
@@ -149,24 +149,24 @@ namespace ConfigurationSectionDesigner
 				}
 				else
 				{
-					Microsoft.VisualStudio.Modeling.DomainRelationshipXmlSerializer serializer1 = serializationContext.Directory.GetSerializer(PropertyValidatorsHasValidators.DomainClassId)
+					Microsoft.VisualStudio.Modeling.DomainRelationshipXmlSerializer linkSerializer = serializationContext.Directory.GetSerializer(PropertyValidatorsHasValidators.DomainClassId)
 						as Microsoft.VisualStudio.Modeling.DomainRelationshipXmlSerializer;
-					Debug.Assert(serializer1 != null, "Cannot find serializer for PropertyValidatorsHasValidators!");
+					Debug.Assert(linkSerializer != null, "Cannot find serializer for PropertyValidatorsHasValidators!");
 
 					// Only link subclasses are matched here. The plain link is never written as
 					// its own element, because WriteChildElements writes its target validator in
 					// its place.
-					PropertyValidatorsHasValidators newElement1 = serializer1.TryCreateDerivedInstance(serializationContext, reader, element.Partition) as PropertyValidatorsHasValidators;
+					PropertyValidatorsHasValidators newLink = linkSerializer.TryCreateDerivedInstance(serializationContext, reader, element.Partition) as PropertyValidatorsHasValidators;
 					
-					if (newElement1 != null)
+					if (newLink != null)
 					{
 						// The source role is set before the link's own serializer reads it, so the
 						// link already points at this collection while its contents and target are
 						// read.
-						Microsoft.VisualStudio.Modeling.DomainRoleInfo.SetRolePlayer(newElement1, PropertyValidatorsHasValidators.PropertyValidatorsDomainRoleId, element);
-						serializer = serializationContext.Directory.GetSerializer(newElement1.GetDomainClass().Id);
-						Debug.Assert(serializer != null, "Cannot find serializer for " + newElement1.GetDomainClass().Name + "!");
-						serializer.Read(serializationContext, newElement1, reader);
+						Microsoft.VisualStudio.Modeling.DomainRoleInfo.SetRolePlayer(newLink, PropertyValidatorsHasValidators.PropertyValidatorsDomainRoleId, element);
+						serializer = serializationContext.Directory.GetSerializer(newLink.GetDomainClass().Id);
+						Debug.Assert(serializer != null, "Cannot find serializer for " + newLink.GetDomainClass().Name + "!");
+						serializer.Read(serializationContext, newLink, reader);
 					}
 				    else return;
 				}
@@ -447,10 +447,10 @@ namespace ConfigurationSectionDesigner
                     // validator element as a plain link and anything else as a link subclass.
                     if (link.GetType() != relType)
                     {
-                        Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer2 =
+                        Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer linkSerializer =
                             serializationContext.Directory.GetSerializer(link.GetDomainClass().Id);
-                        Debug.Assert(serializer2 != null, "Cannot find serializer for " + link.GetDomainClass().Name + "!");
-                        serializer2.Write(serializationContext, link, writer);
+                        Debug.Assert(linkSerializer != null, "Cannot find serializer for " + link.GetDomainClass().Name + "!");
+                        linkSerializer.Write(serializationContext, link, writer);
                     }
                     else
                     {

@@ -283,13 +283,13 @@ namespace ConfigurationSectionDesigner
         protected override Moniker CreateMonikerInstance(SerializationContext serializationContext, XmlReader reader,
             ModelElement sourceRolePlayer, Guid relDomainClassId, Partition partition)
         {
-            string element = ConfigurationSectionDesignerSerializationHelper.Instance.ReadAttribute(
+            string monikerReference = ConfigurationSectionDesignerSerializationHelper.Instance.ReadAttribute(
                 serializationContext, 
                 sourceRolePlayer,
                 reader, 
                 MonikerAttributeName);
             // A missing or empty reference is reported, and null means no link is created for it.
-            if (string.IsNullOrEmpty(element))
+            if (string.IsNullOrEmpty(monikerReference))
             {
                 ConfigurationSectionDesignerSerializationBehaviorSerializationMessages.MissingMoniker(
                     serializationContext, reader, MonikerAttributeName);
@@ -302,7 +302,7 @@ namespace ConfigurationSectionDesigner
             Debug.Assert(relSerializer != null, "Cannot find serializer for DomainRelationship with Id " + relDomainClassId + "!");
 
             Moniker monikerToResolve = relSerializer.MonikerizeReference(
-                serializationContext, sourceRolePlayer, TypeBase.DomainClassId, element, partition.Store);
+                serializationContext, sourceRolePlayer, TypeBase.DomainClassId, monikerReference, partition.Store);
             // The file location and, when the reader can supply it, the line and column let
             // unresolved references be reported at their place in the file.
             monikerToResolve.Location = serializationContext.Location;
