@@ -165,5 +165,35 @@ namespace ConfigurationSectionDesigner.Tests
             Assert.Empty(model.ConfigurationElements);
             Assert.DoesNotContain(store.ElementDirectory.FindElements<AttributeProperty>(), p => p.Name == "value");
         }
+
+        [Fact]
+        public void ACopyTakesAnOwnersEmbeddedChildrenAlongButNotAChildsOwner()
+        {
+            var store = new Store(typeof(ConfigurationSectionDesignerDomainModel));
+            IElementVisitorFilter copy = new ConfigurationSectionDesignerDomainModel(store).GetClosureFilter(ClosureType.CopyClosure, null);
+            using (Transaction t = store.TransactionManager.BeginTransaction("Build"))
+            {
+                var model = new ConfigurationSectionModel(store);
+                var color = new EnumeratedType(store) { Name = "Color" };
+                var validators = new PropertyValidators(store) { ConfigurationSectionModel = model };
+                var owned = new (ModelElement Owner, Guid OwnerRole, ModelElement Child, Guid ChildRole)[]
+                {
+                    (color, EnumeratedTypeHasLiterals.EnumeratedTypeDomainRoleId, new EnumerationLiteral(store) { Name = "Red", EnumeratedType = color }, EnumeratedTypeHasLiterals.EnumerationLiteralDomainRoleId),
+                    (model, ConfigurationSectionModelHasPropertyValidators.ConfigurationSectionModelDomainRoleId, validators, ConfigurationSectionModelHasPropertyValidators.PropertyValidatorsDomainRoleId),
+                    (validators, PropertyValidatorsHasValidators.PropertyValidatorsDomainRoleId, new IntegerValidator(store) { Name = "Range", PropertyValidators = validators }, PropertyValidatorsHasValidators.PropertyValidatorDomainRoleId),
+                    (model, ConfigurationSectionModelHasCustomTypeConverters.ConfigurationSectionModelDomainRoleId, new CustomTypeConverter(store) { Name = "Conv", ConfigurationSectionModel = model }, ConfigurationSectionModelHasCustomTypeConverters.CustomTypeConverterDomainRoleId),
+                };
+                foreach (var (owner, ownerRoleId, child, childRoleId) in owned)
+                {
+                    DomainRoleInfo ownerRole = store.DomainDataDirectory.GetDomainRole(ownerRoleId);
+                    DomainRoleInfo childRole = store.DomainDataDirectory.GetDomainRole(childRoleId);
+                    ElementLink link = childRole.GetElementLinks(child).Single();
+                    Assert.Equal(VisitorFilterResult.Yes, copy.ShouldVisitRelationship(null, owner, ownerRole, ownerRole.DomainRelationship, link));
+                    Assert.Equal(VisitorFilterResult.Yes, copy.ShouldVisitRolePlayer(null, owner, link, childRole, child));
+                    Assert.NotEqual(VisitorFilterResult.Yes, copy.ShouldVisitRolePlayer(null, child, link, ownerRole, owner));
+                }
+                t.Commit();
+            }
+        }
     }
 }

@@ -81,7 +81,7 @@ namespace ConfigurationSectionDesigner
 		/// EnumeratedType contains EnumerationLiterals.
 		/// </summary>
 		[DomainObjectId("dd223a91-254e-4f9d-a3c7-564cf15a5061")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName="Literals", PropertyDisplayNameKey="ConfigurationSectionDesigner.EnumeratedTypeHasLiterals/EnumeratedType.PropertyDisplayName", Multiplicity=Multiplicity.ZeroMany, PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy)]
+		[DomainRole(DomainRoleOrder.Source, PropertyName="Literals", PropertyDisplayNameKey="ConfigurationSectionDesigner.EnumeratedTypeHasLiterals/EnumeratedType.PropertyDisplayName", Multiplicity=Multiplicity.ZeroMany, PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer)]
 		[DisplayNameResource("ConfigurationSectionDesigner.EnumeratedTypeHasLiterals/EnumeratedType.DisplayName", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("ConfigurationSectionDesigner.EnumeratedTypeHasLiterals/EnumeratedType.Description", typeof(ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
 		public virtual global::ConfigurationSectionDesigner.EnumeratedType EnumeratedType

@@ -91,7 +91,7 @@ namespace ConfigurationSectionDesigner
         [DisplayNameResource("ConfigurationSectionDesigner.ConfigurationSectionModelHasPropertyValidators/ConfigurationSectionModel.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
         [DomainObjectId("9cd358d7-41ee-46dd-99c1-09fd790a7852")]
         [DescriptionResource("ConfigurationSectionDesigner.ConfigurationSectionModelHasPropertyValidators/ConfigurationSectionModel.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-        [DomainRole(DomainRoleOrder.Source, PropertyName="PropertyValidators", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationSectionModelHasPropertyValidators/ConfigurationSectionModel.PropertyDisplayName", PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=Multiplicity.ZeroOne)]
+        [DomainRole(DomainRoleOrder.Source, PropertyName="PropertyValidators", PropertyDisplayNameKey="ConfigurationSectionDesigner.ConfigurationSectionModelHasPropertyValidators/ConfigurationSectionModel.PropertyDisplayName", PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity=Multiplicity.ZeroOne)]
         public virtual global::ConfigurationSectionDesigner.ConfigurationSectionModel ConfigurationSectionModel
         {
             // Source role with Multiplicity ZeroOne: a model embeds at most one
@@ -365,7 +365,7 @@ namespace ConfigurationSectionDesigner
         [DisplayNameResource("ConfigurationSectionDesigner.PropertyValidatorsHasValidators/PropertyValidators.DisplayName", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
         [DomainObjectId("e210e39e-9c8d-4926-b523-78e9f7c3f9c3")]
         [DescriptionResource("ConfigurationSectionDesigner.PropertyValidatorsHasValidators/PropertyValidators.Description", typeof(global::ConfigurationSectionDesigner.ConfigurationSectionDesignerDomainModel), "ConfigurationSectionDesigner.GeneratedCode.DomainModelResx")]
-        [DomainRole(DomainRoleOrder.Source, PropertyName="Validators", PropertyDisplayNameKey="ConfigurationSectionDesigner.PropertyValidatorsHasValidators/PropertyValidators.PropertyDisplayName", PropagatesCopy=PropagatesCopyOption.DoNotPropagateCopy, Multiplicity=Multiplicity.ZeroMany)]
+        [DomainRole(DomainRoleOrder.Source, PropertyName="Validators", PropertyDisplayNameKey="ConfigurationSectionDesigner.PropertyValidatorsHasValidators/PropertyValidators.PropertyDisplayName", PropagatesCopy=PropagatesCopyOption.PropagatesCopyToLinkAndOppositeRolePlayer, Multiplicity=Multiplicity.ZeroMany)]
         public virtual global::ConfigurationSectionDesigner.PropertyValidators PropertyValidators
         {
             // Source role with Multiplicity ZeroMany: one PropertyValidators embeds any number of
